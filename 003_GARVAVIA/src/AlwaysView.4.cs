@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using System.Threading;
 using System.Globalization;
 using System.Windows.Forms;

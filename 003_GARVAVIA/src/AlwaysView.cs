@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 
 namespace GARVAVIA
 {

@@ -14,7 +14,7 @@ namespace GARVAVIA
       /// </summary>
       /// <param name="menuIdentifier">Caption of menu</param>
       /// <returns>Found IDTM500MenuItem</returns>
-      ABB.DTM500.Library.DTGMenu GetMenu(string menuIdentifier);
+      DRAVEVIO.DTM500.Library.DTGMenu GetMenu(string menuIdentifier);
 
       /// <summary>
       /// Gets the Resource Association Message Icon
@@ -60,7 +60,7 @@ namespace GARVAVIA
       /// <summary>
       /// Query user level from application
       /// </summary>
-      ABB.DTM500.Library.SV4USER UserLevel{ get;}
+      DRAVEVIO.DTM500.Library.SV4USER UserLevel{ get;}
    
       /// <summary>
       /// Start a special sequence
@@ -71,7 +71,7 @@ namespace GARVAVIA
       /// <summary>
       /// Start a special sequence
       /// </summary>
-      ABB.DTM500.Library.GeneralCodes StartSequence(string sequenceName, bool force);
+      DRAVEVIO.DTM500.Library.GeneralCodes StartSequence(string sequenceName, bool force);
 
       /// <summary>
       /// Abort a sequence in a delay response state

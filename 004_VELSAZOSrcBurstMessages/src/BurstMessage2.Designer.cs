@@ -27,25 +27,25 @@ namespace VELSAZO.Src.BurstMessages
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.dtgLTUMaxUpdatePeriod = new ABB.DTM500.Library.DTGLabelTextUnit();
+			this.dtgLTUMaxUpdatePeriod = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
 			this.grpburstMessage1 = new System.Windows.Forms.GroupBox();
-			this.txtUpdatePeriod = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.dtgLCUUPDATE_PERIOD = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.dtgLCUBurstMode = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.dtgLCUBurstTriggerUnits = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.dtgLCUBurstMsgTriggerMode = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.dtgLCUBusrtTriggerClass = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.dtgLTUBurstTriggerLevel = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.dtgLCUBurstCommand = new ABB.DTM500.Library.DTGLblCmbUnit();
+			this.txtUpdatePeriod = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.dtgLCUUPDATE_PERIOD = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.dtgLCUBurstMode = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.dtgLCUBurstTriggerUnits = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.dtgLCUBurstMsgTriggerMode = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.dtgLCUBusrtTriggerClass = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.dtgLTUBurstTriggerLevel = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.dtgLCUBurstCommand = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
 			this.grpBurstVariables = new System.Windows.Forms.GroupBox();
-			this.dtgLCUBVarCode2 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.dtgLCUBVarCode1 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.dtgLCUBVarCode0 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.dtgLCUBVarCode3 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.dtgLCUBVarCode7 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.dtgLCUBVarCode5 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.dtgLCUBVarCode6 = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.dtgLCUBVarCode4 = new ABB.DTM500.Library.DTGLblCmbUnit();
+			this.dtgLCUBVarCode2 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.dtgLCUBVarCode1 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.dtgLCUBVarCode0 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.dtgLCUBVarCode3 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.dtgLCUBVarCode7 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.dtgLCUBVarCode5 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.dtgLCUBVarCode6 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.dtgLCUBVarCode4 = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
 			this.grpburstMessage1.SuspendLayout();
 			this.grpBurstVariables.SuspendLayout();
 			this.SuspendLayout();
@@ -86,7 +86,7 @@ namespace VELSAZO.Src.BurstMessages
 			this.dtgLTUMaxUpdatePeriod.RegisterStatusText = false;
 			this.dtgLTUMaxUpdatePeriod.RegisterStatusUnit = false;
 			this.dtgLTUMaxUpdatePeriod.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-			this.dtgLTUMaxUpdatePeriod.SetIcon = ABB.DTM500.Library.ParameterIcon.None;
+			this.dtgLTUMaxUpdatePeriod.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
 			this.dtgLTUMaxUpdatePeriod.SetPrecision = 3;
 			this.dtgLTUMaxUpdatePeriod.ShowIcon = true;
 			this.dtgLTUMaxUpdatePeriod.Size = new System.Drawing.Size(327, 20);
@@ -158,7 +158,7 @@ namespace VELSAZO.Src.BurstMessages
 			this.txtUpdatePeriod.RegisterStatusText = false;
 			this.txtUpdatePeriod.RegisterStatusUnit = false;
 			this.txtUpdatePeriod.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-			this.txtUpdatePeriod.SetIcon = ABB.DTM500.Library.ParameterIcon.None;
+			this.txtUpdatePeriod.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
 			this.txtUpdatePeriod.SetPrecision = 3;
 			this.txtUpdatePeriod.ShowIcon = true;
 			this.txtUpdatePeriod.Size = new System.Drawing.Size(101, 20);
@@ -213,7 +213,7 @@ namespace VELSAZO.Src.BurstMessages
 			this.dtgLCUUPDATE_PERIOD.SelectedIndex = -1;
 			this.dtgLCUUPDATE_PERIOD.SelectedItem = null;
 			this.dtgLCUUPDATE_PERIOD.SelectedValue = null;
-			this.dtgLCUUPDATE_PERIOD.SetIcon = ABB.DTM500.Library.ComboParameterIcon.None;
+			this.dtgLCUUPDATE_PERIOD.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
 			this.dtgLCUUPDATE_PERIOD.ShowIcon = true;
 			this.dtgLCUUPDATE_PERIOD.Size = new System.Drawing.Size(509, 21);
 			this.dtgLCUUPDATE_PERIOD.Sorted = false;
@@ -264,7 +264,7 @@ namespace VELSAZO.Src.BurstMessages
 			this.dtgLCUBurstMode.SelectedIndex = -1;
 			this.dtgLCUBurstMode.SelectedItem = null;
 			this.dtgLCUBurstMode.SelectedValue = null;
-			this.dtgLCUBurstMode.SetIcon = ABB.DTM500.Library.ComboParameterIcon.None;
+			this.dtgLCUBurstMode.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
 			this.dtgLCUBurstMode.ShowIcon = true;
 			this.dtgLCUBurstMode.Size = new System.Drawing.Size(510, 21);
 			this.dtgLCUBurstMode.Sorted = false;
@@ -316,7 +316,7 @@ namespace VELSAZO.Src.BurstMessages
 			this.dtgLCUBurstTriggerUnits.SelectedIndex = -1;
 			this.dtgLCUBurstTriggerUnits.SelectedItem = null;
 			this.dtgLCUBurstTriggerUnits.SelectedValue = null;
-			this.dtgLCUBurstTriggerUnits.SetIcon = ABB.DTM500.Library.ComboParameterIcon.None;
+			this.dtgLCUBurstTriggerUnits.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
 			this.dtgLCUBurstTriggerUnits.ShowIcon = true;
 			this.dtgLCUBurstTriggerUnits.Size = new System.Drawing.Size(510, 21);
 			this.dtgLCUBurstTriggerUnits.Sorted = false;
@@ -368,7 +368,7 @@ namespace VELSAZO.Src.BurstMessages
 			this.dtgLCUBurstMsgTriggerMode.SelectedIndex = -1;
 			this.dtgLCUBurstMsgTriggerMode.SelectedItem = null;
 			this.dtgLCUBurstMsgTriggerMode.SelectedValue = null;
-			this.dtgLCUBurstMsgTriggerMode.SetIcon = ABB.DTM500.Library.ComboParameterIcon.None;
+			this.dtgLCUBurstMsgTriggerMode.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
 			this.dtgLCUBurstMsgTriggerMode.ShowIcon = true;
 			this.dtgLCUBurstMsgTriggerMode.Size = new System.Drawing.Size(510, 21);
 			this.dtgLCUBurstMsgTriggerMode.Sorted = false;
@@ -420,7 +420,7 @@ namespace VELSAZO.Src.BurstMessages
 			this.dtgLCUBusrtTriggerClass.SelectedIndex = -1;
 			this.dtgLCUBusrtTriggerClass.SelectedItem = null;
 			this.dtgLCUBusrtTriggerClass.SelectedValue = null;
-			this.dtgLCUBusrtTriggerClass.SetIcon = ABB.DTM500.Library.ComboParameterIcon.None;
+			this.dtgLCUBusrtTriggerClass.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
 			this.dtgLCUBusrtTriggerClass.ShowIcon = true;
 			this.dtgLCUBusrtTriggerClass.Size = new System.Drawing.Size(510, 21);
 			this.dtgLCUBusrtTriggerClass.Sorted = false;
@@ -470,7 +470,7 @@ namespace VELSAZO.Src.BurstMessages
 			this.dtgLTUBurstTriggerLevel.RegisterStatusText = false;
 			this.dtgLTUBurstTriggerLevel.RegisterStatusUnit = false;
 			this.dtgLTUBurstTriggerLevel.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-			this.dtgLTUBurstTriggerLevel.SetIcon = ABB.DTM500.Library.ParameterIcon.None;
+			this.dtgLTUBurstTriggerLevel.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
 			this.dtgLTUBurstTriggerLevel.SetPrecision = 3;
 			this.dtgLTUBurstTriggerLevel.ShowIcon = false;
 			this.dtgLTUBurstTriggerLevel.Size = new System.Drawing.Size(297, 20);
@@ -525,7 +525,7 @@ namespace VELSAZO.Src.BurstMessages
 			this.dtgLCUBurstCommand.SelectedIndex = -1;
 			this.dtgLCUBurstCommand.SelectedItem = null;
 			this.dtgLCUBurstCommand.SelectedValue = null;
-			this.dtgLCUBurstCommand.SetIcon = ABB.DTM500.Library.ComboParameterIcon.None;
+			this.dtgLCUBurstCommand.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
 			this.dtgLCUBurstCommand.ShowIcon = true;
 			this.dtgLCUBurstCommand.Size = new System.Drawing.Size(510, 21);
 			this.dtgLCUBurstCommand.Sorted = false;
@@ -593,7 +593,7 @@ namespace VELSAZO.Src.BurstMessages
 			this.dtgLCUBVarCode2.SelectedIndex = -1;
 			this.dtgLCUBVarCode2.SelectedItem = null;
 			this.dtgLCUBVarCode2.SelectedValue = null;
-			this.dtgLCUBVarCode2.SetIcon = ABB.DTM500.Library.ComboParameterIcon.None;
+			this.dtgLCUBVarCode2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
 			this.dtgLCUBVarCode2.ShowIcon = true;
 			this.dtgLCUBVarCode2.Size = new System.Drawing.Size(510, 21);
 			this.dtgLCUBVarCode2.Sorted = false;
@@ -644,7 +644,7 @@ namespace VELSAZO.Src.BurstMessages
 			this.dtgLCUBVarCode1.SelectedIndex = -1;
 			this.dtgLCUBVarCode1.SelectedItem = null;
 			this.dtgLCUBVarCode1.SelectedValue = null;
-			this.dtgLCUBVarCode1.SetIcon = ABB.DTM500.Library.ComboParameterIcon.None;
+			this.dtgLCUBVarCode1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
 			this.dtgLCUBVarCode1.ShowIcon = true;
 			this.dtgLCUBVarCode1.Size = new System.Drawing.Size(510, 21);
 			this.dtgLCUBVarCode1.Sorted = false;
@@ -695,7 +695,7 @@ namespace VELSAZO.Src.BurstMessages
 			this.dtgLCUBVarCode0.SelectedIndex = -1;
 			this.dtgLCUBVarCode0.SelectedItem = null;
 			this.dtgLCUBVarCode0.SelectedValue = null;
-			this.dtgLCUBVarCode0.SetIcon = ABB.DTM500.Library.ComboParameterIcon.None;
+			this.dtgLCUBVarCode0.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
 			this.dtgLCUBVarCode0.ShowIcon = true;
 			this.dtgLCUBVarCode0.Size = new System.Drawing.Size(510, 21);
 			this.dtgLCUBVarCode0.Sorted = false;
@@ -746,7 +746,7 @@ namespace VELSAZO.Src.BurstMessages
 			this.dtgLCUBVarCode3.SelectedIndex = -1;
 			this.dtgLCUBVarCode3.SelectedItem = null;
 			this.dtgLCUBVarCode3.SelectedValue = null;
-			this.dtgLCUBVarCode3.SetIcon = ABB.DTM500.Library.ComboParameterIcon.None;
+			this.dtgLCUBVarCode3.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
 			this.dtgLCUBVarCode3.ShowIcon = true;
 			this.dtgLCUBVarCode3.Size = new System.Drawing.Size(510, 21);
 			this.dtgLCUBVarCode3.Sorted = false;
@@ -797,7 +797,7 @@ namespace VELSAZO.Src.BurstMessages
 			this.dtgLCUBVarCode7.SelectedIndex = -1;
 			this.dtgLCUBVarCode7.SelectedItem = null;
 			this.dtgLCUBVarCode7.SelectedValue = null;
-			this.dtgLCUBVarCode7.SetIcon = ABB.DTM500.Library.ComboParameterIcon.None;
+			this.dtgLCUBVarCode7.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
 			this.dtgLCUBVarCode7.ShowIcon = true;
 			this.dtgLCUBVarCode7.Size = new System.Drawing.Size(510, 21);
 			this.dtgLCUBVarCode7.Sorted = false;
@@ -848,7 +848,7 @@ namespace VELSAZO.Src.BurstMessages
 			this.dtgLCUBVarCode5.SelectedIndex = -1;
 			this.dtgLCUBVarCode5.SelectedItem = null;
 			this.dtgLCUBVarCode5.SelectedValue = null;
-			this.dtgLCUBVarCode5.SetIcon = ABB.DTM500.Library.ComboParameterIcon.None;
+			this.dtgLCUBVarCode5.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
 			this.dtgLCUBVarCode5.ShowIcon = true;
 			this.dtgLCUBVarCode5.Size = new System.Drawing.Size(510, 21);
 			this.dtgLCUBVarCode5.Sorted = false;
@@ -899,7 +899,7 @@ namespace VELSAZO.Src.BurstMessages
 			this.dtgLCUBVarCode6.SelectedIndex = -1;
 			this.dtgLCUBVarCode6.SelectedItem = null;
 			this.dtgLCUBVarCode6.SelectedValue = null;
-			this.dtgLCUBVarCode6.SetIcon = ABB.DTM500.Library.ComboParameterIcon.None;
+			this.dtgLCUBVarCode6.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
 			this.dtgLCUBVarCode6.ShowIcon = true;
 			this.dtgLCUBVarCode6.Size = new System.Drawing.Size(510, 21);
 			this.dtgLCUBVarCode6.Sorted = false;
@@ -950,7 +950,7 @@ namespace VELSAZO.Src.BurstMessages
 			this.dtgLCUBVarCode4.SelectedIndex = -1;
 			this.dtgLCUBVarCode4.SelectedItem = null;
 			this.dtgLCUBVarCode4.SelectedValue = null;
-			this.dtgLCUBVarCode4.SetIcon = ABB.DTM500.Library.ComboParameterIcon.None;
+			this.dtgLCUBVarCode4.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
 			this.dtgLCUBVarCode4.ShowIcon = true;
 			this.dtgLCUBVarCode4.Size = new System.Drawing.Size(510, 21);
 			this.dtgLCUBVarCode4.Sorted = false;
@@ -982,24 +982,24 @@ namespace VELSAZO.Src.BurstMessages
 
 		#endregion
 
-		private ABB.DTM500.Library.DTGLabelTextUnit dtgLTUMaxUpdatePeriod;
+		private DRAVEVIO.DTM500.Library.DTGLabelTextUnit dtgLTUMaxUpdatePeriod;
 		private System.Windows.Forms.GroupBox grpburstMessage1;
-		private ABB.DTM500.Library.DTGLblCmbUnit dtgLCUBurstMode;
-		private ABB.DTM500.Library.DTGLblCmbUnit dtgLCUBurstTriggerUnits;
-		private ABB.DTM500.Library.DTGLblCmbUnit dtgLCUBurstMsgTriggerMode;
-		private ABB.DTM500.Library.DTGLblCmbUnit dtgLCUBusrtTriggerClass;
-		private ABB.DTM500.Library.DTGLabelTextUnit dtgLTUBurstTriggerLevel;
-		private ABB.DTM500.Library.DTGLblCmbUnit dtgLCUBurstCommand;
+		private DRAVEVIO.DTM500.Library.DTGLblCmbUnit dtgLCUBurstMode;
+		private DRAVEVIO.DTM500.Library.DTGLblCmbUnit dtgLCUBurstTriggerUnits;
+		private DRAVEVIO.DTM500.Library.DTGLblCmbUnit dtgLCUBurstMsgTriggerMode;
+		private DRAVEVIO.DTM500.Library.DTGLblCmbUnit dtgLCUBusrtTriggerClass;
+		private DRAVEVIO.DTM500.Library.DTGLabelTextUnit dtgLTUBurstTriggerLevel;
+		private DRAVEVIO.DTM500.Library.DTGLblCmbUnit dtgLCUBurstCommand;
 		private System.Windows.Forms.GroupBox grpBurstVariables;
-		private ABB.DTM500.Library.DTGLblCmbUnit dtgLCUBVarCode3;
-		private ABB.DTM500.Library.DTGLblCmbUnit dtgLCUBVarCode7;
-		private ABB.DTM500.Library.DTGLblCmbUnit dtgLCUBVarCode5;
-		private ABB.DTM500.Library.DTGLblCmbUnit dtgLCUBVarCode6;
-		private ABB.DTM500.Library.DTGLblCmbUnit dtgLCUBVarCode4;
-		private ABB.DTM500.Library.DTGLblCmbUnit dtgLCUBVarCode2;
-		private ABB.DTM500.Library.DTGLblCmbUnit dtgLCUBVarCode1;
-		private ABB.DTM500.Library.DTGLblCmbUnit dtgLCUBVarCode0;
-		private ABB.DTM500.Library.DTGLblCmbUnit dtgLCUUPDATE_PERIOD;
-		private ABB.DTM500.Library.DTGLabelTextUnit txtUpdatePeriod;
+		private DRAVEVIO.DTM500.Library.DTGLblCmbUnit dtgLCUBVarCode3;
+		private DRAVEVIO.DTM500.Library.DTGLblCmbUnit dtgLCUBVarCode7;
+		private DRAVEVIO.DTM500.Library.DTGLblCmbUnit dtgLCUBVarCode5;
+		private DRAVEVIO.DTM500.Library.DTGLblCmbUnit dtgLCUBVarCode6;
+		private DRAVEVIO.DTM500.Library.DTGLblCmbUnit dtgLCUBVarCode4;
+		private DRAVEVIO.DTM500.Library.DTGLblCmbUnit dtgLCUBVarCode2;
+		private DRAVEVIO.DTM500.Library.DTGLblCmbUnit dtgLCUBVarCode1;
+		private DRAVEVIO.DTM500.Library.DTGLblCmbUnit dtgLCUBVarCode0;
+		private DRAVEVIO.DTM500.Library.DTGLblCmbUnit dtgLCUUPDATE_PERIOD;
+		private DRAVEVIO.DTM500.Library.DTGLabelTextUnit txtUpdatePeriod;
 	}
 }

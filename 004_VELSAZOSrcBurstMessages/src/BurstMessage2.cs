@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 
 #endregion Namespace Declaration
 
@@ -23,7 +23,7 @@ namespace VELSAZO.Src.BurstMessages
 
 	#region Class BurstMessage2
 
-	public sealed partial class BurstMessage2 : UserControl, ABB.DTM500.Library.IView, ABB.DTM500.Library.IContextHelp
+	public sealed partial class BurstMessage2 : UserControl, DRAVEVIO.DTM500.Library.IView, DRAVEVIO.DTM500.Library.IContextHelp
 	{
 		#region Private variables
 

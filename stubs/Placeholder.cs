@@ -1,0 +1,1 @@
+namespace DRAVEVIO.DTM500.Library { }
