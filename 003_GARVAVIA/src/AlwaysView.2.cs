@@ -69,9 +69,9 @@ namespace GARVAVIA {
                             // new country code therefore also changes how item values are parsed
                             // and formatted from here on.
                             _objCurrentCulture = new CultureInfo(_intCountrycode);
-                            if (CultureSelectedEvent != null) {
+                            if (OnCultureChanged != null) {
                                 var ParamDic = new CultureArgs(_intCountrycode);
-                                CultureSelectedEvent(this, ParamDic);
+                                OnCultureChanged(this, ParamDic);
                             }
                         }
                         break;

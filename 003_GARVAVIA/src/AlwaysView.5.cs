@@ -96,71 +96,71 @@ namespace GARVAVIA
                                 // PARAMETERIZE_DOWNLOAD also raises f below.
                                 if ((_strSequenceName == "DOWNLOAD") || (_strSequenceName == "PARAMETERIZE_DOWNLOAD"))
                                 {
-                                    if (c != null)
+                                    if (OnDoReload != null)
                                     {
-                                        c(this, null);
+                                        OnDoReload(this, null);
                                     }
 
-                                    if (i != null)
+                                    if (OnReadSensor2 != null)
                                     {
-                                        i(this, null);
+                                        OnReadSensor2(this, null);
                                     }
                                 }
 
                                 //ReRead after writing Sensor 2 
                                 if (_strSequenceName.Equals("READ_SENSOR2"))
                                 {
-                                    if (i != null)
-                                        i(this, null);
+                                    if (OnReadSensor2 != null)
+                                        OnReadSensor2(this, null);
                                 }
                                 //ReRead after writing Simulate/Loop Test
                                 if ((_strSequenceName == "READ_SIMULATE"))
                                 {
-                                    if (g != null)
-                                        g(this, null);
+                                    if (OnSimlnRead != null)
+                                        OnSimlnRead(this, null);
                                 }
 
                                 if ((_strSequenceName == "READ_NEIGHBORCOUNT_NETWORKSTRENGTH_1"))
                                 {
-                                    if (k != null)
-                                        k(this, null);
+                                    if (OnNeighborCount1Read != null)
+                                        OnNeighborCount1Read(this, null);
                                 }
 
                                 if ((_strSequenceName == "READ_NEIGHBORCOUNT_NETWORKSTRENGTH_2"))
                                 {
-                                    if (l != null)
-                                        l(this, null);
+                                    if (OnNeighborCount2Read != null)
+                                        OnNeighborCount2Read(this, null);
                                 }
 
                                 if (_strSequenceName == "READ_NEIGHBORCOUNT_NETWORKSTRENGTH_3")
                                 {
-                                    if (m != null)
-                                        m(this, null);
+                                    if (OnNeighborCount3Read != null)
+                                        OnNeighborCount3Read(this, null);
                                 }
 
                                 if (_strSequenceName == "READ_NEIGHBORCOUNT_NETWORKSTRENGTH_4")
                                 {
-                                    if (o != null)
-                                        o(this, null);
+                                    if (OnNeighborCount4Read != null)
+                                        OnNeighborCount4Read(this, null);
                                 }
 
                                 if (_strSequenceName == "READ_NEIGHBORCOUNT_NETWORKSTRENGTH_5")
                                 {
-                                    if (p != null)
-                                        p(this, null);
+                                    if (OnNeighborCount5Read != null)
+                                        OnNeighborCount5Read(this, null);
                                 }
                                 //ReRead Parameterize Write command
                                 if (_strSequenceName.Equals("PARAMETERIZE_DOWNLOAD"))
                                 {
-                                    if (f != null)
-                                        f(this, null);
+                                    if (OnSimlnOff != null)
+                                        OnSimlnOff(this, null);
                                 }
 
                                 //ReRead Diagnosis Write command
                                 if (_strSequenceName.Equals("READ_DIAG_INFO"))
                                 {
-                                    if (h != null)
-                                        h(this, null);
+                                    if (OnDiagSimulate != null)
+                                        OnDiagSimulate(this, null);
                                 }
 
                                 //ReRead Current calibration High and Low values
@@ -170,8 +170,8 @@ namespace GARVAVIA
                                     // marked invalid; the flag is cleared right after this block.
                                     if ((!_blnInvalidSelection))
                                     {
-                                        if (d != null)
-                                            d(this, null);
+                                        if (OnTrimDone != null)
+                                            OnTrimDone(this, null);
                                     }
                                 }
 
@@ -180,8 +180,8 @@ namespace GARVAVIA
                                 // name.
                                 if (_strSequenceName.Equals("UPLOAD") || (_strSequenceName == "PARAMETERIZE_UPLOAD") || (_strSequenceName == "SIMULATE") || (_strSequenceName == "DOWNLOAD") || (_strSequenceName == "PARAMETERIZE_DOWNLOAD"))
                                 {
-                                    if (j != null)
-                                        j(this, null);
+                                    if (OnSupressPencilIcon != null)
+                                        OnSupressPencilIcon(this, null);
                                 }
 
                                 // When an adjust was running, the stored name is cleared so that

@@ -718,7 +718,8 @@ namespace GARVAVIA
                                             MCfree,
                                             MCother,
                                             MCuser,
-                                            MCoff}
+                                            MCoff,
+                                            MCinvalid}
 
         /// <summary>
         /// The implicit values run from MTresistor = 0 to MToff = 5, so the default value is
