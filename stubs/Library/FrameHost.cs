@@ -1,0 +1,106 @@
+// Stand-in for the FDT frame that hosts the DTM: it owns the applet item manager over the device
+// stand-in, starts the DTM's start-always view, connects, opens the DTM's controls through
+// IDtmActiveXControl.Init and closes them again.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Windows.Forms;
+using Jigfdt.Fdt100;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    public sealed class FrameHost : IDtm, IFDTManagerCallback, IExposed, IUserActionLog, IConnectingHost
+    {
+        readonly Dictionary<string, IView> _controls = new Dictionary<string, IView>();
+        IDTMStartAlwaysCallback _alwaysView;
+
+        public FrameHost(DeviceData data)
+        {
+            Manager = new AppletItemManager(data) { Host = this };
+        }
+
+        public AppletItemManager Manager { get; private set; }
+
+        public DeviceData Device { get { return Manager.Data; } }
+
+        /// <summary>Raised when a control asks to be closed (CloseActivex), with its invoke id.</summary>
+        public event EventHandler<string> ControlClosed;
+
+        /// <summary>The item lists the DTM reported changed (OnItemListChanged).</summary>
+        public readonly List<ItemListtype> ItemListChanges = new List<ItemListtype>();
+
+        /// <summary>Initializes the start-always view with this frame and registers it as a view.</summary>
+        public bool Start(IDTMStartAlwaysCallback alwaysView)
+        {
+            _alwaysView = alwaysView;
+            return alwaysView.Initialize(this) && Manager.fncRegisterView((IView)alwaysView) == GeneralCodes.OK;
+        }
+
+        /// <summary>Connects: the frame's connect items go to the connected state.</summary>
+        public bool Connect()
+        {
+            return Manager.Put(Manager.Find("&&Menu_State&&Connect"), 2, 0) == GeneralCodes.OK
+                & Manager.Put(Manager.Find("&&private&&Connect"), (int)ConnectState.Connected, 0) == GeneralCodes.OK;
+        }
+
+        /// <summary>Opens a control the way the frame does.</summary>
+        public bool Open(IDtmActiveXControl control, string invokeId, string functionCall)
+        {
+            return control.Init(invokeId, functionCall, this);
+        }
+
+        public bool Close(string invokeId)
+        {
+            lock (_controls)
+                if (invokeId == null || !_controls.Remove(invokeId))
+                    return false;
+            EventHandler<string> closed = ControlClosed;
+            if (closed != null)
+                closed(this, invokeId);
+            return true;
+        }
+
+        #region IFDTManagerCallback
+
+        public IDTMStartAlwaysCallback FetchStartAlwaysView() { return _alwaysView; }
+
+        public IAppletItemManager FetchAppletItemmanager() { return Manager; }
+
+        public bool InvokeSVAppletRegisterView(ref IView view, string invokeId, string functionCall)
+        {
+            if (Manager.fncRegisterView(view) != GeneralCodes.OK)
+                return false;
+            lock (_controls)
+                _controls[invokeId ?? string.Empty] = view;
+            return true;
+        }
+
+        /// <summary>Runs the requested sequence.</summary>
+        public bool NormalSequenceRequest(string requestId, string sequenceName)
+        {
+            return Manager.Sequences.Start(sequenceName, false) == GeneralCodes.OK;
+        }
+
+        public void OnItemListChanged(ItemListtype type)
+        {
+            lock (ItemListChanges)
+                ItemListChanges.Add(type);
+        }
+
+        public void ReleaseStartAlwaysViewRef() { _alwaysView = null; }
+
+        public void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo)
+        {
+            Log(parameterName, changedFrom + " -> " + changedTo);
+        }
+
+        #endregion
+
+        public IUserActionLog GetUserActionLog() { return this; }
+
+        public void Log(string action, string detail)
+        {
+            Trace.WriteLine("user action: " + action + " " + detail);
+        }
+    }
+}

@@ -1,1 +1,0 @@
-namespace DRAVEVIO.DTM500.Library { }
