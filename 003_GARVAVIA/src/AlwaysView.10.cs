@@ -4,7 +4,6 @@ using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using NLSLibrary;
 #pragma warning disable 1591
 
 namespace GARVAVIA

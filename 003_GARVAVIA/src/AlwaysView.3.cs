@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DRAVEVIO.DTM500.Library;
-using GARVAVIA.Transmitter;
 using System.Collections;
 using System.Diagnostics;
 using System.IO;

@@ -1,4 +1,3 @@
-using DTG;
 using System.Xml;
 using System;
 using System.Threading;

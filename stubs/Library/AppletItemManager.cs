@@ -32,7 +32,7 @@ namespace DRAVEVIO.DTM500.Library
     {
         const string ObjectLimitPrefix = "&&ObjectLimit&&";
         readonly object _lock = new object();
-        readonly Dictionary<string, AppletItem> _byName = new Dictionary<string, AppletItem>();
+        readonly Dictionary<string, AppletItem> _byName = new Dictionary<string, AppletItem>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<int, AppletItem> _byHandle = new Dictionary<int, AppletItem>();
         readonly Dictionary<int, IView> _views = new Dictionary<int, IView>();
         readonly Dictionary<int, List<Subscription>> _subscriptions = new Dictionary<int, List<Subscription>>();

@@ -50,7 +50,7 @@ namespace DRAVEVIO.DTM500.Library
 
     public sealed class DTGSVItems : IDisposable
     {
-        readonly Dictionary<string, DTGSVItem> _items = new Dictionary<string, DTGSVItem>();
+        readonly Dictionary<string, DTGSVItem> _items = new Dictionary<string, DTGSVItem>(StringComparer.OrdinalIgnoreCase);
         readonly AppletItemManager _manager;
         readonly int _viewHandle;
 

@@ -35,7 +35,7 @@ namespace DRAVEVIO.DTM500.Library
         public const string DefaultFileName = "device.txt";
 
         public readonly Dictionary<string, string> General = new Dictionary<string, string>();
-        public readonly Dictionary<string, ItemDefinition> Items = new Dictionary<string, ItemDefinition>();
+        public readonly Dictionary<string, ItemDefinition> Items = new Dictionary<string, ItemDefinition>(StringComparer.OrdinalIgnoreCase);
         public readonly Dictionary<string, List<KeyValuePair<int, string>>> Enumerations = new Dictionary<string, List<KeyValuePair<int, string>>>();
         public readonly Dictionary<string, RecordDefinition> Records = new Dictionary<string, RecordDefinition>();
         public readonly Dictionary<string, List<string>> Sequences = new Dictionary<string, List<string>>();
@@ -43,7 +43,7 @@ namespace DRAVEVIO.DTM500.Library
         public readonly List<string[]> ObserveObjects = new List<string[]>();
 
         /// <summary>The values held by the device itself, by item name.</summary>
-        public readonly Dictionary<string, object> DeviceValues = new Dictionary<string, object>();
+        public readonly Dictionary<string, object> DeviceValues = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>The HART response code each record answers with; 0 unless set.</summary>
         public readonly Dictionary<string, int> ResponseCodes = new Dictionary<string, int>();

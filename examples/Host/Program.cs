@@ -1,0 +1,117 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using GARVAVIA;
+
+namespace Host
+{
+    /// <summary>
+    /// Does the frame's part and no more: starts the stand-in frame over the device data, starts
+    /// the DTM's always view, connects, and opens a window that offers the frame's calls.
+    /// </summary>
+    public static class Program
+    {
+        [STAThread]
+        public static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.Run(new HostWindow(args.Length > 0 ? DeviceData.Load(args[0]) : DeviceData.Load()));
+        }
+    }
+
+    public sealed class HostWindow : Form
+    {
+        readonly TextBox _result = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, WordWrap = false };
+        readonly FlowLayoutPanel _calls = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+        DatasetItem[] _dataset = new DatasetItem[0];
+
+        public HostWindow(DeviceData device)
+        {
+            Frame = new FrameHost(device);
+            AlwaysView = new AlwaysView();
+            Frame.Start(AlwaysView);
+            Frame.Connect();
+
+            Text = "DTM host";
+            Width = 900;
+            Height = 600;
+            Controls.Add(_result);
+            Controls.Add(_calls);
+            Offer("Upload", () => Show("UPLOAD", AlwaysView.StartSequence("UPLOAD", false)));
+            Offer("Download", () => Show("DOWNLOAD", AlwaysView.StartSequence("DOWNLOAD", false)));
+            Offer("Device status", DeviceStatus);
+            Offer("Verify dataset", () => Show("VerifyDataset", Callback.VerifyDataset()));
+            Offer("Fetch for comparison", () => Show("FetchDatasetforDiagnosisComparison", Callback.FetchDatasetforDiagnosisComparison(ref _dataset), Dataset()));
+            Offer("Compare", Compare);
+            foreach (SingleDataAccessType type in Enum.GetValues(typeof(SingleDataAccessType)))
+            {
+                SingleDataAccessType access = type;
+                Offer("Fetch " + type, () => Show("FetchDatasetforSingleDataAccess " + access, Callback.FetchDatasetforSingleDataAccess(ref _dataset, access), Dataset()));
+            }
+            Offer("Verify and update", VerifyAndUpdate);
+        }
+
+        public FrameHost Frame { get; private set; }
+
+        public AlwaysView AlwaysView { get; private set; }
+
+        IDTMStartAlwaysCallback Callback { get { return AlwaysView; } }
+
+        /// <summary>The text of the last result shown.</summary>
+        public string Result { get { return _result.Text; } }
+
+        /// <summary>Adds a button for a call; clicking it runs the call.</summary>
+        public Button Offer(string caption, Action call)
+        {
+            var button = new Button { Text = caption, AutoSize = true, Tag = call };
+            button.Click += (sender, e) => call();
+            _calls.Controls.Add(button);
+            return button;
+        }
+
+        /// <summary>Runs the call offered under the caption, as its button does.</summary>
+        public void Call(string caption)
+        {
+            ((Action)_calls.Controls.OfType<Button>().First(b => b.Text == caption).Tag)();
+        }
+
+        void DeviceStatus()
+        {
+            DeviceStatusFlag status = DeviceStatusFlag.Stable;
+            StatusInformation[] info = new StatusInformation[0];
+            bool ok = Callback.GetOnlineDeviceStatus(ref status, ref info);
+            Show("GetOnlineDeviceStatus", ok, status + Environment.NewLine + Lines(info));
+        }
+
+        void Compare()
+        {
+            DatasetComparisonStatusFlag status = DatasetComparisonStatusFlag.DatasetIdenticalFlag;
+            StatusInformation[] info = new StatusInformation[0];
+            bool ok = Callback.CompareOnlineDiagnosisDataset(ref status, ref info);
+            Show("CompareOnlineDiagnosisDataset", ok, status + Environment.NewLine + Lines(info));
+        }
+
+        void VerifyAndUpdate()
+        {
+            StatusInformation[] info = new StatusInformation[0];
+            bool ok = Callback.VerifyDatasetandUpdateforSingleDataAccess(ref _dataset, ref info, SingleDataAccessType.WriteToDevice);
+            Show("VerifyDatasetandUpdateforSingleDataAccess", ok, Lines(info));
+        }
+
+        string Dataset()
+        {
+            return string.Join(Environment.NewLine, (_dataset ?? new DatasetItem[0]).Where(d => d.Parameter != null).Select(d => d.Parameter + " = " + d.Value));
+        }
+
+        static string Lines(StatusInformation[] info)
+        {
+            return string.Join(Environment.NewLine, (info ?? new StatusInformation[0]).Where(i => i.name != null).Select(i => i.name + ": " + i.description));
+        }
+
+        void Show(string call, object result, string detail = "")
+        {
+            _result.Text = call + ": " + result + Environment.NewLine + detail;
+        }
+    }
+}
