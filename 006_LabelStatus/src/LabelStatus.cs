@@ -50,7 +50,7 @@ namespace LabelStatus
             set
             {
                 _lblPreviousState = value;
-                this.Invalidate();
+                this.Invalidate(true);
             }
         }
 
@@ -64,7 +64,7 @@ namespace LabelStatus
             set
             {
                 _lblPresentState = value;
-                this.Invalidate();
+                this.Invalidate(true);
 
             }
         }
@@ -79,7 +79,7 @@ namespace LabelStatus
             set
             {
                 _lblNextState = value;
-                this.Invalidate();
+                this.Invalidate(true);
             }
         }
        

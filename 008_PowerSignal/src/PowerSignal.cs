@@ -58,6 +58,7 @@ namespace PowerSignal
 			set
 			{
 				powerlevel = value;
+				this.Invalidate();
 			}
 		}
 

@@ -68,7 +68,7 @@ namespace TrafficLight
             set
             {
                 _joinstatus = value;
-                this.Invalidate();
+                this.Invalidate(true);
             }
         }
 
