@@ -51,10 +51,10 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The field device status byte sent with every response.</summary>
         public int DeviceStatus;
 
-        /// <summary>Reads the data file beside the stand-in's assembly.</summary>
+        /// <summary>Reads the data file in the program's folder.</summary>
         public static DeviceData Load()
         {
-            return Load(Path.Combine(Path.GetDirectoryName(typeof(DeviceData).Assembly.Location), DefaultFileName));
+            return Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, DefaultFileName));
         }
 
         public static DeviceData Load(string path)
