@@ -9,6 +9,8 @@ for project in product/Product.csproj tests/Tests.csproj examples/*/*.csproj; do
   dotnet build "$project" -nologo -v quiet
 done
 
+# The DTM's code joins paths with backslashes; Mono maps them.
+export MONO_IOMAP=all
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 display=()
 if [ -z "${DISPLAY:-}" ]; then

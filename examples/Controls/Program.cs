@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
 using GARVAVIA;
 using GARVAVIA.Src.Diagnosis;
 using NHU200WLWirelessSignalControl;
@@ -11,7 +12,7 @@ using PowerSignal;
 // Shows each stand-alone control with values from the command line, given as name=value:
 //   previous= present= next= (LabelStatus)  strength= robust= (FieldKeyWirelessSignal)
 //   power= (Powersignal)  join= (TrafficLight)  sort= order= (ListView column, Ascending/Descending)
-//   progress= (VerticalProgressBar)
+//   progress= (VerticalProgressBar)  label= (LabelExtended's item value)
 static class Program
 {
     [STAThread]
@@ -38,7 +39,14 @@ static class Program
 
         panel.Controls.Add(new VerticalProgressBar { Size = new Size(20, 120), Value = Number("progress", 60) });
 
-        // LabelExtended: a LabelExtended bound to a stand-in item is added here later.
+        // LabelExtended bound to the stand-in item PRIMARY_RANGE_HIGH: the device holds the value and
+        // the frame stand-in reads it.
+        var frame = new FrameHost(DeviceData.Load());
+        frame.Device.DeviceValues["PRIMARY_RANGE_HIGH"] = double.Parse(Text("label", "42.5"), CultureInfo.InvariantCulture);
+        var label = new DorraVio.LabelExtended { ObjectNameLabel = "PRIMARY_RANGE_HIGH", SetPrecision = 2, AutoSize = true };
+        ((IRegUnregister)label).Register(frame.Manager, null);
+        frame.NormalSequenceRequest("1", "UPLOAD");
+        panel.Controls.Add(label);
 
         Application.Run(new Form { Text = "Controls", Size = new Size(800, 400), Controls = { panel } });
     }
