@@ -3,12 +3,14 @@ using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using GARVAVIA;
+using Jigfdt.Fdt100;
 
 namespace Host
 {
     /// <summary>
     /// Does the frame's part and no more: starts the stand-in frame over the device data, starts
-    /// the DTM's always view, connects, and opens a window that offers the frame's calls.
+    /// the DTM's always view, connects, and opens a window that offers the frame's calls and the
+    /// DTM's controls (every IDtmActiveXControl the DTM holds).
     /// </summary>
     public static class Program
     {
@@ -22,9 +24,11 @@ namespace Host
 
     public sealed class HostWindow : Form
     {
-        readonly TextBox _result = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, WordWrap = false };
+        readonly TextBox _result = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Bottom, Height = 150, WordWrap = false };
         readonly FlowLayoutPanel _calls = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+        readonly TabControl _views = new TabControl { Dock = DockStyle.Fill };
         DatasetItem[] _dataset = new DatasetItem[0];
+        int _invokeId;
 
         public HostWindow(DeviceData device)
         {
@@ -36,8 +40,10 @@ namespace Host
             Text = "DTM host";
             Width = 900;
             Height = 600;
+            Controls.Add(_views);
             Controls.Add(_result);
             Controls.Add(_calls);
+            Frame.ControlClosed += (sender, invokeId) => Closed(invokeId);
             Offer("Upload", () => Show("UPLOAD", AlwaysView.StartSequence("UPLOAD", false)));
             Offer("Download", () => Show("DOWNLOAD", AlwaysView.StartSequence("DOWNLOAD", false)));
             Offer("Device status", DeviceStatus);
@@ -50,6 +56,11 @@ namespace Host
                 Offer("Fetch " + type, () => Show("FetchDatasetforSingleDataAccess " + access, Callback.FetchDatasetforSingleDataAccess(ref _dataset, access), Dataset()));
             }
             Offer("Verify and update", VerifyAndUpdate);
+            foreach (Type type in typeof(AlwaysView).Assembly.GetTypes().Where(t => typeof(IDtmActiveXControl).IsAssignableFrom(t) && typeof(Control).IsAssignableFrom(t)))
+            {
+                Type view = type;
+                Offer(type.Name, () => Open(view));
+            }
         }
 
         public FrameHost Frame { get; private set; }
@@ -74,6 +85,33 @@ namespace Host
         public void Call(string caption)
         {
             ((Action)_calls.Controls.OfType<Button>().First(b => b.Text == caption).Tag)();
+        }
+
+        /// <summary>Opens one of the DTM's controls in a page of the window, as the frame does.</summary>
+        public Control Open(Type type)
+        {
+            var control = (Control)Activator.CreateInstance(type);
+            string invokeId = (++_invokeId).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            Show("Init " + type.Name, Frame.Open((IDtmActiveXControl)control, invokeId, string.Empty));
+            var page = new TabPage(type.Name) { Tag = invokeId };
+            control.Dock = DockStyle.Fill;
+            page.Controls.Add(control);
+            _views.TabPages.Add(page);
+            _views.SelectedTab = page;
+            return control;
+        }
+
+        /// <summary>The pages of the controls open now.</summary>
+        public TabControl.TabPageCollection Views { get { return _views.TabPages; } }
+
+        void Closed(string invokeId)
+        {
+            TabPage page = _views.TabPages.Cast<TabPage>().FirstOrDefault(p => (string)p.Tag == invokeId);
+            if (page != null)
+            {
+                _views.TabPages.Remove(page);
+                page.Dispose();
+            }
         }
 
         void DeviceStatus()
