@@ -730,7 +730,8 @@ namespace GARVAVIA
                                         MTcombi,
                                         MTfree,
                                         MTlinear,
-                                        MToff}
+                                        MToff,
+                                        Voltage_Current_Loop, Ohms, BridgeCell, Vortex_Flow, Coupled_Coil}
 
         /// <summary>
         /// Off is 0, so a default or zeroed value means no signalling. Pulse is 1 and Permanant is

@@ -38,6 +38,8 @@ namespace GARVAVIA
 		HID_GrundlegendeFunktionen = 1089,   	//Grundlegende Funktionen
 		HID_BedienenGtBeobachten = 1090,   	//Bedienen > Beobachten
 		HID_BedienenGtTrend = 1091,   	//Bedienen > Trend
+        DTM_OBSERVE = HID_BedienenGtBeobachten,
+        DTM_TREND = HID_BedienenGtTrend,
 		HID_Diagnose = 1092,   	//Diagnose
 		HID_DiagnoseBersicht = 1093,   	//Diagnose – Übersicht
 		HID_DiagnoseBersichtSimulation = 1094,   	//Diagnose – Übersicht Simulation
@@ -192,6 +194,8 @@ namespace GARVAVIA
         HID_BasicHandlings = 1007,
         HID_ProcessVariablesGtObserve = 1008,
         HID_ProcessVariablesGtTrend = 1009,
+        DTM_OBSERVE = HID_ProcessVariablesGtObserve,
+        DTM_TREND = HID_ProcessVariablesGtTrend,
         HID_Diagnostics = 1010,
         HID_DiagnosticsOverview = 1011,
         HID_DiagnosticsOverviewSimulation = 1012,

@@ -14,6 +14,7 @@ using Jigfdt.Fdt100;
 using Microsoft.Win32;
 using Telerik.WinControls.UI;
 using GeneralCodes = DRAVEVIO.DTM500.Library.GeneralCodes;
+using DTGLabel = DorraVio.LabelExtended;
 
 #endregion
 
