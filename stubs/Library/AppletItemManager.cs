@@ -113,7 +113,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// Puts a value. A value the item can't hold (wrong type, out of range, not in its
         /// enumeration, too long) fails. The views registered at the item are notified when the value
-        /// changes; the view that put it gets the PutCalling bit.
+        /// changes; the view that put it gets the PutCalling bit, and a change carries the OldValue bit.
         /// </summary>
         public GeneralCodes Put(AppletItem item, object value, int putter, int stateInfo = 0, bool always = false)
         {
@@ -128,11 +128,11 @@ namespace DRAVEVIO.DTM500.Library
                 if (changed)
                     item.OldValue = item.Value;
                 item.Value = converted;
-                if (fromDevice)
+                if (fromDevice || (item.Definition != null && item.Definition.Local))
                     item.Shadow = converted;
             }
             if (changed || always || (stateInfo & (int)StateInfo.Read) != 0)
-                Notify(item, stateInfo, putter);
+                Notify(item, stateInfo | (changed ? (int)StateInfo.OldValue : 0), putter);
             return GeneralCodes.OK;
         }
 

@@ -50,7 +50,9 @@ namespace DRAVEVIO.DTM500.Library
 
     public sealed class DTGSVItems : IDisposable
     {
-        readonly Dictionary<string, DTGSVItem> _items = new Dictionary<string, DTGSVItem>(StringComparer.OrdinalIgnoreCase);
+        // A name may be registered more than once (a callback registers an item for a moment); the
+        // latest registration is the one found, and the view stays registered until the last goes.
+        readonly Dictionary<string, List<DTGSVItem>> _items = new Dictionary<string, List<DTGSVItem>>(StringComparer.OrdinalIgnoreCase);
         readonly AppletItemManager _manager;
         readonly int _viewHandle;
 
@@ -70,10 +72,10 @@ namespace DRAVEVIO.DTM500.Library
 
         void OnChanged(AppletItem item)
         {
-            DTGSVItem svItem;
+            List<DTGSVItem> svItems;
             lock (_items)
-                _items.TryGetValue(item.Name, out svItem);
-            if (svItem != null)
+                svItems = _items.TryGetValue(item.Name, out svItems) ? svItems.ToList() : new List<DTGSVItem>();
+            foreach (DTGSVItem svItem in svItems)
                 svItem.RaiseValueChanged(_manager.GetValue(item, svItem.Shadow));
         }
 
@@ -109,8 +111,13 @@ namespace DRAVEVIO.DTM500.Library
             if (_manager.fncRegisterViewAtAppletItem(item.ItemName, false, _viewHandle, ref handle, 0, 0) != GeneralCodes.OK)
                 return false;
             item.ItemHandle = handle;
+            List<DTGSVItem> list;
             lock (_items)
-                _items[item.ItemName] = item;
+            {
+                if (!_items.TryGetValue(item.ItemName, out list))
+                    _items[item.ItemName] = list = new List<DTGSVItem>();
+                list.Add(item);
+            }
             return true;
         }
 
@@ -119,7 +126,14 @@ namespace DRAVEVIO.DTM500.Library
             if (item == null)
                 return GeneralCodes.E_FAIL;
             lock (_items)
+            {
+                List<DTGSVItem> list;
+                if (!_items.TryGetValue(item.ItemName, out list) || !list.Remove(item))
+                    return GeneralCodes.OBJECT_NOT_FOUND;
+                if (list.Count > 0)
+                    return GeneralCodes.OK;
                 _items.Remove(item.ItemName);
+            }
             return (GeneralCodes)_manager.fncUnRegisterViewAtAppletItem(_viewHandle, item.ItemHandle, item.Shadow);
         }
 
@@ -132,15 +146,15 @@ namespace DRAVEVIO.DTM500.Library
 
         public DTGSVItem GetItemByName(string itemName)
         {
-            DTGSVItem item;
+            List<DTGSVItem> list;
             lock (_items)
-                return itemName != null && _items.TryGetValue(itemName, out item) ? item : null;
+                return itemName != null && _items.TryGetValue(itemName, out list) ? list[list.Count - 1] : null;
         }
 
         public DTGSVItem GetItemByHandle(int itemHandle)
         {
             lock (_items)
-                return _items.Values.FirstOrDefault(i => i.ItemHandle == itemHandle);
+                return _items.Values.Select(l => l[l.Count - 1]).FirstOrDefault(i => i.ItemHandle == itemHandle);
         }
 
         #endregion
@@ -289,7 +303,7 @@ namespace DRAVEVIO.DTM500.Library
             _manager.Changed -= OnChanged;
             List<DTGSVItem> items;
             lock (_items)
-                items = _items.Values.ToList();
+                items = _items.Values.SelectMany(l => l).ToList();
             foreach (DTGSVItem item in items)
                 UnRegister(item);
         }
