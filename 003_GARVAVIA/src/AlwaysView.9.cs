@@ -65,40 +65,38 @@ namespace GARVAVIA
                 }
 
 
-                // A fixed block of 200 slots is allocated. The item list below adds 22 named
-                // values, 320 fixpoint values and 5 identity values, so the helper decides how
-                // many are actually stored.
-                dataset = new DatasetItem[200];
+                // One slot for each item added below: 22 named values, 320 fixpoint values and 5
+                // identity values.
+                dataset = new DatasetItem[347];
 
-                // The index is passed by value and never advanced here, so every call receives 0;
-                // placement in the array depends on the helper.
+                // Each call gets the next slot.
                 iDataSetIndex = 0;
 
-                bResult = UpdateDataSetforSingleDataAccess("SENSORTYPE1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
+                bResult = UpdateDataSetforSingleDataAccess("SENSORTYPE1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
                 // Short-circuit chaining: once one item fails, the later items are not added at
                 // all and false is returned.
-                bResult = bResult && UpdateDataSetforSingleDataAccess("WIRE_NUMBER1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("MEASTYPE_CJMODE1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("SENSORTYPE2", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("WIRE_NUMBER2", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("MEASTYPE_CJMODE2", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("Drift_limit_2", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("DriftTimeLimit", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("WIRE_NUMBER1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("MEASTYPE_CJMODE1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("SENSORTYPE2", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("WIRE_NUMBER2", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("MEASTYPE_CJMODE2", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("Drift_limit_2", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("DriftTimeLimit", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
 
-                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_UNITS", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_DAMP", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("AO_REACTION", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_LOW", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_HIGH", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_LOW_LIMIT", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_HIGH_LIMIT", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_LOW_LIMIT", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_HIGH_LIMIT", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("CFG_SV_SELECT", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("CFG_QV_SELECT", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("CFG_TV_SELECT", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("INPUT_ENG_UNIT_SENSOR1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("OUTPUT_ENG_UNIT_SENSOR1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_UNITS", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_DAMP", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("AO_REACTION", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_LOW", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_HIGH", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_LOW_LIMIT", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_HIGH_LIMIT", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_LOW_LIMIT", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_HIGH_LIMIT", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("CFG_SV_SELECT", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("CFG_QV_SELECT", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("CFG_TV_SELECT", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("INPUT_ENG_UNIT_SENSOR1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("OUTPUT_ENG_UNIT_SENSOR1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
 
                 // Five fixpoint tables (0 to 4) of 32 points (0 to 31), each point an x and a y
                 // value, giving names such as FIXPOINT_TABLE2_VALUE7_x; 5 * 32 * 2 = 320 items.
@@ -109,16 +107,16 @@ namespace GARVAVIA
                         strTemp = "FIXPOINT_TABLE" + i + "_VALUE" + j + "_x";
                         strTemp1 = "FIXPOINT_TABLE" + i + "_VALUE" + j + "_y";
 
-                        bResult = bResult && UpdateDataSetforSingleDataAccess(strTemp, DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                        bResult = bResult && UpdateDataSetforSingleDataAccess(strTemp1, DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
+                        bResult = bResult && UpdateDataSetforSingleDataAccess(strTemp, DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                        bResult = bResult && UpdateDataSetforSingleDataAccess(strTemp1, DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
                     }
                 }
 
-                bResult = bResult && UpdateDataSetforSingleDataAccess("MFR_ID", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("MFR_DEVICE_TYPE", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("DEVICE_PROFILE_CODE", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("DEVICE_ID", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("FINAL_ASSEMBLY_NUMBER", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("MFR_ID", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("MFR_DEVICE_TYPE", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("DEVICE_PROFILE_CODE", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("DEVICE_ID", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("FINAL_ASSEMBLY_NUMBER", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
 
                 // Records which list the caller asked for. A type not matched here leaves the
                 // previous list type in place.
