@@ -908,11 +908,14 @@ namespace GARVAVIA
             DTGSequence objSequence = this._objSequenceManager.GetSequenceByIdentifier(strSequenceName);
             if (null == objSequence)
             {
-                // An unknown sequence is registered on demand before it is requested.
-                if (null == this._objSequenceManager.RegisterSequence(strSequenceName, 0))
+                // An unknown sequence is registered on demand before it is requested, and its
+                // state changes are handled like those of the sequences registered on connect.
+                objSequence = this._objSequenceManager.RegisterSequence(strSequenceName, 0);
+                if (null == objSequence)
                 {
                     return GeneralCodes.ERROR;
                 }
+                objSequence.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(SeqSequenceStateChanged);
             }
             GeneralCodes rc;
             // Every request is sent with a new GUID as its identifier.
