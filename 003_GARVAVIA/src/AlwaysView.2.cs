@@ -903,11 +903,12 @@ namespace GARVAVIA {
                                 break;
                             }
                             // The matched sequence is kept in a field, so it stays the current
-                            // sequence after this call.
-                            _seqCurrentSequence = _objSequenceManager.GetSequenceByIdentifier(objTool.ItemName);
-                            if (_seqCurrentSequence == null) {
+                            // sequence after this call; an item that is no sequence leaves it.
+                            DTGSequence objSequence = _objSequenceManager.GetSequenceByIdentifier(objTool.ItemName);
+                            if (objSequence == null) {
                                 break;
                             }
+                            _seqCurrentSequence = objSequence;
                             _seqCurrentSequence.RaiseEvent(objTool.ItemName, vNewValue, lStateInfo, bShadowValue);
                         }
                         break;
