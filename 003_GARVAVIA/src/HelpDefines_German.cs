@@ -140,6 +140,7 @@ namespace GARVAVIA
         HID_Freistilkennlinien = 1145,   	//Freistil-Kennlinien
 		
         HID_Kalibrierung = 1146,   	//Kalibrierung
+        IDH_X300Calibration = HID_Kalibrierung,
 		HID_Eingangsabgleich = 1147,   	//Eingangsabgleich
 		
         /// <summary>
@@ -250,6 +251,7 @@ namespace GARVAVIA
         HID_WirelessSettings = 1058,
         HID_BurstConfiguration = 1059,
         HID_Calibration = 1060,
+        IDH_X300Calibration = HID_Calibration,
         HID_InputTrim = 1061,
         HID_ResetTrim = 1062,
         HID_SinglePointTrimOfSensors1And2 = 1063,

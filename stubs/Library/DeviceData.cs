@@ -20,6 +20,8 @@ namespace DRAVEVIO.DTM500.Library
         public double Min = double.NaN;
         public double Max = double.NaN;
         public int Length;
+        /// <summary>A local item (the DTM's own, not held by the device): a put sets its device-side value too.</summary>
+        public bool Local;
     }
 
     public sealed class RecordDefinition
@@ -133,6 +135,7 @@ namespace DRAVEVIO.DTM500.Library
                     case "min": item.Min = Number(value); break;
                     case "max": item.Max = Number(value); break;
                     case "len": item.Length = int.Parse(value, CultureInfo.InvariantCulture); break;
+                    case "local": item.Local = true; break;
                 }
             }
             item.Value = Parse(item.Type, cols.Length > 2 ? cols[2] : string.Empty);

@@ -10,7 +10,7 @@ namespace GARVAVIA.Src.Calibration
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel panel2;
         private DRAVEVIO.DTM500.Library.DTGButtonControl dtgButtonControl1;
-        private DRAVEVIO.DTM500.Library.DTGLabel dtglblWindowName;
+        private DorraVio.LabelExtended dtglblWindowName;
         private System.Windows.Forms.Panel panel3;
         private Telerik.WinControls.UI.RadTreeView radTreeView1;
         private System.Windows.Forms.GroupBox grpbxSensor2;
@@ -25,10 +25,10 @@ namespace GARVAVIA.Src.Calibration
         private System.Windows.Forms.Button btnResetTrim2;
         private System.Windows.Forms.Button btnTrimHigh2;
         private System.Windows.Forms.Button btnTrimLow2;
-        private DRAVEVIO.DTM500.Library.DTGLabel txtLowTrim1Value;
-        private DRAVEVIO.DTM500.Library.DTGLabel txtHighTrim1Value;
-        private DRAVEVIO.DTM500.Library.DTGLabel txtTrimLow2Value;
-        private DRAVEVIO.DTM500.Library.DTGLabel txtTrimHigh2Value;
+        private DorraVio.LabelExtended txtLowTrim1Value;
+        private DorraVio.LabelExtended txtHighTrim1Value;
+        private DorraVio.LabelExtended txtTrimLow2Value;
+        private DorraVio.LabelExtended txtTrimHigh2Value;
 
         protected override void Dispose(bool disposing)
         {
@@ -51,19 +51,19 @@ namespace GARVAVIA.Src.Calibration
             this.radTreeView1 = new Telerik.WinControls.UI.RadTreeView();
             this.dtgButtonControl1 = new DRAVEVIO.DTM500.Library.DTGButtonControl();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.dtglblWindowName = new DRAVEVIO.DTM500.Library.DTGLabel();
+            this.dtglblWindowName = new DorraVio.LabelExtended();
             this.panel3 = new System.Windows.Forms.Panel();
             this.grpbxSensor2 = new System.Windows.Forms.GroupBox();
-            this.txtTrimHigh2Value = new DRAVEVIO.DTM500.Library.DTGLabel();
-            this.txtTrimLow2Value = new DRAVEVIO.DTM500.Library.DTGLabel();
+            this.txtTrimHigh2Value = new DorraVio.LabelExtended();
+            this.txtTrimLow2Value = new DorraVio.LabelExtended();
             this.txtTrimHigh2 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
             this.txtLowTrim2 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
             this.btnResetTrim2 = new System.Windows.Forms.Button();
             this.btnTrimHigh2 = new System.Windows.Forms.Button();
             this.btnTrimLow2 = new System.Windows.Forms.Button();
             this.grpbxSensor1 = new System.Windows.Forms.GroupBox();
-            this.txtHighTrim1Value = new DRAVEVIO.DTM500.Library.DTGLabel();
-            this.txtLowTrim1Value = new DRAVEVIO.DTM500.Library.DTGLabel();
+            this.txtHighTrim1Value = new DorraVio.LabelExtended();
+            this.txtLowTrim1Value = new DorraVio.LabelExtended();
             this.txtTrimHigh1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
             this.txtLowTrim1 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
             this.btnResetTrim1 = new System.Windows.Forms.Button();
