@@ -41,8 +41,8 @@ public sealed class LabelExtendedTests : IDisposable
     public void ShowsAnEnumValueAsItsText()
     {
         Bind("SENSORTYPE1");
-        FromDevice("SENSORTYPE1", 51.0);
-        Assert.Equal("Thermocouple Type K", _label.Caption);
+        FromDevice("SENSORTYPE1", 137.0);
+        Assert.Equal("Thermocouple type K", _label.Caption);
     }
 
     [Fact]
