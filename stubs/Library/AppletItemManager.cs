@@ -131,7 +131,8 @@ namespace DRAVEVIO.DTM500.Library
                 if (fromDevice || (item.Definition != null && item.Definition.Local))
                     item.Shadow = converted;
             }
-            if (changed || always || (stateInfo & (int)StateInfo.Read) != 0)
+            // A put to a local item notifies even when the value stays (a view rebinds a label and puts it).
+            if (changed || always || (stateInfo & (int)StateInfo.Read) != 0 || (item.Definition != null && item.Definition.Local))
                 Notify(item, stateInfo | (changed ? (int)StateInfo.OldValue : 0), putter);
             return GeneralCodes.OK;
         }
