@@ -498,25 +498,25 @@ namespace GARVAVIA.Src.Calibration
             // and ShowSensor1 writes the title afterwards.
             if (strWindow == objAlwaysView.LoadResString(grpbxSensor1.Text))
             {
-                strCaption = objAlwaysView.LoadResString("DTM_CALIBRATION") + " / " +
-                             objAlwaysView.LoadResString(grpbxSensor1.Text);
+                strWindow = objAlwaysView.LoadResString("DTM_CALIB_SENSOR1");
+                strCaption = objAlwaysView.LoadResString("DTM_CALIBRATION") + " / " + strWindow;
             }
             else if (strWindow == objAlwaysView.LoadResString(grpbxSensor2.Text))
             {
-                strCaption = objAlwaysView.LoadResString("DTM_CALIBRATION") + " / " +
-                             objAlwaysView.LoadResString(grpbxSensor2.Text);
+                strWindow = objAlwaysView.LoadResString("DTM_CALIB_SENSOR2");
+                strCaption = objAlwaysView.LoadResString("DTM_CALIBRATION") + " / " + strWindow;
             }
             this.dtglblWindowName.Text = strCaption;
-            // Each caption is fed back through LoadResString using its current Text. On the first
-            // call that Text is the resource id set in the designer, such as "DTM_CALIB_SENSOR1".
-            grpbxSensor1.Text = objAlwaysView.LoadResString(grpbxSensor1.Text);
-            grpbxSensor2.Text = objAlwaysView.LoadResString(grpbxSensor2.Text);
-            btnResetTrim1.Text = objAlwaysView.LoadResString(btnResetTrim1.Text);
-            btnResetTrim2.Text = objAlwaysView.LoadResString(btnResetTrim2.Text);
-            btnTrimHigh1.Text = objAlwaysView.LoadResString(btnTrimHigh1.Text);
-            btnTrimHigh2.Text = objAlwaysView.LoadResString(btnTrimHigh2.Text);
-            btnTrimLow1.Text = objAlwaysView.LoadResString(btnTrimLow1.Text);
-            btnTrimLow2.Text = objAlwaysView.LoadResString(btnTrimLow2.Text);
+            // Each caption is loaded from the resource id the designer sets, so a later culture
+            // change translates it again.
+            grpbxSensor1.Text = objAlwaysView.LoadResString("DTM_CALIB_SENSOR1");
+            grpbxSensor2.Text = objAlwaysView.LoadResString("DTM_CALIB_SENSOR2");
+            btnResetTrim1.Text = objAlwaysView.LoadResString("BTN_RESET_TRIM");
+            btnResetTrim2.Text = objAlwaysView.LoadResString("BTN_RESET_TRIM");
+            btnTrimHigh1.Text = objAlwaysView.LoadResString("BTN_TRIM_HIGH");
+            btnTrimHigh2.Text = objAlwaysView.LoadResString("BTN_TRIM_HIGH");
+            btnTrimLow1.Text = objAlwaysView.LoadResString("BTN_TRIM_LOW");
+            btnTrimLow2.Text = objAlwaysView.LoadResString("BTN_TRIM_LOW");
         }
 
         /// <summary>
@@ -627,29 +627,30 @@ namespace GARVAVIA.Src.Calibration
         #region Events
         private void btnTrimLow1_Click(object sender, System.EventArgs e)
         {
-            // The sequence name is recorded whatever StartSequence returned, and OnTrimDone uses
-            // it to pick the label to refresh. Only the last started name is kept. If a second
-            // trim starts before the first reports done, the refresh goes to the second.
-            rc = objAlwaysView.StartSequence("WRITE_S1_TRIM_LOW", true);
+            // The sequence name is recorded before the start, as OnTrimDone, which uses it to pick
+            // the label to refresh, may come before StartSequence returns. Only the last started
+            // name is kept. If a second trim starts before the first reports done, the refresh
+            // goes to the second.
             strSeqenceName = "WRITE_S1_TRIM_LOW";
+            rc = objAlwaysView.StartSequence("WRITE_S1_TRIM_LOW", true);
         }
 
         private void btnTrimLow2_Click(object sender, System.EventArgs e)
         {
-            rc = objAlwaysView.StartSequence("WRITE_S2_TRIM_LOW", true);
             strSeqenceName = "WRITE_S2_TRIM_LOW";
+            rc = objAlwaysView.StartSequence("WRITE_S2_TRIM_LOW", true);
         }
 
         private void btnTrimHigh1_Click(object sender, System.EventArgs e)
         {
-            rc = objAlwaysView.StartSequence("WRITE_S1_TRIM_HIGH", true);
             strSeqenceName = "WRITE_S1_TRIM_HIGH";
+            rc = objAlwaysView.StartSequence("WRITE_S1_TRIM_HIGH", true);
         }
 
         private void btnTrimHigh2_Click(object sender, System.EventArgs e)
         {
-            rc = objAlwaysView.StartSequence("WRITE_S2_TRIM_HIGH", true);
             strSeqenceName = "WRITE_S2_TRIM_HIGH";
+            rc = objAlwaysView.StartSequence("WRITE_S2_TRIM_HIGH", true);
         }
 
         private void btnResetTrim1_Click(object sender, System.EventArgs e)
