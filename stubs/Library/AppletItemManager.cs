@@ -113,7 +113,8 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// Puts a value. A value the item can't hold (wrong type, out of range, not in its
         /// enumeration, too long) fails. The views registered at the item are notified when the value
-        /// changes; the view that put it gets the PutCalling bit, and a change carries the OldValue bit.
+        /// changes; the view that put it gets the PutCalling bit, and a change made in the DTM (not an
+        /// exchange with the device) carries the OldValue bit.
         /// </summary>
         public GeneralCodes Put(AppletItem item, object value, int putter, int stateInfo = 0, bool always = false)
         {
@@ -133,7 +134,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             // A put to a local item notifies even when the value stays (a view rebinds a label and puts it).
             if (changed || always || (stateInfo & (int)StateInfo.Read) != 0 || (item.Definition != null && item.Definition.Local))
-                Notify(item, stateInfo | (changed ? (int)StateInfo.OldValue : 0), putter);
+                Notify(item, stateInfo | (changed && !fromDevice ? (int)StateInfo.OldValue : 0), putter);
             return GeneralCodes.OK;
         }
 

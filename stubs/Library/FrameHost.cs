@@ -29,11 +29,17 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The item lists the DTM reported changed (OnItemListChanged).</summary>
         public readonly List<ItemListtype> ItemListChanges = new List<ItemListtype>();
 
-        /// <summary>Initializes the start-always view with this frame and registers it as a view.</summary>
+        /// <summary>
+        /// Initializes the start-always view with this frame, registers it as a view and tells it the
+        /// frame's language (&amp;&amp;private&amp;&amp;CountryCode).
+        /// </summary>
         public bool Start(IDTMStartAlwaysCallback alwaysView)
         {
             _alwaysView = alwaysView;
-            return alwaysView.Initialize(this) && Manager.fncRegisterView((IView)alwaysView) == GeneralCodes.OK;
+            bool started = alwaysView.Initialize(this) && Manager.fncRegisterView((IView)alwaysView) == GeneralCodes.OK;
+            AppletItem countryCode = Manager.Find("&&private&&CountryCode");
+            Manager.Set(countryCode, countryCode.Value);
+            return started;
         }
 
         /// <summary>Connects: the frame's connect items go to the connected state.</summary>
