@@ -679,10 +679,10 @@ namespace GARVAVIA.Src.Operate
             groupBox1.Text = _objAlwaysView.LoadResString("DTM_OBSERVE_VALUE_STATUS");
             // Until the first CFG_*_SELECT notification the stored codes are -1, so the label key
             // passed here is null.
-            dtgLabelTextUnit1.Text = _objAlwaysView.LoadResString(GetVariablelabel((int)_dblPv, "PV"));
-            dtgLabelTextUnit2.Text = _objAlwaysView.LoadResString(GetVariablelabel((int)_dblSv, "SV"));
-            dtgLabelTextUnit3.Text = _objAlwaysView.LoadResString(GetVariablelabel((int)_dblTv, "TV"));
-            dtgLabelTextUnit4.Text = _objAlwaysView.LoadResString(GetVariablelabel((int)_dblQv, "QV"));
+            dtgLabelTextUnit1.CaptionLabel = _objAlwaysView.LoadResString(GetVariablelabel((int)_dblPv, "PV"));
+            dtgLabelTextUnit2.CaptionLabel = _objAlwaysView.LoadResString(GetVariablelabel((int)_dblSv, "SV"));
+            dtgLabelTextUnit3.CaptionLabel = _objAlwaysView.LoadResString(GetVariablelabel((int)_dblTv, "TV"));
+            dtgLabelTextUnit4.CaptionLabel = _objAlwaysView.LoadResString(GetVariablelabel((int)_dblQv, "QV"));
         }
 
         private void MakeTree()
