@@ -214,6 +214,7 @@ public sealed class CalibrationTests : IDisposable
         Assert.Equal("Abgleich Sensor 2", Get<GroupBox>("grpbxSensor2").Text);
         Assert.Equal("Abgleich unten", Get<Button>("btnTrimLow1").Text);
         Assert.Equal("Abgleich zurücksetzen", Get<Button>("btnResetTrim2").Text);
+        Assert.Equal("Kalibrierung", Get<RadTreeView>("radTreeView1").Nodes[0].Text);
         Get<DTGHeaderBar>("dtgHeaderBar1").HelpDTMToolStripMenuItem.PerformClick();
         Assert.Equal((int)HelpDefines_German.IDH_X300Calibration, DlgHelp.LastCall.ContextHelpId);
 

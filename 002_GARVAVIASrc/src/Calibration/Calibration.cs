@@ -508,7 +508,8 @@ namespace GARVAVIA.Src.Calibration
             }
             this.dtglblWindowName.Text = strCaption;
             // Each caption is loaded from the resource id the designer sets, so a later culture
-            // change translates it again.
+            // change translates it again. The tree's root too, which NodeMouseUp knows by its text.
+            if (radTreeView1.Nodes.Count > 0) radTreeView1.Nodes[0].Text = objAlwaysView.LoadResString("DTM_CALIBRATION");
             grpbxSensor1.Text = objAlwaysView.LoadResString("DTM_CALIB_SENSOR1");
             grpbxSensor2.Text = objAlwaysView.LoadResString("DTM_CALIB_SENSOR2");
             btnResetTrim1.Text = objAlwaysView.LoadResString("BTN_RESET_TRIM");
