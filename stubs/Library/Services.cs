@@ -145,9 +145,20 @@ namespace DRAVEVIO.DTM500.Library
             return key;
         }
 
+        /// <summary>The key of the last icon served.</summary>
+        public static string LastIcon { get; private set; }
+
+        /// <summary>
+        /// The framework's own icons: those of a parameter's state (the pencil icons), as blank
+        /// placeholders; null for any other key.
+        /// </summary>
         public Icon GetIcon(string key)
         {
-            return null;
+            if (Array.IndexOf(new[] { "value_is_changed_by_user", "insecure_value", "invalide_value", "dynamic_value" }, key) < 0)
+                return null;
+            LastIcon = key;
+            using (var blank = new Bitmap(16, 16))
+                return Icon.FromHandle(blank.GetHicon());
         }
 
         public object GetIconFromFile(string key, string resourceSet)
