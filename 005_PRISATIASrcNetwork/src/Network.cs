@@ -164,6 +164,7 @@ namespace PRISATIA.Src.Network
                 if (ObjSvItems != null)
                 {
                     ObjSvItems.AppletItemManager.fncUnRegisterView(this);
+                    ObjSvItems.AppletItemManager.fncUnRegisterView(joinkey1);
                     ObjSvItems.Dispose();
                     ObjSvItems = null;
                 }
