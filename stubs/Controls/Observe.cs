@@ -31,6 +31,7 @@ namespace DRAVEVIO.DTM500.Library
                     LabelTextId = observeObject.DisplaySVDObject,
                     ObjectNameText = observeObject.DisplaySVDObject,
                     ReadOnly = true,
+                    WidthLabel = 195,
                     LeftText = 200,
                     TextWidth = 150,
                     LeftUnit = 360,
