@@ -1,0 +1,137 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using Host;
+using Jigfdt.Fdt100;
+using Xunit;
+
+/// <summary>Finds a page's controls by name and does to them what the user does.</summary>
+static class Pages
+{
+    public static T Find<T>(Control page, string name) where T : Control
+    {
+        return (T)page.Controls.Find(name, true).Single();
+    }
+
+    /// <summary>Raises the control's event the way the user's action does (OnLeave, OnMouseClick...).</summary>
+    public static void Raise(Control control, string method, EventArgs e)
+    {
+        typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null)
+            .Invoke(control, new object[] { e });
+    }
+
+    /// <summary>Types the text into the field and leaves it.</summary>
+    public static void Enter(DTGLabelTextUnit field, string text)
+    {
+        field.Text = text;
+        Raise(field, "OnLeave", EventArgs.Empty);
+    }
+}
+
+/// <summary>The network settings (Network with its join key) opened by the host example as the frame does.</summary>
+public sealed class NetworkTests : IDisposable
+{
+    readonly HostWindow _window = new HostWindow(DeviceData.Load());
+    readonly Control _page;
+
+    public NetworkTests()
+    {
+        _window.Show();
+        _window.Call("NetworkSettings");
+        _page = _window.Views[0].Controls[0];
+    }
+
+    public void Dispose()
+    {
+        _window.Dispose();
+    }
+
+    AppletItemManager Manager { get { return _window.Frame.Manager; } }
+
+    object Item(string name)
+    {
+        return Manager.Find(name).Value;
+    }
+
+    [Fact]
+    public void TheNetworkIdIsWrittenUpperCasedOnLeavingTheField()
+    {
+        Pages.Enter(Pages.Find<DTGLabelTextUnit>(_page, "dtgNetworkID"), "ab12");
+
+        Assert.Equal("AB12", Item("Network_Id"));
+    }
+
+    [Fact]
+    public void EachJoinModeButtonWritesJoinModeAndADeviceChangeChecksTheMatchingButton()
+    {
+        RadioButton[] buttons = new[] { "rbtnDontJoin", "rbtnJoin", "rbtnAttemptToJoin" }.Select(n => Pages.Find<RadioButton>(_page, n)).ToArray();
+        for (int mode = 0; mode < 3; mode++)
+        {
+            buttons[mode].Checked = true;
+            Assert.Equal((double)mode, Item("Join_Mode"));
+        }
+
+        _window.Frame.Device.DeviceValues["Join_Mode"] = 1.0;
+        _window.Frame.NormalSequenceRequest("1", "NETWORKSETTINGS_UPLOAD");
+
+        Assert.Equal(new[] { false, true, false }, buttons.Select(b => b.Checked));
+    }
+
+    [Fact]
+    public void PreparetoReleaseClosesTheControlThroughItsInvokeId()
+    {
+        Manager.Put(Manager.Find("&&private&&PreparetoRelease"), true, 0);
+
+        Assert.Empty(_window.Views);
+    }
+
+    [Fact]
+    public void TheJoinKeyPartsShowMaskedOrClearAreWrittenAndShowThePencilOrTheInvalidIcon()
+    {
+        DTGLabelTextUnit[] clear = Enumerable.Range(1, 4).Select(i => Pages.Find<DTGLabelTextUnit>(_page, "dtgJoinKey" + i)).ToArray();
+        DTGLabelTextUnit[] masked = Enumerable.Range(1, 4).Select(i => Pages.Find<DTGLabelTextUnit>(_page, "dtgJoinKeyStar" + i)).ToArray();
+        var icon = Pages.Find<PictureBox>(_page, "picIconBox");
+        Assert.True(masked.All(f => f.Visible && f.PasswordChar == '*') && !clear.Any(f => f.Visible));
+        Assert.Null(icon.Image);
+
+        Pages.Raise(masked[0], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        Assert.True(clear.All(f => f.Visible) && !masked.Any(f => f.Visible));
+
+        for (int i = 0; i < 4; i++)
+            Pages.Enter(clear[i], (11111111 * (i + 1)).ToString());
+        Assert.Equal(new object[] { 11111111.0, 22222222.0, 33333333.0, 44444444.0 }, Enumerable.Range(1, 4).Select(i => Item("Join_Key_" + i)));
+        Assert.NotNull(icon.Image);
+        Assert.Equal("value_is_changed_by_user", ResourceServer.LastIcon);
+
+        // An entry the item refuses wins over the parts changed but not yet sent.
+        Pages.Enter(clear[1], "XYZ");
+        Pages.Raise(clear[1], "OnMouseLeave", EventArgs.Empty);
+        Assert.Equal("invalide_value", ResourceServer.LastIcon);
+        Assert.Equal(22222222.0, Item("Join_Key_2"));
+    }
+
+    [Fact]
+    public void ACultureChangeRefreshesTheTexts()
+    {
+        _window.AlwaysView.DTGItems.PutItemValue("&&private&&CountryCode", 1031);
+
+        Assert.Equal("Beitrittsmodus", Pages.Find<GroupBox>(_page, "grpJoinMode").Text);
+        Assert.Equal("Jetzt beitreten", Pages.Find<RadioButton>(_page, "rbtnJoin").Text);
+    }
+
+    [Fact]
+    public void PrepareToReleaseLetsNoChangeReachThePageOrItsJoinKey()
+    {
+        Pages.Find<DTGLabelTextUnit>(_page, "dtgJoinKey1").Text = "1";
+
+        Assert.True(((IDtmActiveXControl)_page).PrepareToRelease());
+        _window.Frame.Device.DeviceValues["Join_Mode"] = 1.0;
+        _window.Frame.NormalSequenceRequest("1", "NETWORKSETTINGS_UPLOAD");
+        Manager.Put(Manager.Find("Join_Key_1"), 5, 0);
+
+        Assert.False(Pages.Find<RadioButton>(_page, "rbtnJoin").Checked);
+        Assert.Null(Pages.Find<PictureBox>(_page, "picIconBox").Image);
+    }
+}
