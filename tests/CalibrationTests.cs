@@ -29,8 +29,8 @@ public sealed class CalibrationTests : IDisposable
         _window.Dispose();
     }
 
-    /// <summary>Opens Calibration with the device's sensor 2 type and the frame's user level (2 maintenance).</summary>
-    void Open(double sensorType2 = 3, int userLevel = 2)
+    /// <summary>Opens Calibration with the device's sensor 2 type and the frame's user role (4 administrator, as the frame starts).</summary>
+    void Open(double sensorType2 = 3, int userLevel = 4)
     {
         _window.Frame.Device.DeviceValues["SENSORTYPE2"] = sensorType2;
         Put("&&private&&UserLevel", userLevel);

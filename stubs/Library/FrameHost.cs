@@ -31,7 +31,7 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// Initializes the start-always view with this frame, registers it as a view and tells it the
-        /// frame's language (&amp;&amp;private&amp;&amp;CountryCode).
+        /// frame's language (&amp;&amp;private&amp;&amp;CountryCode) and user role (&amp;&amp;private&amp;&amp;UserLevel).
         /// </summary>
         public bool Start(IDTMStartAlwaysCallback alwaysView)
         {
@@ -39,6 +39,8 @@ namespace DRAVEVIO.DTM500.Library
             bool started = alwaysView.Initialize(this) && Manager.fncRegisterView((IView)alwaysView) == GeneralCodes.OK;
             AppletItem countryCode = Manager.Find("&&private&&CountryCode");
             Manager.Set(countryCode, countryCode.Value);
+            AppletItem userLevel = Manager.Find("&&private&&UserLevel");
+            Manager.Set(userLevel, userLevel.Value);
             return started;
         }
 
