@@ -50,9 +50,6 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The HART response code each record answers with; 0 unless set.</summary>
         public readonly Dictionary<string, int> ResponseCodes = new Dictionary<string, int>();
 
-        /// <summary>The field device status byte sent with every response.</summary>
-        public int DeviceStatus;
-
         /// <summary>Reads the data file in the program's folder.</summary>
         public static DeviceData Load()
         {
@@ -78,10 +75,6 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 data.Add(section, name, line);
             }
-            int status;
-            string text;
-            if (data.General.TryGetValue("DeviceStatus", out text) && int.TryParse(text, out status))
-                data.DeviceStatus = status;
             foreach (ItemDefinition item in data.Items.Values)
                 data.DeviceValues[item.Name] = item.Value;
             return data;

@@ -57,11 +57,16 @@ namespace DRAVEVIO.DTM500.Library
             return control.Init(invokeId, functionCall, this);
         }
 
+        /// <summary>Closes the control opened with the invoke id: it prepares to be released, then goes.</summary>
         public bool Close(string invokeId)
         {
+            IView control;
             lock (_controls)
-                if (invokeId == null || !_controls.Remove(invokeId))
+                if (invokeId == null || !_controls.TryGetValue(invokeId, out control) || !_controls.Remove(invokeId))
                     return false;
+            var activeX = control as IDtmActiveXControl;
+            if (activeX != null)
+                activeX.PrepareToRelease();
             EventHandler<string> closed = ControlClosed;
             if (closed != null)
                 closed(this, invokeId);
