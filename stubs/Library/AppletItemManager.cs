@@ -154,12 +154,15 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        /// <summary>Raised after the views of a changed item were notified (DTGSVItem.ValueChanged).</summary>
+        /// <summary>Raised before the views of a changed item are notified (DTGSVItem.ValueChanged).</summary>
         internal event Action<AppletItem> Changed;
 
-        /// <summary>Sends the notification to every view registered at the item.</summary>
+        /// <summary>Updates the item's DTGSVItems, then notifies every view registered at the item.</summary>
         public void Notify(AppletItem item, int stateInfo, int putter)
         {
+            Action<AppletItem> changed = Changed;
+            if (changed != null)
+                changed(item);
             List<KeyValuePair<IView, Subscription>> targets;
             lock (_lock)
             {
@@ -181,9 +184,6 @@ namespace DRAVEVIO.DTM500.Library
                     Trace.WriteLine("NotifyChanged of " + item.Name + " failed: " + ex);
                 }
             }
-            Action<AppletItem> changed = Changed;
-            if (changed != null)
-                changed(item);
         }
 
         bool TryConvert(AppletItem item, object value, out object converted)

@@ -14,7 +14,7 @@ namespace GARVAVIA.Src.Diagnosis
     /// <summary>
     /// The diagnosis control the frame opens: the diagnosis tree read from the file
     /// DiagConstants.XMLFILENAME names, once as overview and once as simulation tree, and the
-    /// wireless connection page. The nodes take a changed diagnosis value on the next refresh tick.
+    /// wireless connection page. A node shows its diagnosis value when the value changes.
     /// </summary>
     public sealed class Diagnosis : UserControl, IDtmActiveXControl, IView
     {
@@ -32,7 +32,6 @@ namespace GARVAVIA.Src.Diagnosis
         private readonly RadTreeView radTreeSimulation = new RadTreeView();
         private readonly ImageList imageListNE107 = new ImageList();
         private readonly DWireless_Diag dWirelessDiag = new DWireless_Diag();
-        private readonly Timer timerRefresh = new Timer();
 
         /// <summary>
         /// Raised when a diagnosis value shows its message under its node.
@@ -62,8 +61,6 @@ namespace GARVAVIA.Src.Diagnosis
             tabDiagnosis.TabPages.AddRange(new[] { tabOverview, tabSimulation, tabWirelessConnection });
             Controls.Add(tabDiagnosis);
             Size = new Size(820, 660);
-            timerRefresh.Interval = 100;
-            timerRefresh.Tick += TimerRefreshTick;
         }
 
         #region IDtmActiveXControl Members
@@ -100,7 +97,6 @@ namespace GARVAVIA.Src.Diagnosis
 
             _objAlwaysView.OnCultureChanged += ObjAlwaysViewOnCultureChanged;
             ApplyResources();
-            timerRefresh.Start();
             // Reads the diagnosis values and the join status from the device.
             _objSvItems.ForceSequence("READ_DIAG_INFO");
             return true;
@@ -108,7 +104,6 @@ namespace GARVAVIA.Src.Diagnosis
 
         bool IDtmActiveXControl.PrepareToRelease()
         {
-            timerRefresh.Stop();
             foreach (DiagNodeProperties diagNode in _diagNodes)
             {
                 diagNode.UnRegister();
@@ -137,8 +132,20 @@ namespace GARVAVIA.Src.Diagnosis
             return ViewResult.OK;
         }
 
+        /// <summary>
+        /// A diagnosis value the nodes registered changed (the node took the new value already):
+        /// the nodes show it.
+        /// </summary>
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new MethodInvoker(RefreshNodes));
+            }
+            else
+            {
+                RefreshNodes();
+            }
             return ViewResult.OK;
         }
 
@@ -203,9 +210,9 @@ namespace GARVAVIA.Src.Diagnosis
         }
 
         /// <summary>
-        /// Shows the diagnosis values that changed since the last tick.
+        /// Shows the diagnosis values that changed.
         /// </summary>
-        private void TimerRefreshTick(object sender, EventArgs e)
+        private void RefreshNodes()
         {
             foreach (DiagNodeProperties diagNode in _diagNodes)
             {
