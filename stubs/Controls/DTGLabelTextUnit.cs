@@ -10,16 +10,11 @@ using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
 {
-    public class DTGLabelTextUnit : UserControl, IRegUnregister
+    public class DTGLabelTextUnit : LabelUnitControl, IRegUnregister
     {
-        readonly Label _label = new Label { AutoSize = false, Width = 100 };
         readonly TextBox _text = new TextBox { Left = 100, Width = 100 };
-        readonly Label _unit = new Label { AutoSize = false, Left = 200, Width = 40 };
-        ItemView _view;
-        IResource _owner;
-        int _textHandle, _shownHandle, _unitHandle;
+        int _textHandle, _shownHandle;
         string _shown = string.Empty;
-        bool _invalid, _visibleLabel = true, _visibleUnit = true;
 
         public DTGLabelTextUnit()
         {
@@ -50,8 +45,7 @@ namespace DRAVEVIO.DTM500.Library
             RegisterStatusUnit = _unitHandle != 0;
             RefreshResourceString();
             ShowValue();
-            if (_unitHandle != 0)
-                _unit.Text = _view.ValueText(_unitHandle, _owner, 0);
+            ShowUnit();
             return result;
         }
 
@@ -68,10 +62,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The label (LabelTextId) and, without a unit item, the unit (UnitTextId) from the owner's resources.</summary>
         public bool RefreshResourceString()
         {
-            if (!string.IsNullOrEmpty(LabelTextId))
-                _label.Text = ItemView.Text(_owner, LabelTextId);
-            if (_unitHandle == 0 && !string.IsNullOrEmpty(UnitTextId))
-                _unit.Text = ItemView.Text(_owner, UnitTextId);
+            ShowTexts();
             return true;
         }
 
@@ -125,7 +116,7 @@ namespace DRAVEVIO.DTM500.Library
             if (itemHandle == _shownHandle)
                 ShowValue();
             if (itemHandle == _unitHandle)
-                _unit.Text = _view.ValueText(_unitHandle, _owner, 0);
+                ShowUnit();
         }
 
         void ShowValue()
@@ -153,27 +144,13 @@ namespace DRAVEVIO.DTM500.Library
 
         public string ObjectNameText { get; set; }
         public string ObjectNameDispVal { get; set; }
-        public string ObjectNameUnit { get; set; }
-        public string LabelTextId { get; set; }
-        public string UnitTextId { get; set; }
         public short CycleTimeText { get; set; }
         public short CycleTimeUnit { get; set; }
         public bool RegisterStatusText { get; set; }
-        public bool RegisterStatusUnit { get; set; }
         public int SetPrecision { get; set; }
 
-        public string CaptionLabel { get { return _label.Text; } set { _label.Text = value; } }
-        public string CaptionUnit { get { return _unit.Text; } set { _unit.Text = value; } }
-        public ContentAlignment AlignmentLabel { get { return _label.TextAlign; } set { _label.TextAlign = value; } }
-        public ContentAlignment AlignmentUnit { get { return _unit.TextAlign; } set { _unit.TextAlign = value; } }
-        public int LeftLabel { get { return _label.Left; } set { _label.Left = value; } }
-        public int WidthLabel { get { return _label.Width; } set { _label.Width = value; } }
         public int LeftText { get { return _text.Left; } set { _text.Left = value; } }
         public int TextWidth { get { return _text.Width; } set { _text.Width = value; } }
-        public int LeftUnit { get { return _unit.Left; } set { _unit.Left = value; } }
-        public int WidthUnit { get { return _unit.Width; } set { _unit.Width = value; } }
-        public bool VisibleLabel { get { return _visibleLabel; } set { _label.Visible = _visibleLabel = value; } }
-        public bool VisibleUnit { get { return _visibleUnit; } set { _unit.Visible = _visibleUnit = value; } }
 
         public bool AcceptsReturn { get { return _text.AcceptsReturn; } set { _text.AcceptsReturn = value; } }
         public AutoCompleteMode AutoCompleteMode { get { return _text.AutoCompleteMode; } set { _text.AutoCompleteMode = value; } }
@@ -196,9 +173,5 @@ namespace DRAVEVIO.DTM500.Library
         public string MaxLimt { get; set; }
         public string MinLimt { get; set; }
         public ParameterIcon SetIcon { get; set; }
-        public bool ShowIcon { get; set; }
-        public bool SuppressResize { get; set; }
-        public string ToolTipIcon { get; set; }
-        public string ToolTipText { get; set; }
     }
 }

@@ -13,7 +13,7 @@ namespace DRAVEVIO.DTM500.Library
 {
     public enum ComboParameterIcon { None, Changed, Dynamic, Invalid, ManualTriggered, ReadOnly }
 
-    public class DTGLblCmbUnit : UserControl, IRegUnregister
+    public class DTGLblCmbUnit : LabelUnitControl, IRegUnregister
     {
         const string ObjectLimitPrefix = "&&ObjectLimit&&";
 
@@ -25,13 +25,9 @@ namespace DRAVEVIO.DTM500.Library
             public override string ToString() { return Text; }
         }
 
-        readonly Label _label = new Label { AutoSize = false, Width = 100 };
         readonly ComboBox _combo = new ComboBox { Left = 100, Width = 100, DropDownStyle = ComboBoxStyle.DropDownList };
-        readonly Label _unit = new Label { AutoSize = false, Left = 200, Width = 40 };
-        ItemView _view;
-        IResource _owner;
-        int _comboHandle, _maskHandle, _unitHandle;
-        bool _showing, _invalid, _visibleLabel = true, _visibleUnit = true;
+        int _comboHandle, _maskHandle;
+        bool _showing;
 
         public DTGLblCmbUnit()
         {
@@ -59,8 +55,7 @@ namespace DRAVEVIO.DTM500.Library
             RegisterStatusUnit = _unitHandle != 0;
             RefreshResourceString();
             Fill();
-            if (_unitHandle != 0)
-                _unit.Text = _view.ValueText(_unitHandle, _owner, 0);
+            ShowUnit();
             return result;
         }
 
@@ -77,10 +72,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The label (LabelTextId), the unit (UnitTextId, without a unit item) and the entries' texts.</summary>
         public bool RefreshResourceString()
         {
-            if (!string.IsNullOrEmpty(LabelTextId))
-                _label.Text = ItemView.Text(_owner, LabelTextId);
-            if (_unitHandle == 0 && !string.IsNullOrEmpty(UnitTextId))
-                _unit.Text = ItemView.Text(_owner, UnitTextId);
+            ShowTexts();
             Fill();
             return true;
         }
@@ -123,7 +115,7 @@ namespace DRAVEVIO.DTM500.Library
             else if (itemHandle == _maskHandle)
                 Fill();
             else if (itemHandle == _unitHandle)
-                _unit.Text = _view.ValueText(_unitHandle, _owner, 0);
+                ShowUnit();
         }
 
         /// <summary>Fills the combo with the entries the mask allows, then selects the item's value.</summary>
@@ -192,25 +184,11 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         public string ObjectNameCombo { get; set; }
-        public string ObjectNameUnit { get; set; }
-        public string LabelTextId { get; set; }
-        public string UnitTextId { get; set; }
         public short CycleTimeCombo { get; set; }
         public bool RegisterStatusCombo { get; set; }
-        public bool RegisterStatusUnit { get; set; }
 
-        public string CaptionLabel { get { return _label.Text; } set { _label.Text = value; } }
-        public string CaptionUnit { get { return _unit.Text; } set { _unit.Text = value; } }
-        public ContentAlignment AlignmentLabel { get { return _label.TextAlign; } set { _label.TextAlign = value; } }
-        public ContentAlignment AlignmentUnit { get { return _unit.TextAlign; } set { _unit.TextAlign = value; } }
-        public int LeftLabel { get { return _label.Left; } set { _label.Left = value; } }
-        public int WidthLabel { get { return _label.Width; } set { _label.Width = value; } }
         public int LeftCombo { get { return _combo.Left; } set { _combo.Left = value; } }
         public int ComboWidth { get { return _combo.Width; } set { _combo.Width = value; } }
-        public int LeftUnit { get { return _unit.Left; } set { _unit.Left = value; } }
-        public int WidthUnit { get { return _unit.Width; } set { _unit.Width = value; } }
-        public bool VisibleLabel { get { return _visibleLabel; } set { _label.Visible = _visibleLabel = value; } }
-        public bool VisibleUnit { get { return _visibleUnit; } set { _unit.Visible = _visibleUnit = value; } }
         public ComboBoxStyle DropDownStyle { get { return _combo.DropDownStyle; } set { _combo.DropDownStyle = value; } }
         public Color BackColorControl { get { return _combo.BackColor; } set { _combo.BackColor = value; } }
 
@@ -231,10 +209,6 @@ namespace DRAVEVIO.DTM500.Library
         public int MaxLength { get; set; }
         public object SelectedValue { get; set; }
         public ComboParameterIcon SetIcon { get; set; }
-        public bool ShowIcon { get; set; }
         public bool Sorted { get; set; }
-        public bool SuppressResize { get; set; }
-        public string ToolTipIcon { get; set; }
-        public string ToolTipText { get; set; }
     }
 }
