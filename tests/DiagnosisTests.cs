@@ -158,6 +158,7 @@ public sealed class DiagnosisTests : IDisposable
         Assert.Equal("Drahtlossignal gefunden", Find<CustomLabelControl>("customLabelControl1").Text);
         Assert.Equal("Verbindungsstatus", Find<GroupBox>("grpJoinMode").Text);
         Assert.Equal("Drahtlosverbindung", _diagnosis.Controls.OfType<TabControl>().Single().TabPages[2].Text);
+        Assert.StartsWith("Zustand", Find<RadTreeView>("radTreeOverview").Nodes[0].Text);
     }
 
     [Fact]

@@ -104,11 +104,7 @@ namespace GARVAVIA.Src.Diagnosis
 
         bool IDtmActiveXControl.PrepareToRelease()
         {
-            foreach (DiagNodeProperties diagNode in _diagNodes)
-            {
-                diagNode.UnRegister();
-            }
-            _diagNodes.Clear();
+            ReleaseNodes();
             dWirelessDiag.CleanUp();
             if (_objAlwaysView != null)
             {
@@ -245,9 +241,27 @@ namespace GARVAVIA.Src.Diagnosis
             }
         }
 
+        /// <summary>
+        /// The nodes take their texts when they are made, so the trees are made again in the new
+        /// language.
+        /// </summary>
         private void ObjAlwaysViewOnCultureChanged(object sender, CultureArgs e)
         {
             ApplyResources();
+            ReleaseNodes();
+            MakeTrees();
+            RefreshNodes();
+        }
+
+        private void ReleaseNodes()
+        {
+            foreach (DiagNodeProperties diagNode in _diagNodes)
+            {
+                diagNode.UnRegister();
+            }
+            _diagNodes.Clear();
+            radTreeOverview.Nodes.Clear();
+            radTreeSimulation.Nodes.Clear();
         }
 
         private void ApplyResources()
