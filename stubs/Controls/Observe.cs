@@ -1,5 +1,6 @@
 // Stand-in for the framework's observe control (Observe), written from its callers: Init shows
-// one row per observe object, the object's name from the resources and its value, kept up to date.
+// one row per observe object, the object's name from the resources and its value (two decimals),
+// kept up to date.
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -31,6 +32,7 @@ namespace DRAVEVIO.DTM500.Library
                     LabelTextId = observeObject.DisplaySVDObject,
                     ObjectNameText = observeObject.DisplaySVDObject,
                     ReadOnly = true,
+                    SetPrecision = 2,
                     WidthLabel = 195,
                     LeftText = 200,
                     TextWidth = 150,
