@@ -66,8 +66,6 @@ namespace DRAVEVIO.DTM500.Library
 
         public IAppletItemManager AppletItemManager { get; private set; }
 
-        internal int ViewHandle { get { return _viewHandle; } }
-
         internal AppletItemManager Manager { get { return _manager; } }
 
         void OnChanged(AppletItem item)

@@ -26,9 +26,6 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>Raised when a control asks to be closed (CloseActivex), with its invoke id.</summary>
         public event EventHandler<string> ControlClosed;
 
-        /// <summary>The item lists the DTM reported changed (OnItemListChanged).</summary>
-        public readonly List<ItemListtype> ItemListChanges = new List<ItemListtype>();
-
         /// <summary>
         /// Initializes the start-always view with this frame, registers it as a view and tells it the
         /// frame's language (&amp;&amp;private&amp;&amp;CountryCode) and user role (&amp;&amp;private&amp;&amp;UserLevel).
@@ -96,8 +93,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public void OnItemListChanged(ItemListtype type)
         {
-            lock (ItemListChanges)
-                ItemListChanges.Add(type);
+            Trace.WriteLine("item list changed: " + type);
         }
 
         public void ReleaseStartAlwaysViewRef() { _alwaysView = null; }
