@@ -207,6 +207,7 @@ public sealed class OperateTests : IDisposable
         Assert.Equal("1", Value("&&private_FDT&&FDT_InvokeId"));
         Assert.Equal("DRAVEVIO.DTM500.Library.DTGAbout", Value("&&private_FDT&&ActiveX_Viewname"));
         Assert.Equal("IFdtActiveX::OpenActiveXControlRequest", Value("&&private_FDT&&FDT_Operation"));
+        Assert.StartsWith("IFdtActiveX::OpenActiveXControlRequest: DRAVEVIO.DTM500.Library.DTGAbout", _window.Result);
     }
 
     [Fact]

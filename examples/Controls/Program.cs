@@ -32,7 +32,7 @@ static class Program
         var list = new ListView { View = View.Details, Size = new Size(200, 120) };
         list.Columns.Add("Name", 100);
         list.Columns.Add("Value", 80);
-        list.Items.AddRange(new[] { new ListViewItem(new[] { "pear", "3" }), new ListViewItem(new[] { "Apple", "1" }), new ListViewItem(new[] { "fig", "2" }) });
+        list.Items.AddRange(new[] { new ListViewItem(new[] { "pear", "1" }), new ListViewItem(new[] { "Apple", "3" }), new ListViewItem(new[] { "fig", "2" }) });
         list.ListViewItemSorter = new ListViewColumnSorter(CultureInfo.CurrentCulture) { SortColumn = Number("sort", 0),
             Order = (SortOrder)Enum.Parse(typeof(SortOrder), Text("order", "Ascending")) };
         panel.Controls.Add(list);

@@ -27,7 +27,9 @@ namespace Host
         readonly TextBox _result = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Bottom, Height = 150, WordWrap = false };
         readonly FlowLayoutPanel _calls = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
         readonly TabControl _views = new TabControl { Dock = DockStyle.Fill };
+        readonly ComboBox _sequences = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 330 };
         DatasetItem[] _dataset = new DatasetItem[0];
+        DatasetItem[] _comparison = new DatasetItem[0];
         int _invokeId;
 
         public HostWindow(DeviceData device)
@@ -38,22 +40,25 @@ namespace Host
             Frame.Connect();
 
             Text = "DTM host";
-            Width = 900;
-            Height = 600;
             Controls.Add(_views);
             Controls.Add(_result);
             Controls.Add(_calls);
             Frame.ControlClosed += (sender, invokeId) => Closed(invokeId);
-            Offer("Upload", () => Show("UPLOAD", AlwaysView.StartSequence("UPLOAD", false)));
-            Offer("Download", () => Show("DOWNLOAD", AlwaysView.StartSequence("DOWNLOAD", false)));
+            Frame.ControlRequested += (operation, viewName, invokeId) => Show(operation, viewName, "invoke id " + invokeId);
+            Offer("Upload", () => StartSequence("UPLOAD"));
+            Offer("Download", () => StartSequence("DOWNLOAD"));
+            _sequences.Items.AddRange(Frame.Device.Sequences.Keys.OrderBy(name => name, StringComparer.OrdinalIgnoreCase).ToArray<object>());
+            _sequences.SelectedIndex = 0;
+            _calls.Controls.Add(_sequences);
+            Offer("Start sequence", () => StartSequence((string)_sequences.SelectedItem));
             Offer("Device status", DeviceStatus);
             Offer("Verify dataset", () => Show("VerifyDataset", Callback.VerifyDataset()));
-            Offer("Fetch for comparison", () => Show("FetchDatasetforDiagnosisComparison", Callback.FetchDatasetforDiagnosisComparison(ref _dataset), Dataset()));
+            Offer("Fetch for comparison", () => Show("FetchDatasetforDiagnosisComparison", Callback.FetchDatasetforDiagnosisComparison(ref _comparison), Lines(_comparison)));
             Offer("Compare", Compare);
             foreach (SingleDataAccessType type in Enum.GetValues(typeof(SingleDataAccessType)))
             {
                 SingleDataAccessType access = type;
-                Offer("Fetch " + type, () => Show("FetchDatasetforSingleDataAccess " + access, Callback.FetchDatasetforSingleDataAccess(ref _dataset, access), Dataset()));
+                Offer("Fetch " + type, () => Show("FetchDatasetforSingleDataAccess " + access, Callback.FetchDatasetforSingleDataAccess(ref _dataset, access), Lines(_dataset)));
             }
             Offer("Verify and update", VerifyAndUpdate);
             foreach (Type type in typeof(AlwaysView).Assembly.GetTypes().Where(t => typeof(IDtmActiveXControl).IsAssignableFrom(t) && typeof(Control).IsAssignableFrom(t)))
@@ -61,6 +66,8 @@ namespace Host
                 Type view = type;
                 Offer(type.Name, () => Open(view));
             }
+            // Large enough for the largest control's page (Operate sizes itself to 758x644).
+            ClientSize = new System.Drawing.Size(900, _calls.GetPreferredSize(new System.Drawing.Size(900, 0)).Height + _result.Height + 680);
         }
 
         public FrameHost Frame { get; private set; }
@@ -95,8 +102,8 @@ namespace Host
             Show("Init " + type.Name, Frame.Open((IDtmActiveXControl)control, invokeId, string.Empty));
             var page = new TabPage(type.Name) { Tag = invokeId };
             control.Dock = DockStyle.Fill;
-            page.Controls.Add(control);
             _views.TabPages.Add(page);
+            page.Controls.Add(control);
             _views.SelectedTab = page;
             return control;
         }
@@ -109,6 +116,9 @@ namespace Host
             TabPage page = _views.TabPages.Cast<TabPage>().FirstOrDefault(p => (string)p.Tag == invokeId);
             if (page != null)
             {
+                // Mono's tab control can't remove a page that holds the focus.
+                if (page.ContainsFocus)
+                    _views.Focus();
                 _views.TabPages.Remove(page);
                 page.Dispose();
             }
@@ -137,9 +147,14 @@ namespace Host
             Show("VerifyDatasetandUpdateforSingleDataAccess", ok, Lines(info));
         }
 
-        string Dataset()
+        void StartSequence(string name)
         {
-            return string.Join(Environment.NewLine, (_dataset ?? new DatasetItem[0]).Where(d => d.Parameter != null).Select(d => d.Parameter + " = " + d.Value));
+            Show(name, AlwaysView.StartSequence(name, false));
+        }
+
+        static string Lines(DatasetItem[] dataset)
+        {
+            return string.Join(Environment.NewLine, (dataset ?? new DatasetItem[0]).Where(d => d.Parameter != null).Select(d => d.Parameter + " = " + d.Value));
         }
 
         static string Lines(StatusInformation[] info)

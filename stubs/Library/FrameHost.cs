@@ -17,6 +17,12 @@ namespace DRAVEVIO.DTM500.Library
         public FrameHost(DeviceData data)
         {
             Manager = new AppletItemManager(data) { Host = this };
+            Manager.Changed += item =>
+            {
+                Action<string, string, string> requested = ControlRequested;
+                if (requested != null && string.Equals(item.Name, "&&private_FDT&&FDT_Operation", StringComparison.OrdinalIgnoreCase) && !string.IsNullOrEmpty(item.Value as string))
+                    requested((string)item.Value, Manager.Find("&&private_FDT&&ActiveX_Viewname").Value as string, Manager.Find("&&private_FDT&&FDT_InvokeId").Value as string);
+            };
         }
 
         public AppletItemManager Manager { get; private set; }
@@ -25,6 +31,12 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>Raised when a control asks to be closed (CloseActivex), with its invoke id.</summary>
         public event EventHandler<string> ControlClosed;
+
+        /// <summary>
+        /// Raised when a control asks the frame for an operation (it writes &amp;&amp;private_FDT&amp;&amp;FDT_Operation,
+        /// after the invoke id and the view name): the operation, the view's name and the invoke id.
+        /// </summary>
+        public event Action<string, string, string> ControlRequested;
 
         /// <summary>
         /// Initializes the start-always view with this frame, registers it as a view and tells it the
