@@ -97,6 +97,17 @@ public sealed class BurstMessageTests : IDisposable
     }
 
     [Fact]
+    public void BurstSettingsDownloadWritesEachMessagesCommandAndUpdatePeriodToTheDevice()
+    {
+        Pages.Find<DTGLblCmbUnit>(Message1, "dtgLCUBurstCommand").SelectedItem = 33;
+        Pages.Find<DTGLblCmbUnit>(Message2, "dtgLCUUPDATE_PERIOD").SelectedItem = 4;
+
+        Assert.Equal(GeneralCodes.OK, _window.AlwaysView.StartSequence("BURSTSETTINGS_DOWNLOAD", false));
+
+        Assert.Equal(new object[] { 33.0, 128000.0 }, new[] { "BURST_COMMAND_OBJ", "UPDATE_PERIOD_OBJ1" }.Select(n => _window.Frame.Device.DeviceValues[n]));
+    }
+
+    [Fact]
     public void BurstMessage1ShowsTheDevicesBurstModeInItsCombo()
     {
         _window.Frame.Device.DeviceValues["BURST_MODE_OBJ"] = 4.0;

@@ -80,6 +80,19 @@ public sealed class NetworkTests : IDisposable
     }
 
     [Fact]
+    public void NetworkSettingsDownloadWritesTheNetworkIdTheJoinKeyAndTheJoinModeToTheDevice()
+    {
+        Pages.Enter(Pages.Find<DTGLabelTextUnit>(_page, "dtgNetworkID"), "c3d4");
+        Pages.Find<RadioButton>(_page, "rbtnJoin").Checked = true;
+        Pages.Raise(Pages.Find<DTGLabelTextUnit>(_page, "dtgJoinKeyStar1"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        Pages.Enter(Pages.Find<DTGLabelTextUnit>(_page, "dtgJoinKey3"), "12345678");
+
+        Assert.Equal(GeneralCodes.OK, _window.AlwaysView.StartSequence("NETWORKSETTINGS_DOWNLOAD", false));
+
+        Assert.Equal(new object[] { "C3D4", 12345678.0, 1.0 }, new[] { "Network_Id", "Join_Key_3", "Join_Mode" }.Select(n => _window.Frame.Device.DeviceValues[n]));
+    }
+
+    [Fact]
     public void PreparetoReleaseClosesTheControlThroughItsInvokeId()
     {
         Manager.Put(Manager.Find("&&private&&PreparetoRelease"), true, 0);
