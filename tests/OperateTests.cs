@@ -257,6 +257,21 @@ public sealed class OperateTests : IDisposable
         Assert.Equal("Good", Find<DTGLabelTextUnit>("dtgLabelTextUnit2").Text);
     }
 
+    [Fact]
+    public void AfterACultureChangeTheTreeStillSwitchesTheViewsAndTheRootKeepsThePage()
+    {
+        Open();
+        _window.AlwaysView.DTGItems.PutItemValue("&&private&&CountryCode", 1031);
+        var tree = Find<RadTreeView>("radTreeView1");
+        tree.PerformNodeMouseUp(tree.Nodes[0].Nodes[1]);
+        tree.PerformNodeMouseUp(tree.Nodes[0].Nodes[0]);
+        Assert.True(Find<Observe>("observe1").Visible);
+        Assert.False(Find<DTGTrend>("dtgTrend1").Visible);
+
+        tree.PerformNodeMouseUp(tree.Nodes[0]);
+        Assert.NotEmpty(_window.Views);
+    }
+
     [Theory]
     [InlineData(0, 3, 251, "SECONDARY_VALUE_S1", "1;2;")]
     [InlineData(4, 3, 251, "SECONDARY_VALUE_CALC", "1;4;")]

@@ -676,6 +676,17 @@ namespace GARVAVIA.Src.Operate
             }
 
             dtglblWindowName.Text = strWindow;
+            // The tree's root and nodes too, from the ids MakeTree uses: NodeMouseUp knows them by
+            // their texts.
+            if (radTreeView1.Nodes.Count > 0)
+            {
+                radTreeView1.Nodes[0].Text = _objAlwaysView.LoadResString("DTM_OPERATE");
+                string[] arrstrSections = _objSvItems.GetNormalMenuData("Operate")["Sections"].ToString().Trim().Split(',');
+                for (int intCount = 0; intCount < radTreeView1.Nodes[0].Nodes.Count; ++intCount)
+                {
+                    radTreeView1.Nodes[0].Nodes[intCount].Text = _objAlwaysView.LoadResString(arrstrSections[intCount]);
+                }
+            }
             groupBox1.Text = _objAlwaysView.LoadResString("DTM_OBSERVE_VALUE_STATUS");
             // Until the first CFG_*_SELECT notification the stored codes are -1, so the label key
             // passed here is null.
