@@ -162,6 +162,19 @@ public sealed class DiagnosisTests : IDisposable
     }
 
     [Fact]
+    public void TheTreesMadeAgainInTheNewLanguageShowTheCurrentStatesAtOnce()
+    {
+        Open("Sensordrift", 1);
+
+        _window.AlwaysView.DTGItems.PutItemValue("&&private&&CountryCode", 1031);
+
+        Assert.Equal("Zustand : " + _window.AlwaysView.LoadResString("DTM_NAMUR_MAINTENANCE_REQUEST"), Node("radTreeOverview", "nodeHealth").Text);
+        Assert.Equal((int)ImageListIconIndex.Maintenance, Node("radTreeOverview", "nodeSensor").ImageIndex);
+        Assert.Equal(2, Texts(Node("radTreeOverview", "Sensordrift")).Length);
+        Assert.Equal((int)ImageListIconIndex.Maintenance, Node("radTreeSimulation", "Sensordrift").ImageIndex);
+    }
+
+    [Fact]
     public void PrepareToReleaseUnregistersThePageAndTheTree()
     {
         Open();

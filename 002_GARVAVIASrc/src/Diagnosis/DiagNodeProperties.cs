@@ -648,6 +648,15 @@ namespace GARVAVIA.Src.Diagnosis
         }
 
         /// <summary>
+        /// The next SetMessageNodes call shows the current value, as after a change (for a node
+        /// made again, which has read the value when registered).
+        /// </summary>
+        internal void ShowValueAgain()
+        {
+            this._blnValueChanged = true;
+        }
+
+        /// <summary>
         /// Set the modified state for changed nodes
         /// </summary>
         /// <param name="allowPencil">Allow pencil or not</param>

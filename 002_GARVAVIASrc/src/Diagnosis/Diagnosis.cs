@@ -243,13 +243,17 @@ namespace GARVAVIA.Src.Diagnosis
 
         /// <summary>
         /// The nodes take their texts when they are made, so the trees are made again in the new
-        /// language.
+        /// language, and show the current values at once.
         /// </summary>
         private void ObjAlwaysViewOnCultureChanged(object sender, CultureArgs e)
         {
             ApplyResources();
             ReleaseNodes();
             MakeTrees();
+            foreach (DiagNodeProperties diagNode in _diagNodes)
+            {
+                diagNode.ShowValueAgain();
+            }
             RefreshNodes();
         }
 
