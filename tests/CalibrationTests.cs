@@ -213,7 +213,7 @@ public sealed class CalibrationTests : IDisposable
         Assert.Equal("Kalibrierung / Abgleich Sensor 1", Get<LabelExtended>("dtglblWindowName").Text);
         Assert.Equal("Abgleich Sensor 2", Get<GroupBox>("grpbxSensor2").Text);
         Assert.Equal("Abgleich unten", Get<Button>("btnTrimLow1").Text);
-        Assert.Equal("Abgleich zurücksetzen", Get<Button>("btnResetTrim2").Text);
+        Assert.Equal("Zurücksetzen", Get<Button>("btnResetTrim2").Text);
         Assert.Equal("Kalibrierung", Get<RadTreeView>("radTreeView1").Nodes[0].Text);
         Get<DTGHeaderBar>("dtgHeaderBar1").HelpDTMToolStripMenuItem.PerformClick();
         Assert.Equal((int)HelpDefines_German.IDH_X300Calibration, DlgHelp.LastCall.ContextHelpId);

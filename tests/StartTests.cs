@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using DRAVEVIO.DTM500.Library;
 using GARVAVIA;
 using Host;
@@ -46,6 +49,21 @@ public sealed class StartTests : IDisposable
         Assert.Equal(1031, raised);
         Assert.Equal(1031, View.GetCountryCode);
         Assert.Equal("Wiederholen", View.LoadResString("RETRY"));
+    }
+
+    [Fact]
+    public void EveryTextHasItsGermanText()
+    {
+        var keys = new Dictionary<string, List<string>> { { "en", new List<string>() }, { "de", new List<string>() } };
+        string culture = "en";
+        foreach (string line in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DRAVEVIO_DTM_WITTX300-HART.txt")))
+        {
+            if (line.StartsWith("["))
+                culture = line.Trim('[', ']');
+            else if (line.Contains("=") && !line.StartsWith("#"))
+                keys[culture].Add(line.Substring(0, line.IndexOf('=')));
+        }
+        Assert.Empty(keys["en"].Except(keys["de"]));
     }
 
     [Fact]
