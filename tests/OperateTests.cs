@@ -262,7 +262,7 @@ public sealed class OperateTests : IDisposable
     public void AfterACultureChangeTheTreeStillSwitchesTheViewsAndTheRootKeepsThePage()
     {
         Open();
-        _window.AlwaysView.DTGItems.PutItemValue("&&private&&CountryCode", 1031);
+        _window.Call("Deutsch");
         var tree = Find<RadTreeView>("radTreeView1");
         tree.PerformNodeMouseUp(tree.Nodes[0].Nodes[1]);
         tree.PerformNodeMouseUp(tree.Nodes[0].Nodes[0]);

@@ -51,6 +51,9 @@ namespace Host
             _sequences.SelectedIndex = 0;
             _calls.Controls.Add(_sequences);
             Offer("Start sequence", () => StartSequence((string)_sequences.SelectedItem));
+            // The frame's language, as it tells the DTM at start and on a change (English, German).
+            Offer("English", () => Language(1033));
+            Offer("Deutsch", () => Language(1031));
             Offer("Device status", DeviceStatus);
             Offer("Verify dataset", () => Show("VerifyDataset", Callback.VerifyDataset()));
             Offer("Fetch for comparison", () => Show("FetchDatasetforDiagnosisComparison", Callback.FetchDatasetforDiagnosisComparison(ref _comparison), Lines(_comparison)));
@@ -145,6 +148,11 @@ namespace Host
             StatusInformation[] info = new StatusInformation[0];
             bool ok = Callback.VerifyDatasetandUpdateforSingleDataAccess(ref _dataset, ref info, SingleDataAccessType.WriteToDevice);
             Show("VerifyDatasetandUpdateforSingleDataAccess", ok, Lines(info));
+        }
+
+        void Language(int countryCode)
+        {
+            Show("&&private&&CountryCode = " + countryCode, Frame.Manager.Put(Frame.Manager.Find("&&private&&CountryCode"), countryCode, 0));
         }
 
         void StartSequence(string name)
