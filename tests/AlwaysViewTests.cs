@@ -319,6 +319,22 @@ public sealed class AlwaysViewTests : IDisposable
     }
 
     [Fact]
+    public void CompareNamesEveryDifferenceOfAFixpointTableAndSixItems()
+    {
+        _window.Call("Fetch for comparison");
+        string[] changed = Enumerable.Range(0, 32).Select(i => "FIXPOINT_TABLE2_VALUE" + i + "_x")
+            .Concat(new[] { "DEVICE_ID", "FINAL_ASSEMBLY_NUMBER", "Drift_limit_2", "DriftTimeLimit", "PRIMARY_DAMP", "PRIMARY_WARNING_HIGH_LIMIT" }).ToArray();
+        foreach (string item in changed)
+            Put(item, (double)Value(item) + 1);
+
+        _window.Call("Compare");
+
+        string[] lines = _window.Result.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+        Assert.Equal("DatasetNotIdenticalFlag", lines[1]);
+        Assert.Equal(changed.OrderBy(n => n), lines.Skip(2).Select(l => l.Split(':')[0]).OrderBy(n => n));
+    }
+
+    [Fact]
     public void FetchForSingleDataAccessPutsEveryItemInItsOwnSlotForEveryAccessType()
     {
         Put("SENSORTYPE1", 11.0); // the device still holds 3

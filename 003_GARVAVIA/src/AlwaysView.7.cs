@@ -29,10 +29,12 @@ namespace GARVAVIA
             try
             {
                 // Allocated fresh on every call, so entries from an earlier comparison never carry
-                // over. Slots are filled from 0 upward in the order mismatches are found. Slots
-                // after the last mismatch keep their default contents, so callers should read only
-                // as far as the entries that were filled.
-                statusInfo = new StatusInformation[36];
+                // over. One slot for each check below that can record a mismatch: 35 named values
+                // (PRIMARY_UNITS is checked twice) and 320 fixpoint values. Slots are filled from
+                // 0 upward in the order mismatches are found. Slots after the last mismatch keep
+                // their default contents, so callers should read only as far as the entries that
+                // were filled.
+                statusInfo = new StatusInformation[355];
                 double dValue;
                 double dMemValue;
                 string StrX;
