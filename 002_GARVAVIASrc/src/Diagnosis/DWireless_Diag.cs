@@ -556,6 +556,10 @@ namespace GARVAVIA.Src.Diagnosis
 					ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, this._intJoinStatus, true);
 					ObjAppManager.GetItemHandle("NeighbourCount", out _intNeighborCount);
 					ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, this._intNeighborCount, true);
+					ObjAppManager.GetItemHandle("Join_Status_Dummy", out _intJoinStatus);
+					ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, this._intJoinStatus, true);
+					ObjAppManager.GetItemHandle("NeighbourCount_Dummy", out _intNeighborCount);
+					ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, this._intNeighborCount, true);
 					ObjAppManager.GetItemHandle("Dummy_Join_Status", out IntJoinStatusStringDummy);
 					ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, this.IntJoinStatusStringDummy, true);
 					ObjAppManager.GetItemHandle("Dummy_Join_Status_Image", out IntJoinStatusImageDummy);
