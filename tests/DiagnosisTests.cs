@@ -88,6 +88,20 @@ public sealed class DiagnosisTests : IDisposable
         Assert.Equal(text, Manager.Find("Dummy_Join_Status").Value);
     }
 
+    [Theory]
+    [InlineData(3, new[] { "101", "102", "103", "", "" }, new[] { "-45", "-60.5", "-72", "", "" })]
+    [InlineData(1, new[] { "101", "", "", "", "" }, new[] { "-45", "", "", "", "" })]
+    public void TheNeighbourDetailsShowTheCountAndEachCountedNeighboursNicknameAndSignalStrength(int count, string[] nicknames, string[] strengths)
+    {
+        Open("NeighbourCount", count, "NicknameOfNeighbour", 101, "NicknameOfNeighbour2", 102, "NicknameOfNeighbour3", 103, "NicknameOfNeighbour4", 104,
+            "Signal_Strength1", -45, "Signal_Strength2", -60.5, "Signal_Strength3", -72, "Signal_Strength4", -80);
+
+        Assert.Equal("Number of neighbours", Find<Label>("lblNeighbourCountText").Text);
+        Assert.Equal(count.ToString(), Find<Label>("lblNeighbourCount").Text);
+        Assert.Equal(nicknames, Enumerable.Range(1, 5).Select(n => Find<Label>("lblNickname" + n).Text));
+        Assert.Equal(strengths, Enumerable.Range(1, 5).Select(n => Find<Label>("lblSignalStrength" + n).Text));
+    }
+
     [Fact]
     public void NotConnectedShowsTheUnknownStateAndClearsTheLabels()
     {
