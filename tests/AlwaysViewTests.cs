@@ -132,13 +132,19 @@ public sealed class AlwaysViewTests : IDisposable
     }
 
     [Fact]
-    public void AUnitChangeRecalculatesTheBoundsInTheNewUnit()
+    public void AnUploadedValueBeyondItsLimitsStaysAndAUnitChangeRecalculatesTheBoundsInTheNewUnit()
     {
+        Device.DeviceValues["PRIMARY_DAMP"] = 150.0; // beyond its max of 100
+        Device.DeviceValues["PRIMARY_RANGE_LOW"] = -50.0;
+        Device.DeviceValues["PRIMARY_RANGE_HIGH"] = 600.0;
+        _window.Call("Upload");
+        Assert.Equal(150.0, Value("PRIMARY_DAMP"));
+
         Put("PRIMARY_UNITS", 33.0); // °C -> °F
 
         Assert.Equal(33.0, Value("PRIMARY_RANGE_UNITS"));
-        Assert.Equal(32.0, (double)Value("PRIMARY_RANGE_LOW"), 3);
-        Assert.Equal(212.0, (double)Value("PRIMARY_RANGE_HIGH"), 3);
+        Assert.Equal(0.0, (double)Value("PRIMARY_RANGE_LOW"), 3); // -58 °F, clamped
+        Assert.Equal(1112.0, (double)Value("PRIMARY_RANGE_HIGH"), 3);
         Assert.Equal(-328.0, (double)Value("PRIMARY_SENSOR_LOW_LIMIT"), 3);
         Assert.Equal(1562.0, (double)Value("PRIMARY_SENSOR_HIGH_LIMIT"), 3);
     }

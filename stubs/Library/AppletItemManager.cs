@@ -111,17 +111,18 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// Puts a value. A value the item can't hold (wrong type, out of range, not in its
-        /// enumeration, too long) fails. The views registered at the item are notified when the value
+        /// Puts a value. A value the item can't hold (wrong type, not in its enumeration, too long)
+        /// fails, and so does a value the DTM puts beyond the item's min/max (the device's answers
+        /// are not held to them). The views registered at the item are notified when the value
         /// changes; the view that put it gets the PutCalling bit, and a change made in the DTM (not an
         /// exchange with the device) carries the OldValue bit.
         /// </summary>
         public GeneralCodes Put(AppletItem item, object value, int putter, int stateInfo = 0, bool always = false)
         {
             object converted;
-            if (item == null || !TryConvert(item, value, out converted))
-                return GeneralCodes.E_FAIL;
             bool fromDevice = (stateInfo & (int)StateInfo.FromDevice) != 0;
+            if (item == null || !TryConvert(item, value, fromDevice, out converted))
+                return GeneralCodes.E_FAIL;
             bool changed;
             lock (_lock)
             {
@@ -186,7 +187,7 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        bool TryConvert(AppletItem item, object value, out object converted)
+        bool TryConvert(AppletItem item, object value, bool fromDevice, out object converted)
         {
             converted = null;
             try
@@ -208,7 +209,7 @@ namespace DRAVEVIO.DTM500.Library
                     default:
                         double number = ToDouble(value);
                         converted = number;
-                        return InRange(item, number);
+                        return InRange(item, number, fromDevice);
                 }
             }
             catch (FormatException) { return false; }
@@ -228,12 +229,12 @@ namespace DRAVEVIO.DTM500.Library
             throw new FormatException(text);
         }
 
-        bool InRange(AppletItem item, double number)
+        bool InRange(AppletItem item, double number, bool fromDevice)
         {
             ItemDefinition d = item.Definition;
             if (d == null || double.IsNaN(number))
                 return true;
-            if (number < d.Min || number > d.Max)
+            if (!fromDevice && (number < d.Min || number > d.Max))
                 return false;
             List<KeyValuePair<int, string>> entries;
             return d.Enumeration == null || !Data.Enumerations.TryGetValue(d.Enumeration, out entries)
