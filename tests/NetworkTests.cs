@@ -99,9 +99,11 @@ public sealed class NetworkTests : IDisposable
         Pages.Raise(masked[0], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
         Assert.True(clear.All(f => f.Visible) && !masked.Any(f => f.Visible));
 
+        string[] keys = { "deadbeef", "22222222", "33333333", "44444444" }; // hex
         for (int i = 0; i < 4; i++)
-            Pages.Enter(clear[i], (11111111 * (i + 1)).ToString());
-        Assert.Equal(new object[] { 11111111.0, 22222222.0, 33333333.0, 44444444.0 }, Enumerable.Range(1, 4).Select(i => Item("Join_Key_" + i)));
+            Pages.Enter(clear[i], keys[i]);
+        Assert.Equal(new object[] { (double)0xDEADBEEF, (double)0x22222222, (double)0x33333333, (double)0x44444444 }, Enumerable.Range(1, 4).Select(i => Item("Join_Key_" + i)));
+        Assert.Equal("DEADBEEF", clear[0].Text);
         Assert.NotNull(icon.Image);
         Assert.Equal("value_is_changed_by_user", ResourceServer.LastIcon);
 
@@ -109,7 +111,7 @@ public sealed class NetworkTests : IDisposable
         Pages.Enter(clear[1], "XYZ");
         Pages.Raise(clear[1], "OnMouseLeave", EventArgs.Empty);
         Assert.Equal("invalide_value", ResourceServer.LastIcon);
-        Assert.Equal(22222222.0, Item("Join_Key_2"));
+        Assert.Equal((double)0x22222222, Item("Join_Key_2"));
     }
 
     [Fact]

@@ -31,6 +31,7 @@ namespace DRAVEVIO.DTM500.Library
     public sealed class AppletItemManager : IAppletItemManager, IDDManager
     {
         const string ObjectLimitPrefix = "&&ObjectLimit&&";
+        const string HexFormat = "X8";
         readonly object _lock = new object();
         readonly Dictionary<string, AppletItem> _byName = new Dictionary<string, AppletItem>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<int, AppletItem> _byHandle = new Dictionary<int, AppletItem>();
@@ -404,10 +405,18 @@ namespace DRAVEVIO.DTM500.Library
             return fncGetBoolean(itemHandle, ref value, false);
         }
 
-        /// <summary>The value as text: numbers in the invariant culture, NaN as "NAN".</summary>
+        /// <summary>The value as text: numbers in the invariant culture, NaN as "NAN", an item of hex format as 8 hex digits.</summary>
         public GeneralCodes fncGetAsString(int itemHandle, ref string value, bool shadow)
         {
+            if (Hex(Find(itemHandle)))
+                return Get(itemHandle, shadow, v => Convert.ToUInt32(v, CultureInfo.InvariantCulture).ToString(HexFormat, CultureInfo.InvariantCulture), ref value);
             return Get(itemHandle, shadow, AsString, ref value);
+        }
+
+        /// <summary>Whether the device data gives the item the hex format (X8).</summary>
+        static bool Hex(AppletItem item)
+        {
+            return item != null && item.Definition != null && item.Definition.Format == HexFormat;
         }
 
         public static string AsString(object value)
@@ -422,9 +431,14 @@ namespace DRAVEVIO.DTM500.Library
             return Put(Find(itemHandle), value, 0);
         }
 
+        /// <summary>Puts the text; for an item of hex format the text is read as hex (8 digits at most).</summary>
         public GeneralCodes fncPutValueAsString(int itemHandle, string value)
         {
-            return Put(Find(itemHandle), value, 0);
+            AppletItem item = Find(itemHandle);
+            uint number;
+            if (Hex(item))
+                return uint.TryParse(value, NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out number) ? Put(item, (double)number, 0) : GeneralCodes.E_FAIL;
+            return Put(item, value, 0);
         }
 
         public GeneralCodes fncPutUIntValueEx(int itemHandle, uint value)
