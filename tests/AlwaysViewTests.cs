@@ -225,22 +225,34 @@ public sealed class AlwaysViewTests : IDisposable
     }
 
     [Fact]
-    public void ADelayedResponseIsPolledWithTheConfiguredRetryCountAndTimeoutUntilTheDeviceAnswers()
+    public void ADelayedResponseIsRetriedUntilTheDeviceAnswersAndTheNextOneIsPolledTheConfiguredRetryCountAgain()
     {
         HostWindow window = DelayedResponseWindow();
+        DeviceData device = window.Frame.Device;
+        const string record = "HART_COMMAND_034_Write"; // in the middle of DOWNLOAD
+        device.ResponseCodes[record] = 33;
+        device.LaterResponseCodes[record] = new Queue<int>(new[] { 34, 0 });
+        Put("PRIMARY_DAMP", 5.0, window);
+        window.Call("Download");
+        Assert.Equal(5.0, device.DeviceValues["PRIMARY_DAMP"]);
+
         bool progressShown = false;
-        window.Frame.Device.ResponseCodes["HART_COMMAND_051_Write"] = 33;
+        int left = 0;
+        device.ResponseCodes[record] = 33;
+        device.LaterResponseCodes[record] = new Queue<int>(Enumerable.Repeat(33, 9));
         Answer(DialogResult.Retry, () =>
         {
             progressShown = WaitFor(ProgressShown);
-            window.Frame.Device.ResponseCodes["HART_COMMAND_051_Write"] = 0;
+            left = device.LaterResponseCodes[record].Count;
+            device.LaterResponseCodes[record].Clear();
+            device.ResponseCodes[record] = 0;
         });
-        Put("CFG_QV_SELECT", 1.0, window);
-
+        Put("PRIMARY_DAMP", 7.0, window);
         window.Call("Download");
 
-        Assert.True(WaitFor(() => window.Frame.Device.DeviceValues["CFG_QV_SELECT"].Equals(1.0)));
+        Assert.Equal(7.0, device.DeviceValues["PRIMARY_DAMP"]);
         Assert.Equal(new[] { View.LoadResString("DTM_DRM_MAX_RETRY_COUNT_FOR_DRM_REACHED_RETRY") }, _asked);
+        Assert.Equal(5, left); // asked at the fourth 33, after the three polls configured
         Assert.True(progressShown);
         Assert.True(WaitFor(() => !ProgressShown() && DynamicSequence(window).Count == 0));
     }
@@ -401,8 +413,8 @@ public sealed class AlwaysViewTests : IDisposable
     #endregion
 
     /// <summary>
-    /// A window whose DTM reads DelayResponse.xml from its own help folder: three polls 20 ms
-    /// apart before it asks the user.
+    /// A window whose DTM reads DelayResponse.xml from its own help folder: three polls before it
+    /// asks the user (20 ms apart where the DTM polls on its own).
     /// </summary>
     HostWindow DelayedResponseWindow()
     {

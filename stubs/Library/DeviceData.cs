@@ -50,6 +50,9 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The HART response code each record answers with; 0 unless set.</summary>
         public readonly Dictionary<string, int> ResponseCodes = new Dictionary<string, int>();
 
+        /// <summary>The codes a record answers with after its present one, in order (the last stays).</summary>
+        public readonly Dictionary<string, Queue<int>> LaterResponseCodes = new Dictionary<string, Queue<int>>();
+
         /// <summary>Reads the data file in the program's folder.</summary>
         public static DeviceData Load()
         {
@@ -106,7 +109,11 @@ namespace DRAVEVIO.DTM500.Library
                 case "Record":
                     RecordDefinition record = Records[name];
                     if (key == "command") record.Command = int.Parse(value, CultureInfo.InvariantCulture);
-                    else if (key == "response") ResponseCodes[name] = int.Parse(value, CultureInfo.InvariantCulture);
+                    else if (key == "response")
+                    {
+                        LaterResponseCodes[name] = new Queue<int>(List(value).Select(c => int.Parse(c, CultureInfo.InvariantCulture)));
+                        ResponseCodes[name] = LaterResponseCodes[name].Dequeue();
+                    }
                     else { record.Write = key == "write"; record.Items.AddRange(List(value)); }
                     break;
             }

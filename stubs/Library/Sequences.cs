@@ -30,7 +30,6 @@ namespace DRAVEVIO.DTM500.Library
             public int[] Response = new int[3];
         }
 
-        const int DelayedResponseInitiated = 33, DelayedResponseRunning = 34;
         readonly AppletItemManager _manager;
         readonly Dictionary<string, List<string>> _records;
         readonly Dictionary<string, RecordRun> _runs = new Dictionary<string, RecordRun>();
@@ -150,7 +149,8 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// Sends one record and reports its state, then does what the view answered: a retry sends
-        /// it again at once, except after a delayed response, which the DTM polls on its own.
+        /// it again at once. Each send takes the record's next response code, if the device data
+        /// gives it more than one.
         /// </summary>
         void Transfer(string sequence, RecordDefinition record)
         {
@@ -164,16 +164,20 @@ namespace DRAVEVIO.DTM500.Library
             while (true)
             {
                 int code;
+                Queue<int> later;
                 lock (_manager.Data)
+                {
                     code = _manager.Data.ResponseCodes.TryGetValue(record.Name, out code) ? code : 0;
+                    if (_manager.Data.LaterResponseCodes.TryGetValue(record.Name, out later) && later.Count > 0)
+                        _manager.Data.ResponseCodes[record.Name] = later.Dequeue();
+                }
                 if (code == 0)
                     Exchange(record);
                 run.Response = new[] { record.Command, code, 1 };
                 run.Action = null;
                 run.State = record.Write ? RecordState.REC_WRITE_SUCCESS : RecordState.REC_READ_SUCCESS;
                 _manager.Set(stateItem, (double)(int)run.State);
-                if (run.Action != RecordState.REC_RETRY || Aborted(sequence)
-                    || code == DelayedResponseInitiated || code == DelayedResponseRunning)
+                if (run.Action != RecordState.REC_RETRY || Aborted(sequence))
                     return;
             }
         }
