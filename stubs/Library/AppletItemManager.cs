@@ -31,6 +31,7 @@ namespace DRAVEVIO.DTM500.Library
     public sealed class AppletItemManager : IAppletItemManager, IDDManager
     {
         const string ObjectLimitPrefix = "&&ObjectLimit&&";
+        const string HexFormat = "X8";
         readonly object _lock = new object();
         readonly Dictionary<string, AppletItem> _byName = new Dictionary<string, AppletItem>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<int, AppletItem> _byHandle = new Dictionary<int, AppletItem>();
@@ -111,17 +112,18 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// Puts a value. A value the item can't hold (wrong type, out of range, not in its
-        /// enumeration, too long) fails. The views registered at the item are notified when the value
+        /// Puts a value. A value the item can't hold (wrong type, not in its enumeration, too long)
+        /// fails, and so does a value the DTM puts beyond the item's min/max (the device's answers
+        /// are not held to them). The views registered at the item are notified when the value
         /// changes; the view that put it gets the PutCalling bit, and a change made in the DTM (not an
         /// exchange with the device) carries the OldValue bit.
         /// </summary>
         public GeneralCodes Put(AppletItem item, object value, int putter, int stateInfo = 0, bool always = false)
         {
             object converted;
-            if (item == null || !TryConvert(item, value, out converted))
-                return GeneralCodes.E_FAIL;
             bool fromDevice = (stateInfo & (int)StateInfo.FromDevice) != 0;
+            if (item == null || !TryConvert(item, value, fromDevice, out converted))
+                return GeneralCodes.E_FAIL;
             bool changed;
             lock (_lock)
             {
@@ -186,7 +188,7 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        bool TryConvert(AppletItem item, object value, out object converted)
+        bool TryConvert(AppletItem item, object value, bool fromDevice, out object converted)
         {
             converted = null;
             try
@@ -208,7 +210,7 @@ namespace DRAVEVIO.DTM500.Library
                     default:
                         double number = ToDouble(value);
                         converted = number;
-                        return InRange(item, number);
+                        return InRange(item, number, fromDevice);
                 }
             }
             catch (FormatException) { return false; }
@@ -228,12 +230,12 @@ namespace DRAVEVIO.DTM500.Library
             throw new FormatException(text);
         }
 
-        bool InRange(AppletItem item, double number)
+        bool InRange(AppletItem item, double number, bool fromDevice)
         {
             ItemDefinition d = item.Definition;
             if (d == null || double.IsNaN(number))
                 return true;
-            if (number < d.Min || number > d.Max)
+            if (!fromDevice && (number < d.Min || number > d.Max))
                 return false;
             List<KeyValuePair<int, string>> entries;
             return d.Enumeration == null || !Data.Enumerations.TryGetValue(d.Enumeration, out entries)
@@ -403,10 +405,18 @@ namespace DRAVEVIO.DTM500.Library
             return fncGetBoolean(itemHandle, ref value, false);
         }
 
-        /// <summary>The value as text: numbers in the invariant culture, NaN as "NAN".</summary>
+        /// <summary>The value as text: numbers in the invariant culture, NaN as "NAN", an item of hex format as 8 hex digits.</summary>
         public GeneralCodes fncGetAsString(int itemHandle, ref string value, bool shadow)
         {
+            if (Hex(Find(itemHandle)))
+                return Get(itemHandle, shadow, v => Convert.ToUInt32(v, CultureInfo.InvariantCulture).ToString(HexFormat, CultureInfo.InvariantCulture), ref value);
             return Get(itemHandle, shadow, AsString, ref value);
+        }
+
+        /// <summary>Whether the device data gives the item the hex format (X8).</summary>
+        static bool Hex(AppletItem item)
+        {
+            return item != null && item.Definition != null && item.Definition.Format == HexFormat;
         }
 
         public static string AsString(object value)
@@ -421,9 +431,14 @@ namespace DRAVEVIO.DTM500.Library
             return Put(Find(itemHandle), value, 0);
         }
 
+        /// <summary>Puts the text; for an item of hex format the text is read as hex (8 digits at most).</summary>
         public GeneralCodes fncPutValueAsString(int itemHandle, string value)
         {
-            return Put(Find(itemHandle), value, 0);
+            AppletItem item = Find(itemHandle);
+            uint number;
+            if (Hex(item))
+                return uint.TryParse(value, NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out number) ? Put(item, (double)number, 0) : GeneralCodes.E_FAIL;
+            return Put(item, value, 0);
         }
 
         public GeneralCodes fncPutUIntValueEx(int itemHandle, uint value)
