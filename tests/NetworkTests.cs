@@ -89,7 +89,7 @@ public sealed class NetworkTests : IDisposable
 
         Assert.Equal(GeneralCodes.OK, _window.AlwaysView.StartSequence("NETWORKSETTINGS_DOWNLOAD", false));
 
-        Assert.Equal(new object[] { "C3D4", 12345678.0, 1.0 }, new[] { "Network_Id", "Join_Key_3", "Join_Mode" }.Select(n => _window.Frame.Device.DeviceValues[n]));
+        Assert.Equal(new object[] { "C3D4", (double)0x12345678, 1.0 }, new[] { "Network_Id", "Join_Key_3", "Join_Mode" }.Select(n => _window.Frame.Device.DeviceValues[n]));
     }
 
     [Fact]
