@@ -78,7 +78,10 @@ public sealed class AlwaysViewTests : IDisposable
     static bool WaitFor(Func<bool> condition)
     {
         for (int i = 0; i < 500 && !condition(); i++)
+        {
+            Application.DoEvents();
             Thread.Sleep(10);
+        }
         return condition();
     }
 

@@ -1,18 +1,23 @@
 using System;
 using System.Drawing;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace GARVAVIA
 {
     /// <summary>
-    /// Progress window shown while the device answers with a delayed response. It is shown
-    /// modally on its own thread, and Close may be called from any thread, also before the
+    /// Progress window shown while the device answers with a delayed response. ShowDialog is
+    /// called on a thread of its own and waits there until the window closes; made on a thread
+    /// with windows, the window itself shows on that thread (Mono's windows don't take a second
+    /// thread with windows of its own). Close may be called from any thread, also before the
     /// window is shown.
     /// </summary>
     public class DRMProgress : Form
     {
         private readonly object _objLock = new object();
         private bool _blnCloseRequested;
+        private readonly SynchronizationContext _objWindowsContext = SynchronizationContext.Current as WindowsFormsSynchronizationContext;
 
         public DRMProgress()
         {
@@ -63,6 +68,31 @@ namespace GARVAVIA
             {
                 // The window was destroyed meanwhile, so it is already closed.
             }
+        }
+
+        public new DialogResult ShowDialog(IWin32Window owner)
+        {
+            if (_objWindowsContext == null)
+            {
+                return base.ShowDialog(owner);
+            }
+            using (ManualResetEvent closed = new ManualResetEvent(false))
+            {
+                FormClosed += (sender, e) => closed.Set();
+                _objWindowsContext.Post(state =>
+                {
+                    // At the top of the main window, clear of a question asked meanwhile in the middle.
+                    Form main = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != this);
+                    if (main != null)
+                    {
+                        StartPosition = FormStartPosition.Manual;
+                        Location = new Point(main.Left + (main.Width - Width) / 2, main.Top);
+                    }
+                    Show(main);
+                }, null);
+                closed.WaitOne();
+            }
+            return DialogResult;
         }
 
         protected override void OnShown(EventArgs e)
