@@ -71,6 +71,14 @@ public sealed class BurstMessageTests : IDisposable
     }
 
     [Fact]
+    public void EachMessageOpensWithTheSlotsOfItsCommand()
+    {
+        Ui.Pump();
+
+        Assert.Equal(4, Enumerable.Range(0, 8).Count(i => Pages.Find<DTGLblCmbUnit>(Message2, "dtgLCUBVarCode" + i).Visible));
+    }
+
+    [Fact]
     public void TheUpdatePeriodComboWritesPeriodsUnder60AndOpensTheCustomPeriodWhichTakes60To3600()
     {
         foreach (var message in new[] { Tuple.Create(Message1, "", "Burst Message 1"), Tuple.Create(Message2, "1", "Burst Message 2") })

@@ -6,6 +6,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
 {
@@ -38,6 +40,8 @@ namespace DRAVEVIO.DTM500.Library
         readonly Dictionary<int, List<Subscription>> _subscriptions = new Dictionary<int, List<Subscription>>();
         int _nextItemHandle = 1000;
         int _nextViewHandle = 1;
+        // The thread that made the manager (the frame's): initial notifications are posted to it.
+        readonly SynchronizationContext _thread = new WindowsFormsSynchronizationContext();
 
         public AppletItemManager(DeviceData data)
         {
@@ -291,16 +295,45 @@ namespace DRAVEVIO.DTM500.Library
             AppletItem item = Find(itemName);
             if (item == null)
                 return GeneralCodes.OBJECT_NOT_FOUND;
+            bool added;
             lock (_lock)
             {
                 List<Subscription> list;
                 if (!_subscriptions.TryGetValue(item.Handle, out list))
                     _subscriptions[item.Handle] = list = new List<Subscription>();
-                if (!list.Any(s => s.View == viewHandle))
+                added = !list.Any(s => s.View == viewHandle);
+                if (added)
                     list.Add(new Subscription { View = viewHandle, UserLong = userLong });
             }
             itemHandle = item.Handle;
+            if (added)
+                NotifyInitial(item, viewHandle, userLong);
             return GeneralCodes.OK;
+        }
+
+        /// <summary>
+        /// Tells a view that has just registered at an item its value once, with the Initial bit. The
+        /// notification is posted to the frame's thread, so it comes after the view has finished
+        /// registering, and only while the view is still registered.
+        /// </summary>
+        void NotifyInitial(AppletItem item, int viewHandle, int userLong)
+        {
+            SendOrPostCallback notify = state =>
+            {
+                IView view;
+                lock (_lock)
+                    if (!_views.TryGetValue(viewHandle, out view) || !IsRegistered(viewHandle, item.Handle))
+                        return;
+                try
+                {
+                    view.NotifyChanged(item.Handle, false, (int)StateInfo.Initial, userLong);
+                }
+                catch (Exception ex)
+                {
+                    Trace.WriteLine("NotifyChanged of " + item.Name + " failed: " + ex);
+                }
+            };
+            _thread.Post(notify, null);
         }
 
         public int fncUnRegisterViewAtAppletItem(int viewHandle, int itemHandle, bool shadow)
