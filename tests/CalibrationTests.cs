@@ -206,6 +206,17 @@ public sealed class CalibrationTests : IDisposable
     }
 
     [Fact]
+    public void TheButtonRowShowsTheCloseTextOfTheFramesLanguage()
+    {
+        Open();
+        Assert.Equal("Close", Get<Button>("button3").Text);
+
+        Put("&&private&&CountryCode", 1031);
+        Open();
+        Assert.Equal("Schließen", Get<Button>("button3").Text);
+    }
+
+    [Fact]
     public void ACultureChangeRefreshesTheTextsAndTheHelpTopic()
     {
         Open();
