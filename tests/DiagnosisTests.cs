@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
@@ -62,9 +63,15 @@ public sealed class DiagnosisTests : IDisposable
         return JoinBits.Where(bit => Find<CustomLabelControl>("customLabelControl" + bit).Checked).ToArray();
     }
 
+    /// <summary>The tree's node of the name, shown or hidden.</summary>
     RadTreeNode Node(string tree, string name)
     {
-        return (RadTreeNode)((TreeView)Find<RadTreeView>(tree)).Nodes.Find(name, true).Single();
+        return All(Find<RadTreeView>(tree).Nodes).Single(n => n.Name == name);
+    }
+
+    static IEnumerable<RadTreeNode> All(RadTreeNodeCollection nodes)
+    {
+        return nodes.Cast<RadTreeNode>().SelectMany(n => new[] { n }.Concat(All(n.Nodes)));
     }
 
     string[] Texts(RadTreeNode node)
@@ -130,6 +137,18 @@ public sealed class DiagnosisTests : IDisposable
     }
 
     [Fact]
+    public void AnEntryAt0IsNotListedAndIsListedUnderItsGroupAgainWhenItsValueIsNot0()
+    {
+        Open();
+        RadTreeNode battery = Node("radTreeOverview", "LowBatteryLifetime");
+        Assert.Null(battery.TreeView);
+
+        Read("LowBatteryLifetime", 2);
+        Assert.Same(Node("radTreeOverview", "nodeOperatingConditions"), battery.Parent);
+        Assert.NotNull(battery.TreeView);
+    }
+
+    [Fact]
     public void CheckingASimulationNodeMarksItModifiedAndItsGroupFollows()
     {
         Open();
@@ -144,7 +163,7 @@ public sealed class DiagnosisTests : IDisposable
         Assert.Equal((int)ImageListIconIndex.OK, drift.ImageIndex);
         Assert.Equal((int)ImageListIconIndex.OK, group.ImageIndex);
         // Entries available for the overview only are not simulated.
-        Assert.Empty(((TreeView)Find<RadTreeView>("radTreeSimulation")).Nodes.Find("Device_Not_Calibrated", true));
+        Assert.Empty(All(Find<RadTreeView>("radTreeSimulation").Nodes).Where(n => n.Name == "Device_Not_Calibrated"));
     }
 
     [Fact]

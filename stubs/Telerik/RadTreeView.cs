@@ -1,6 +1,9 @@
 // Stand-in for the commercial tree control (Telerik.WinControls.UI), written from its callers: a
-// WinForms TreeView whose nodes are RadTreeNodes, with the members the views' trees use.
+// WinForms TreeView whose nodes are RadTreeNodes, with the members the views' trees use. A hidden
+// node (Visible false) stays among its parent's nodes but is taken out of the TreeView.
 using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -24,7 +27,7 @@ namespace Telerik.WinControls.UI
 
         public RadTreeView()
         {
-            Nodes = new RadTreeNodeCollection(base.Nodes);
+            Nodes = new RadTreeNodeCollection(base.Nodes, null);
         }
 
         /// <summary>Raised when a node is clicked.</summary>
@@ -90,9 +93,11 @@ namespace Telerik.WinControls.UI
 
     public class RadTreeNode : TreeNode
     {
+        bool _visible;
+
         public RadTreeNode()
         {
-            Nodes = new RadTreeNodeCollection(base.Nodes);
+            Nodes = new RadTreeNodeCollection(base.Nodes, this);
             Visible = true;
             ShowCheckBox = true;
         }
@@ -105,13 +110,19 @@ namespace Telerik.WinControls.UI
 
         public new RadTreeNodeCollection Nodes { get; private set; }
 
+        /// <summary>The nodes the node is one of (shown or hidden); null before it is added.</summary>
+        internal RadTreeNodeCollection Collection { get; set; }
+
+        /// <summary>The parent node, also while the node or the parent is hidden.</summary>
+        RadTreeNode ParentNode { get { return Collection != null ? Collection.Owner : null; } }
+
         /// <summary>The depth in the tree: 0 for a node without a parent.</summary>
         public new int Level
         {
             get
             {
                 int level = 0;
-                for (TreeNode node = Parent; node != null; node = node.Parent)
+                for (RadTreeNode node = ParentNode; node != null; node = node.ParentNode)
                     level++;
                 return level;
             }
@@ -138,54 +149,82 @@ namespace Telerik.WinControls.UI
             }
         }
 
-        public bool Visible { get; set; }
+        /// <summary>A hidden node is not shown; shown again, it takes its place among its parent's nodes.</summary>
+        public bool Visible
+        {
+            get { return _visible; }
+            set
+            {
+                _visible = value;
+                if (Collection != null)
+                    Collection.Show(this);
+            }
+        }
 
         public bool ShowCheckBox { get; set; }
 
         /// <summary>The node's ancestor at the depth (0 is the top); null when there is none.</summary>
         public RadTreeNode GetParentByDepth(int depth)
         {
-            for (TreeNode node = Parent; node != null; node = node.Parent)
-                if (node is RadTreeNode && ((RadTreeNode)node).Level == depth)
-                    return (RadTreeNode)node;
+            for (RadTreeNode node = ParentNode; node != null; node = node.ParentNode)
+                if (node.Level == depth)
+                    return node;
             return null;
         }
     }
 
-    /// <summary>The child nodes of a tree or node, as RadTreeNodes.</summary>
+    /// <summary>The child nodes of a tree or node, as RadTreeNodes: all of them, the tree shows the visible ones.</summary>
     public sealed class RadTreeNodeCollection : IEnumerable
     {
         readonly TreeNodeCollection _nodes;
+        readonly List<RadTreeNode> _all = new List<RadTreeNode>();
 
-        internal RadTreeNodeCollection(TreeNodeCollection nodes)
+        internal RadTreeNodeCollection(TreeNodeCollection nodes, RadTreeNode owner)
         {
             _nodes = nodes;
+            Owner = owner;
         }
 
-        public int Count { get { return _nodes.Count; } }
+        /// <summary>The node whose children these are; null for the tree's top nodes.</summary>
+        internal RadTreeNode Owner { get; private set; }
 
-        public RadTreeNode this[int index] { get { return (RadTreeNode)_nodes[index]; } }
+        public int Count { get { return _all.Count; } }
+
+        public RadTreeNode this[int index] { get { return _all[index]; } }
 
         public RadTreeNode Add(string text)
         {
             var node = new RadTreeNode(text);
-            _nodes.Add(node);
+            Add(node);
             return node;
         }
 
         public void Add(RadTreeNode node)
         {
-            _nodes.Add(node);
+            _all.Add(node);
+            node.Collection = this;
+            Show(node);
+        }
+
+        /// <summary>Puts a visible node into the tree after the visible nodes before it; takes a hidden one out.</summary>
+        internal void Show(RadTreeNode node)
+        {
+            bool shown = _nodes.Contains(node);
+            if (node.Visible && !shown)
+                _nodes.Insert(_all.TakeWhile(n => n != node).Count(n => n.Visible), node);
+            else if (!node.Visible && shown)
+                _nodes.Remove(node);
         }
 
         public void Clear()
         {
+            _all.Clear();
             _nodes.Clear();
         }
 
         public IEnumerator GetEnumerator()
         {
-            return _nodes.GetEnumerator();
+            return _all.GetEnumerator();
         }
     }
 }
