@@ -135,6 +135,26 @@ public sealed class AlwaysViewTests : IDisposable
     }
 
     [Fact]
+    public void ASensor2InputUnitChangeBesideAFreeSensor1ForbidsTheExternalColdJunction()
+    {
+        Put("SENSORTYPE1", 244.0);
+        Put("&&ObjectLimit&&MEASTYPE_CJMODE2", new[] { 255, 255, 255, 255 });
+
+        Put("INPUT_ENG_UNIT_SENSOR2", 37.0);
+
+        Assert.Equal(new[] { 255, 0, 255, 255 }, Value("&&ObjectLimit&&MEASTYPE_CJMODE2"));
+    }
+
+    [Fact]
+    public void AResistorsLimitsInKiloOhmAreItsOhmLimitsDividedBy1000()
+    {
+        Put("SENSORTYPE1", 2.0); // 0 to 5000 Ohm
+        Put("PRIMARY_UNITS", 163.0);
+
+        Assert.Equal(5.0, (double)Value("PRIMARY_SENSOR_HIGH_LIMIT"), 6);
+    }
+
+    [Fact]
     public void AnUploadedValueBeyondItsLimitsStaysAndAUnitChangeRecalculatesTheBoundsInTheNewUnit()
     {
         Device.DeviceValues["PRIMARY_DAMP"] = 150.0; // beyond its max of 100
@@ -146,7 +166,7 @@ public sealed class AlwaysViewTests : IDisposable
         Put("PRIMARY_UNITS", 33.0); // °C -> °F
 
         Assert.Equal(33.0, Value("PRIMARY_RANGE_UNITS"));
-        Assert.Equal(0.0, (double)Value("PRIMARY_RANGE_LOW"), 3); // -58 °F, clamped
+        Assert.Equal(-58.0, (double)Value("PRIMARY_RANGE_LOW"), 3);
         Assert.Equal(1112.0, (double)Value("PRIMARY_RANGE_HIGH"), 3);
         Assert.Equal(-328.0, (double)Value("PRIMARY_SENSOR_LOW_LIMIT"), 3);
         Assert.Equal(1562.0, (double)Value("PRIMARY_SENSOR_HIGH_LIMIT"), 3);
@@ -340,11 +360,11 @@ public sealed class AlwaysViewTests : IDisposable
     }
 
     [Fact]
-    public void CompareNamesEveryDifferenceOfAFixpointTableAndSixItems()
+    public void CompareNamesEveryDifferenceOfAFixpointTableAndSevenItems()
     {
         _window.Call("Fetch for comparison");
         string[] changed = Enumerable.Range(0, 32).Select(i => "FIXPOINT_TABLE2_VALUE" + i + "_x")
-            .Concat(new[] { "DEVICE_ID", "FINAL_ASSEMBLY_NUMBER", "Drift_limit_2", "DriftTimeLimit", "PRIMARY_DAMP", "PRIMARY_WARNING_HIGH_LIMIT" }).ToArray();
+            .Concat(new[] { "DEVICE_ID", "FINAL_ASSEMBLY_NUMBER", "Drift_limit_2", "DriftTimeLimit", "PRIMARY_DAMP", "PRIMARY_WARNING_HIGH_LIMIT", "PRIMARY_RANGE_UNITS" }).ToArray();
         foreach (string item in changed)
             Put(item, (double)Value(item) + 1);
 

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using DorraVio;
 using DRAVEVIO.DTM500.Library;
 using GARVAVIA;
@@ -67,9 +68,37 @@ public sealed class LabelExtendedTests : IDisposable
     }
 
     [Fact]
+    public void ALabelWithATextIdButNoItemShowsItsText()
+    {
+        _label.LabelTextID = "DTM_MAXRETRY_COUNT_EXCEEDED";
+        Assert.Equal(GeneralCodes.OK, ((IRegUnregister)_label).Register(_frame.Manager, _view));
+        Assert.Equal(_view.LoadResString("DTM_MAXRETRY_COUNT_EXCEEDED"), _label.Caption);
+    }
+
+    [Fact]
+    public void AFailureWhileRegisteringReachesTheCallerAsItself()
+    {
+        _label.ObjectNameLabel = "TAG";
+        _label.ToolTipTextID = "DTM_Tooltip_Tag";
+        Assert.Throws<InvalidOperationException>(() => ((IRegUnregister)_label).Register(_frame.Manager, new FailingResource()));
+    }
+
+    [Fact]
     public void AnUnknownItemFailsToRegister()
     {
         _label.ObjectNameLabel = "NO_SUCH_ITEM";
         Assert.NotEqual(GeneralCodes.OK, ((IRegUnregister)_label).Register(_frame.Manager, _view));
+    }
+
+    sealed class FailingResource : IResource
+    {
+        public string GetTextFromResource(string resourceId) { throw new InvalidOperationException(resourceId); }
+        public Icon GetIconFromResource(string resourceId) { return null; }
+        public Image GetImageFromResource(string resourceId) { return null; }
+        public bool IsLaunchedfromMDI { set { } }
+        public void PerformAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo) { }
+        public void UpdateParameterDataState(string objectName, DataState parameterState) { }
+        public void IsLaunchedFromEasySetUp() { }
+        public void NextClickedinEasySetup(ref int nextControlIndex, ref bool isLastControl, ref bool isError) { }
     }
 }

@@ -201,7 +201,7 @@ namespace GARVAVIA {
                         break;
 
                     case VAR_HELPTAG:
-                        if (((lStateInfo & STATE_INFO_FISIC_ITEM) == 0) && ((lStateInfo & STATE_INFO_INITIAL) > 0)) {
+                        if (((lStateInfo & STATE_INFO_FISIC_ITEM) == 0) && ((lStateInfo & STATE_INFO_INITIAL) == 0)) {
                             CopyStringsBetweenAppletItems(_objDtgItems.GetItemByName(VAR_HELPTAG).ItemHandle, _objDtgItems.GetItemByName(VAR_TAG).ItemHandle, true, true);
                         }
                         break;
@@ -580,7 +580,7 @@ namespace GARVAVIA {
                             // put sensor 2 units in sensor 1
                             _objDtgItems.PutItemValue(VAR_INPUT_1, vNewValue);
                         }
-                        dblValue0 = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_INPUT_2), _objCurrentCulture.NumberFormat));
+                        dblValue0 = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_SENSOR_1), _objCurrentCulture.NumberFormat));
                         if (dblValue0 == 0) {
                             break;
                         }

@@ -224,9 +224,9 @@ namespace GARVAVIA
                             DebugTrace.LogError(StrComponentName, strIdentifier + "Read/Write request -" + pCurState.ToString());
                             this._objExposed.GetUserActionLog().Log("Read/Write request " + strIdentifier, pCurState.ToString());
                             #region Get Response code and decide what to do next
-                            // If both the command and response bytes are zero, or the response
-                            // byte is 0xFF, no payload arrived. The sequence is aborted and the
-                            // record is released without further decoding.
+                            // If both the response code and the byte after it are zero, or the
+                            // response code is 0xFF, no payload arrived. The sequence is aborted
+                            // and the record is released without further decoding.
                             if ((0 == rc[1] && 0 == rc[2]) || 0xFF == rc[1])
                             {
                                 //Communication fail. Response Payload is not received at all.
@@ -370,7 +370,7 @@ namespace GARVAVIA
 
                                         result = this._objDlg.DTGMessageBox(LoadResString("DTM_MAXRETRY_COUNT_EXCEEDED"), MessageBoxButtons.RetryCancel,
                                                                                                     MessageBoxIcon.Question,
-                                                                                                    MessageBoxDefaultButton.Button3,
+                                                                                                    MessageBoxDefaultButton.Button1,
                                                                                                     MessageBoxOptions.DefaultDesktopOnly,
                                                                                                     LoadResString("RETRY"));
 

@@ -314,8 +314,9 @@ namespace GARVAVIA
                     _seqCurrentSequence.DOAction(Sequence.seqActionAcknowledge);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DebugTrace.LogError(StrComponentName, "Exception in sequence state handling: " + ex.Message + ex.StackTrace);
                 // The acknowledge is repeated in the catch so that an exception in a state handler
                 // still acknowledges the sequence, as the try block would have done.
                 if ((seqState != Sequence.seqStateStopped) && (_seqCurrentSequence != null))
@@ -1024,11 +1025,11 @@ namespace GARVAVIA
                 case 35:
                     return sensorUnitValue + 273.15;
                 case 58:
-                    // Unit 58 scales by 0.001 and unit 163 by 1000; units 32, 36 and 37 are
-                    // returned unchanged.
+                    // Units 58 and 163 scale by 0.001; units 32, 36 and 37 are returned
+                    // unchanged.
                     return sensorUnitValue * 0.001;
                 case 163:
-                    return sensorUnitValue * 1000;
+                    return sensorUnitValue * 0.001;
                 default:
                     return sensorUnitValue;
 

@@ -537,15 +537,6 @@ namespace GARVAVIA
                 // These are absolute temperatures, so treatAsDiff is false and the zero-point
                 // offsets are applied. For example, 0 °C becomes 273.15 K and then 32 °F.
                 sngPrimaryRangeLow = (float) FncRecalculateValue(sngPrimaryRangeLow, intOldUnit, intNewUnit, false);
-
-                // After conversion the range low is never below 0. Values that come out negative
-                // are set to 0. Only the range low is clamped; the other five values keep their
-                // sign.
-                if (sngPrimaryRangeLow < 0)
-                {
-                    sngPrimaryRangeLow = 0;
-                }
-
                 sngPrimaryRangeHigh = (float) FncRecalculateValue(sngPrimaryRangeHigh, intOldUnit, intNewUnit, false);
                 sngWarningLowLimit = (float) FncRecalculateValue(sngWarningLowLimit, intOldUnit, intNewUnit, false);
                 sngWarningHighLimit = (float) FncRecalculateValue(sngWarningHighLimit, intOldUnit, intNewUnit, false);

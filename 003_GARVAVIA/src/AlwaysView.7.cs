@@ -431,21 +431,21 @@ namespace GARVAVIA
                 }
                 DebugTrace.LogError(StrComponentName, "Inside CompareOnlineDiagnosisDataset Checking for PRIMARY_UNITS");
 
-                if ((_objDtgItems.Register(DataTypeId.UINT16, "PRIMARY_UNITS", false, DTGSVItemType.Offline) != null))
+                if ((_objDtgItems.Register(DataTypeId.UINT16, "PRIMARY_RANGE_UNITS", false, DTGSVItemType.Offline) != null))
                 {
-                    dValue = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("PRIMARY_UNITS"), _objCurrentCulture.NumberFormat);
-                    dMemValue = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("PRIMARY_UNITS", true), _objCurrentCulture.NumberFormat);
+                    dValue = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("PRIMARY_RANGE_UNITS"), _objCurrentCulture.NumberFormat);
+                    dMemValue = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("PRIMARY_RANGE_UNITS", true), _objCurrentCulture.NumberFormat);
                     if ((dMemValue != dValue) && (!Double.IsNaN(dMemValue)) && (!Double.IsNaN(dValue)))
                     {
                         bCompare = false;
-                        statusInfo[iIndex].description = "values mismatch for PRIMARY_UNITS in 'Parameterize '";
-                        statusInfo[iIndex].name = "PRIMARY_UNITS";
+                        statusInfo[iIndex].description = "values mismatch for PRIMARY_RANGE_UNITS in 'Parameterize '";
+                        statusInfo[iIndex].name = "PRIMARY_RANGE_UNITS";
                         statusInfo[iIndex].index = iIndex;
                         iIndex++;
                     }
-                    _objDtgItems.UnRegister(_objDtgItems.GetItemByName("PRIMARY_UNITS"));
+                    _objDtgItems.UnRegister(_objDtgItems.GetItemByName("PRIMARY_RANGE_UNITS"));
                 }
-                DebugTrace.LogError(StrComponentName, "Inside CompareOnlineDiagnosisDataset Checking for PRIMARY_UNITS");
+                DebugTrace.LogError(StrComponentName, "Inside CompareOnlineDiagnosisDataset Checking for PRIMARY_RANGE_UNITS");
 
                 if ((_objDtgItems.Register(DataTypeId.REAL, "PRIMARY_DAMP", false, DTGSVItemType.Offline) != null))
                 {
@@ -696,6 +696,7 @@ namespace GARVAVIA
                                 statusInfo[iIndex].index = iIndex;
                                 iIndex++;
                             }
+                            _objDtgItems.UnRegister(_objDtgItems.GetItemByName(StrX));
                         }
 
                         if ((_objDtgItems.Register(DataTypeId.REAL, StrY, false, DTGSVItemType.Offline) != null))
@@ -710,6 +711,7 @@ namespace GARVAVIA
                                 statusInfo[iIndex].index = iIndex;
                                 iIndex++;
                             }
+                            _objDtgItems.UnRegister(_objDtgItems.GetItemByName(StrY));
                         }
                     }
                 }

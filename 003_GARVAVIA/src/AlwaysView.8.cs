@@ -55,9 +55,9 @@ namespace GARVAVIA
             {
                 //Log Trace for null reference of ctgItems
                 DebugTrace.LogError(StrComponentName, "dtgItems is null in IDTMStartAlwaysCallback.FetchDatasetforDiagnosisComparison");
-                // With no item container, the method logs the condition and returns true. The
+                // With no item container, the method logs the condition and returns false. The
                 // dataset the caller passed in is left as it was.
-                return true;
+                return false;
             }
             //Initializing Dataset 
             dataset = new DatasetItem[400];
@@ -525,12 +525,12 @@ namespace GARVAVIA
             catch (System.NullReferenceException ex)
             {
                 // A NullReferenceException thrown partway through is logged together with its
-                // stack trace. The entries filled before it stay in the dataset.
+                // stack trace and fails the fetch. The entries filled before it stay in the dataset.
                 DebugTrace.LogError(StrComponentName, "Exception in FetchDataSetForDiagnosisComparision" + ex.Message + ex.StackTrace);
                 if (_objDtgItems == null)
                     return success;
 
-                return true;
+                return false;
 
             }
         }

@@ -185,9 +185,8 @@ namespace GARVAVIA
             bool bResult = true;
             long lFlag = 1;
 
-            // Room for 74 entries. Five diagnosis words of 16 bits each can set up to 80 alarms,
-            // so the array bounds the count only if fewer bits are ever set together.
-            statusInfo = new StatusInformation[74];
+            // Room for 80 entries: five diagnosis words of 16 bits each can set up to 80 alarms.
+            statusInfo = new StatusInformation[80];
 
             long lTemp;
             string strTemp;

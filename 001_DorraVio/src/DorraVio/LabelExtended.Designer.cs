@@ -234,6 +234,8 @@ namespace DorraVio
                 {
                     objDebugger.DTGDebugMessage(this.Name, Severity.Debug,
                     "Object name is empty in unregister");
+                    WriteToolTip(true);
+                    WriteLabel();
                     return GeneralCodes.OK;
                 }
                 GeneralCodes objRet = objClass.RegisterControlItem(clsAppletItemManager);
@@ -252,6 +254,8 @@ namespace DorraVio
             catch (Exception ex)
             {
                 objDebugger.DTGTraceMessage(this.Name, Severity.Error, ex.Message + "\t" + ex.StackTrace);
+                if (ex.InnerException == null)
+                    throw;
                 throw ex.InnerException;
             }
         }
@@ -374,7 +378,8 @@ namespace DorraVio
 
         private void Enable()
         {
-            this.Enabled = !objClass.blnFDTLock;
+            if (objClass != null)
+                this.Enabled = !objClass.blnFDTLock;
         }
 
         private void DTGLabel_MouseEnter(object sender, EventArgs e)

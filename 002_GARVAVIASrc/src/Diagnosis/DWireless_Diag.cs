@@ -610,6 +610,10 @@ namespace GARVAVIA.Src.Diagnosis
                     this.dtgCtrlItemHandler1.UnRegister();
                 }
                 this.ObjFDTManagerRef = null;
+                if (this.ObjAlwaysView != null)
+                {
+                    this.ObjAlwaysView.OnCultureChanged -= objAlwaysView_OnCultureChanged;
+                }
                 this.ObjAlwaysView = null;
                 this.dtgCtrlItemHandler1 = null;
                 BlnDisposed = true;

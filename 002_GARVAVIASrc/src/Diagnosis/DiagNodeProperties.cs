@@ -274,7 +274,7 @@ namespace GARVAVIA.Src.Diagnosis
            XmlNode nodeCondition = XMLHelper.GetSpecificNode(xNode, "MessageCondition");
            // Each ReadValue child becomes one MessageConditionStruct. The Value of each is
            // compared with the live diagnosis value to choose the cause, action and icon shown.
-           XmlNode[] arrayOfMessageCondition = XMLHelper.GetChildNodes(nodeCondition.ChildNodes, "ReadValue");
+           XmlNode[] arrayOfMessageCondition = nodeCondition == null ? null : XMLHelper.GetChildNodes(nodeCondition.ChildNodes, "ReadValue");
            if (arrayOfMessageCondition != null)
            {
                // The list is created only when ReadValue entries are found. If it stays null, both
@@ -648,15 +648,6 @@ namespace GARVAVIA.Src.Diagnosis
         }
 
         /// <summary>
-        /// The next SetMessageNodes call shows the current value, as after a change (for a node
-        /// made again, which has read the value when registered).
-        /// </summary>
-        internal void ShowValueAgain()
-        {
-            this._blnValueChanged = true;
-        }
-
-        /// <summary>
         /// Set the modified state for changed nodes
         /// </summary>
         /// <param name="allowPencil">Allow pencil or not</param>
@@ -753,20 +744,19 @@ namespace GARVAVIA.Src.Diagnosis
                 if (_objSvItemValue != null)
                 {
                     // Each Register call overwrites bSuccessful, so the result reflects the last
-                    // item registered. The current value is read right away so that the first
-                    // rebuild has data.
+                    // item registered. The current value is read right away and flagged as
+                    // changed, so the first rebuild shows it.
                     bSuccessful = ObjSvItems.Register(_objSvItemValue);
                     if (bSuccessful)
                     {
                         _objDiagValue = ObjSvItems.GetItemCurrentValue(_objSvItemValue);
+                        _blnValueChanged = true;
                     }
                 }
                 if (ObjSvItemEnable != null)
                 {
                     bSuccessful = ObjSvItems.Register(ObjSvItemEnable);
                 }
-                // The rebuild still waits for the change flag, so the value read above is shown
-                // only after a ValueChanged event sets it.
                 switch (ControlType)
                 {
                     case DiagnosisControlType.Overview :

@@ -250,10 +250,6 @@ namespace GARVAVIA.Src.Diagnosis
             ApplyResources();
             ReleaseNodes();
             MakeTrees();
-            foreach (DiagNodeProperties diagNode in _diagNodes)
-            {
-                diagNode.ShowValueAgain();
-            }
             RefreshNodes();
         }
 

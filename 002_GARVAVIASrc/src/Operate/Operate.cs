@@ -128,9 +128,9 @@ namespace GARVAVIA.Src.Operate
             // Clicked handler for Toolbar on viewmenu.
             dtgHeaderBar1.ToolBarToolStripMenuItem.Click += ToolBarToolStripMenuItemClick;
 
-            // Clicked handler for Help Menu Item or Help Button on HeaderBar.
+            // Clicked handler for Help Menu Item; InitializeComponent hooks up the Help Button on
+            // the HeaderBar.
             dtgHeaderBar1.HelpDTMToolStripMenuItem.Click += HelpDTMToolStripMenuItemClick;
-            dtgHeaderBar1.HelpButtonClick += HelpDTMToolStripMenuItemClick;
 
             // Invisible Some Controls.
             dtgHeaderBar1.EnableButtonOptions = false;
@@ -714,7 +714,7 @@ namespace GARVAVIA.Src.Operate
                 radTreeView1.Nodes[0].Font = new Font(Font, FontStyle.Bold);
                 radTreeView1.Nodes[0].Nodes[0].Selected = true;
                 dtgHeaderBar1.EnableNavigationButton = true;
-                dtgHeaderBar1.CheckIdentificationButton = false;
+                dtgHeaderBar1.CheckNavigationButton = true;
                 splitContainer1.Panel1Collapsed = false;
                 radTreeView1.ExpandAll();
             }
@@ -1194,7 +1194,7 @@ namespace GARVAVIA.Src.Operate
                     DebugTrace.LogError(StrComponentName, "Failed to Register the TeritiaryValueStatus");
                 }
 
-                if (_objSvItems.Register(DataTypeId.Boolean, "QuaternaryValueStatus", true, DTGSVItemType.Private) == null)
+                if (_objSvItems.Register(DataTypeId.Boolean, "QuaternaryValueStatus", false, DTGSVItemType.Private) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register the QuaternaryValueStatus");
                 }
