@@ -30,12 +30,12 @@ namespace GARVAVIA
         /// </remarks>
         bool IDTMStartAlwaysCallback.FetchDatasetforSingleDataAccess(ref DatasetItem[] dataset, SingleDataAccessType type)
         {
-            // With no item collection there is nothing to build; true is returned and the dataset
+            // With no item collection there is nothing to build; false is returned and the dataset
             // argument is left as passed in.
             if (_objDtgItems == null)
             {
                 DebugTrace.LogError(StrComponentName, "dtgItems is null in IDTMStartAlwaysCallback.FetchDatasetforDiagnosisComparison");
-                return true;
+                return false;
             }
 
             bool bTemp;
@@ -391,7 +391,8 @@ namespace GARVAVIA
         /// </remarks>
         bool IDTMStartAlwaysCallback.VerifyDataset()
         {
-            // Unlike the other callbacks, a missing item collection fails verification.
+            // As in the fetches, and unlike the other callbacks, a missing item collection fails
+            // verification.
             if (_objDtgItems == null)
             {
                 DebugTrace.LogError(StrComponentName, "dtgItems is null in IDTMStartAlwaysCallback.VerifyDataset");
