@@ -104,6 +104,39 @@ public sealed class BurstMessageTests : IDisposable
         }
     }
 
+    /// <summary>Puts the combo's item from a worker thread, as the frame may notify; the custom period is open after.</summary>
+    bool CustomPeriodOpensOnAWorkerThreadsNotification(Control message, string combo)
+    {
+        Ui.Pump();
+        bool check = Control.CheckForIllegalCrossThreadCalls;
+        Control.CheckForIllegalCrossThreadCalls = true;
+        try
+        {
+            var worker = new System.Threading.Thread(() => Manager.Put(Manager.Find(combo), 60, 0));
+            worker.Start();
+            worker.Join();
+        }
+        finally
+        {
+            Control.CheckForIllegalCrossThreadCalls = check;
+        }
+        Ui.Pump();
+        var custom = Pages.Find<DTGLabelTextUnit>(message, "txtUpdatePeriod");
+        return custom.Visible && custom.Enabled;
+    }
+
+    [Fact]
+    public void Message1OpensTheCustomPeriodOnAComboNotificationFromAWorkerThread()
+    {
+        Assert.True(CustomPeriodOpensOnAWorkerThreadsNotification(Message1, "UPDATE_PERIOD_OBJ_DIS_60_3600"));
+    }
+
+    [Fact]
+    public void Message2OpensTheCustomPeriodOnAComboNotificationFromAWorkerThread()
+    {
+        Assert.True(CustomPeriodOpensOnAWorkerThreadsNotification(Message2, "UPDATE_PERIOD_OBJ_DIS_60_3600_1"));
+    }
+
     [Fact]
     public void BurstSettingsDownloadWritesEachMessagesCommandAndUpdatePeriodToTheDevice()
     {

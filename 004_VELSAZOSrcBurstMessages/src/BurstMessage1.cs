@@ -151,6 +151,7 @@ namespace VELSAZO.Src.BurstMessages
             catch (Exception e)
             {
                 ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, Severity.Error, e.StackTrace);
+                _blnUpdateDisplayvalue = false;
             }
         }
 
@@ -252,6 +253,13 @@ namespace VELSAZO.Src.BurstMessages
                 {
                     return ViewResult.okay;
                 }
+                // Notifications may arrive off the UI thread. The cases below change controls, so
+                // the notification is handled again on the UI thread with BeginInvoke.
+                if (InvokeRequired)
+                {
+                    BeginInvoke(new MethodInvoker(() => ((IView)this).NotifyChanged(lAppletItemHandle, bShadowValue, lStateInfo, lUserlong)));
+                    return ViewResult.okay;
+                }
                 // After CleanUp, every notification ends here with failed.
                 if (_objSvItems == null)
                 {
@@ -327,8 +335,7 @@ namespace VELSAZO.Src.BurstMessages
             catch (Exception e)
             {
                 ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, Severity.Error, e.Message + e.StackTrace);
-                // Exceptions here are traced and still reported as okay to the caller.
-                return ViewResult.okay;
+                return ViewResult.failed;
             }
         }
 

@@ -169,6 +169,7 @@ namespace VELSAZO.Src.BurstMessages
 			catch (Exception ex)
 			{
 				ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, Severity.Error, ex.StackTrace);
+				this._blnUpdateDisplayvalue = false;
 			}
 		}
 		private float GetFloatObjectValue(string objectName, bool shadow)
@@ -359,6 +360,13 @@ namespace VELSAZO.Src.BurstMessages
 				{
 					return ViewResult.OK;
 				}
+				// Notifications may arrive off the UI thread. DoActionOnNotify changes controls and
+				// shows a message box, so the notification is handled again on the UI thread.
+				if (this.InvokeRequired)
+				{
+					this.BeginInvoke(new MethodInvoker(() => ((IView)this).NotifyChanged(lAppletItemHandle, bShadowValue, lStateInfo, lUserlong)));
+					return ViewResult.OK;
+				}
 				if (_objSvItems == null)
 				{
 					ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, Severity.Error, "Failed to retrieve any items using DTGSVItems ");
@@ -378,8 +386,7 @@ namespace VELSAZO.Src.BurstMessages
 			catch (Exception exObject)
 			{
 				ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, Severity.Error, exObject.Message + exObject.StackTrace);
-				// Exceptions are traced but still reported as OK to the caller.
-				return ViewResult.OK;
+				return ViewResult.NotOK;
 			}
 		}
 
