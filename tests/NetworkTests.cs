@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Host;
@@ -77,6 +80,38 @@ public sealed class NetworkTests : IDisposable
         _window.Frame.NormalSequenceRequest("1", "NETWORKSETTINGS_UPLOAD");
 
         Assert.Equal(new[] { false, true, false }, buttons.Select(b => b.Checked));
+    }
+
+    /// <summary>Passes the page's calls on to the manager and keeps the values it puts with fncPutUIntValueEx.</summary>
+    sealed class PutRecorder : RealProxy
+    {
+        readonly IAppletItemManager _manager;
+        public readonly List<uint> Puts = new List<uint>();
+
+        public PutRecorder(IAppletItemManager manager) : base(typeof(IAppletItemManager)) { _manager = manager; }
+
+        public override IMessage Invoke(IMessage message)
+        {
+            var call = (IMethodCallMessage)message;
+            object[] args = call.Args;
+            if (call.MethodName == "fncPutUIntValueEx")
+                Puts.Add((uint)args[1]);
+            object result = call.MethodBase.Invoke(_manager, args);
+            return new ReturnMessage(result, args, args.Length, call.LogicalCallContext, call);
+        }
+    }
+
+    [Fact]
+    public void ChoosingAnotherJoinModeWritesOnlyTheNewMode()
+    {
+        FieldInfo field = typeof(PRISATIA.Src.Network.Network).GetField("ObjAppManager", BindingFlags.NonPublic | BindingFlags.Instance);
+        var recorder = new PutRecorder(Manager);
+        field.SetValue(_page, recorder.GetTransparentProxy());
+
+        Pages.Find<RadioButton>(_page, "rbtnJoin").Checked = true;
+        Pages.Find<RadioButton>(_page, "rbtnDontJoin").Checked = true;
+
+        Assert.Equal(new uint[] { 1, 0 }, recorder.Puts);
     }
 
     [Fact]

@@ -213,7 +213,10 @@ namespace PRISATIA.Src.Network
                 }
                 ObjDTGDebuggerHelper.DTGTraceMessage("JoinKey", Severity.Error, "Before PicIcon Set");
                 // A null image empties the picture box, so the None state shows no icon.
+                Image oldImage = picIconBox.Image;
                 picIconBox.Image = icon1 != null ? icon1.ToBitmap() : null;
+                if (oldImage != null) oldImage.Dispose();
+                if (icon1 != null) icon1.Dispose();
                 picIconBox.Refresh();
                 ObjDTGDebuggerHelper.DTGTraceMessage("JoinKey", Severity.Error, "After PicIcon Set");
 

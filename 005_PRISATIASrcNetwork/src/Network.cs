@@ -150,6 +150,7 @@ namespace PRISATIA.Src.Network
                     return;
                 if (dtgCtrlItemHandler1 != null) dtgCtrlItemHandler1.UnRegister();
                 ObjFDTManagerRef = null;
+                if (ObjAlwaysView != null) ObjAlwaysView.OnCultureChanged -= objAlwaysView_OnCultureChanged;
                 ObjAlwaysView = null;
                 dtgCtrlItemHandler1 = null;
                 BlnDisposed = true;
@@ -654,7 +655,8 @@ namespace PRISATIA.Src.Network
         /// </summary>
         private void RbtnAttemptToJoinCheckedChanged1(object sender, EventArgs e)
         {
-            ObjAppManager.fncPutUIntValueEx(IhandleJoinmode, 2);
+            if (rbtnAttemptToJoin.Checked)
+                ObjAppManager.fncPutUIntValueEx(IhandleJoinmode, 2);
         }
 
         /// <summary>
@@ -662,7 +664,8 @@ namespace PRISATIA.Src.Network
         /// </summary>
         private void RbtnJoinCheckedChanged1(object sender, EventArgs e)
         {
-            ObjAppManager.fncPutUIntValueEx(IhandleJoinmode, 1);
+            if (rbtnJoin.Checked)
+                ObjAppManager.fncPutUIntValueEx(IhandleJoinmode, 1);
         }
 
         /// <summary>
@@ -670,7 +673,8 @@ namespace PRISATIA.Src.Network
         /// </summary>
         private void RbtnDontJoinCheckedChanged1(object sender, EventArgs e)
         {
-            ObjAppManager.fncPutUIntValueEx(IhandleJoinmode, 0);
+            if (rbtnDontJoin.Checked)
+                ObjAppManager.fncPutUIntValueEx(IhandleJoinmode, 0);
         }
 
         #region Component Designer generated code
