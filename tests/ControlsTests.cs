@@ -29,6 +29,17 @@ public class ControlsTests
         }
     }
 
+    [Fact]
+    public void LabelStatus_ShowsItsDefaultTextsWhenNoneIsSet()
+    {
+        var label = new LabelStatus.LabelStatus { Size = new Size(150, 150) };
+        using (Ui.Show(label))
+        {
+            var shot = Ui.Shot(label);
+            Assert.True(Ui.Ink(shot, 0, 50) > 0 && Ui.Ink(shot, 50, 100) > 0 && Ui.Ink(shot, 100, 150) > 0);
+        }
+    }
+
     // Rows are arcs from outermost to innermost, columns the segments left to right.
     [Theory]
     [InlineData(2, 3, "00000 00000 00000 01110 01110")]

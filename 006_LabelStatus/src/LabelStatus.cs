@@ -11,9 +11,9 @@ namespace LabelStatus
         private ToolTip toolTip1;   //for tooltip
 
         string _ToolTipText;
-        public string _lblPreviousState;
-        public string _lblPresentState;
-        public string _lblNextState;
+        public string _lblPreviousState = "Attempt to Join";
+        public string _lblPresentState = "Join Now";
+        public string _lblNextState = "Do not Join now";
         public LabelStatus()
         {
             InitializeComponent();
@@ -95,9 +95,12 @@ namespace LabelStatus
             int height = this.Size.Height - 3;
             int width = this.Size.Width-3;
 
-            e.Graphics.DrawString(_lblPreviousState, new Font("Microsoft Sans Serif", 8.25F), new SolidBrush(Color.Black), new PointF(0, height / 6));
-            e.Graphics.DrawString(_lblPresentState, new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold), new SolidBrush(Color.Black), new PointF(width/7, height / 2));
-            e.Graphics.DrawString(_lblNextState, new Font("Microsoft Sans Serif", 8.25F), new SolidBrush(Color.Black), new PointF(0, (height*5) / 6));
+            using (Font font = new Font("Microsoft Sans Serif", 8.25F), boldFont = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold))
+            {
+                e.Graphics.DrawString(_lblPreviousState, font, Brushes.Black, new PointF(0, height / 6));
+                e.Graphics.DrawString(_lblPresentState, boldFont, Brushes.Black, new PointF(width/7, height / 2));
+                e.Graphics.DrawString(_lblNextState, font, Brushes.Black, new PointF(0, (height*5) / 6));
+            }
 
             
         }

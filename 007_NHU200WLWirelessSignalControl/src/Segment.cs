@@ -59,6 +59,7 @@ namespace NHU200WLWirelessSignalControl
             Rectangle rectForArc =
             new Rectangle(startingPoint.X, startingPoint.Y, arcWidth, arcHeight);
             _graphics.DrawArc(pen, rectForArc, arcStartAngle, arcSweepAngle);
+            pen.Dispose();
         }
         /// <summary>
         /// Draw a Segment.
@@ -109,6 +110,7 @@ namespace NHU200WLWirelessSignalControl
                 // The sweep is shortened by one degree so adjacent segments' fills stay visibly
                 // separated.
                 _graphics.DrawArc(pen, item.RectangleForSegment, item.StartAngle, item.SweepAngle - 1);
+                pen.Dispose();
             }
         }
         /// <summary>
@@ -118,6 +120,7 @@ namespace NHU200WLWirelessSignalControl
         {
             Pen pen = new Pen(_outerArcSegmentDetails.Color, _segmentMinorThicknessScale);
             _graphics.DrawArc(pen, _outerArcSegmentDetails.RectangleForSegment, _outerArcSegmentDetails.StartAngle, _outerArcSegmentDetails.SweepAngle);
+            pen.Dispose();
         }
         /// <summary>
         /// Draws Inner Arc.
@@ -128,6 +131,7 @@ namespace NHU200WLWirelessSignalControl
             // The inner arc deliberately reuses the outer sweep; the two are equal by construction
             // in Arc.
             _graphics.DrawArc(pen, _innerArcSegmentDetails.RectangleForSegment, _innerArcSegmentDetails.StartAngle, _outerArcSegmentDetails.SweepAngle);
+            pen.Dispose();
         }
         /// <summary>
         /// Draws Lines.
@@ -137,6 +141,7 @@ namespace NHU200WLWirelessSignalControl
             Pen pen = new Pen(_innerArcSegmentDetails.Color, _segmentMinorThicknessScale);
             _graphics.DrawLine(pen, _lineDrawingDetails.SourcePointForSegmentStart, _lineDrawingDetails.DestinationPointForSegmentStart);
             _graphics.DrawLine(pen, _lineDrawingDetails.SourcePointForSegmentEnd, _lineDrawingDetails.DestinationPointForSegmentEnd);
+            pen.Dispose();
         }
         /// <summary>
         /// Copies Segment Details.

@@ -388,6 +388,9 @@ namespace PowerSignal
 			_graphics.DrawRectangles(pen1,p);
 		
 			_graphics.Dispose();
+			darkbrush.Dispose();
+			lightbrush.Dispose();
+			blankbrush.Dispose();
 		}
 		#endregion
 
@@ -459,6 +462,7 @@ namespace PowerSignal
 					// disposes the timer and stops further ticks.
 					components.Dispose();
 				}
+				pen1.Dispose();
 			}
 			base.Dispose( disposing );
 		}

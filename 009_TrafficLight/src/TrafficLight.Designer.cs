@@ -101,22 +101,23 @@ namespace TrafficLight
 
             if (_joinstatus == 1)
             {
-                e.Graphics.FillEllipse(new SolidBrush(Color.Red), Constants.origin, Constants.y4, width - 3, height - 3);
+                e.Graphics.FillEllipse(Brushes.Red, Constants.origin, Constants.y4, width - 3, height - 3);
             }
             else if (_joinstatus == 2)
             {
-                e.Graphics.FillEllipse(new SolidBrush(Color.Yellow), Constants.origin, Constants.y4 + height, width - 3, height - 3);
+                e.Graphics.FillEllipse(Brushes.Yellow, Constants.origin, Constants.y4 + height, width - 3, height - 3);
             }
             else if (_joinstatus == 3)
             {
-                e.Graphics.FillEllipse(new SolidBrush(Color.Green), Constants.origin, Constants.y4 + height*2, width - 3, height - 3);
+                e.Graphics.FillEllipse(Brushes.Green, Constants.origin, Constants.y4 + height*2, width - 3, height - 3);
             }
             else
             {
-                e.Graphics.FillEllipse(new SolidBrush(Color.WhiteSmoke), Constants.origin, Constants.y4, width - 3, height - 3); 
-                e.Graphics.FillEllipse(new SolidBrush(Color.WhiteSmoke), Constants.origin, Constants.y4 + height, width - 3, height - 3);
-                e.Graphics.FillEllipse(new SolidBrush(Color.WhiteSmoke), Constants.origin, Constants.y4 + height*2, width - 3, height - 3);
+                e.Graphics.FillEllipse(Brushes.WhiteSmoke, Constants.origin, Constants.y4, width - 3, height - 3); 
+                e.Graphics.FillEllipse(Brushes.WhiteSmoke, Constants.origin, Constants.y4 + height, width - 3, height - 3);
+                e.Graphics.FillEllipse(Brushes.WhiteSmoke, Constants.origin, Constants.y4 + height*2, width - 3, height - 3);
             }
+            pen.Dispose();
 		}
 
 		protected override void Dispose( bool disposing )
