@@ -230,7 +230,7 @@ namespace PowerSignal
 			// the next tick. The rectangles are recomputed here, so a size change needs no extra
 			// step.
 			_graphics = this.CreateGraphics();
-			Rectangle[] p = funcPaintRectangle();
+			Rectangle[] bars = funcPaintRectangle();
 
 			SolidBrush darkbrush = new SolidBrush(this.DarkColor);
 			SolidBrush lightbrush = new SolidBrush(this.LightColor); 
@@ -238,154 +238,154 @@ namespace PowerSignal
 
 			// Only levels 0 to 4 light any bars; any other value leaves the five outlines
 			// unfilled. Each level lights one bar more than its number, filling upward from the
-			// bottom bar p[4], so level 4 fills all five.
+			// bottom bar bars[4], so level 4 fills all five.
 			switch (this.Powerlevel)
 			{
 				case 0:  // 0 LED on
-					// flag flips on every tick, so the lit bars alternate between DarkColor and
+					// lastFillDark flips on every tick, so the lit bars alternate between DarkColor and
 					// LightColor at the timer interval.
-					if (flag == false)
+					if (lastFillDark == false)
 				{
-					_graphics.FillRectangle(darkbrush,p[4]);
+					_graphics.FillRectangle(darkbrush,bars[4]);
 					
-					flag = true;
+					lastFillDark = true;
 				}
 				else
 				{
-					_graphics.FillRectangle(lightbrush,p[4]);
+					_graphics.FillRectangle(lightbrush,bars[4]);
 					
-					flag = false;
+					lastFillDark = false;
 				}
-					_graphics.FillRectangle(blankbrush,p[4]);
+					_graphics.FillRectangle(blankbrush,bars[4]);
 					break;
 			
 				case 1:  // 1 LED On
-					if (flag == false)
+					if (lastFillDark == false)
 				{
-					_graphics.FillRectangle(darkbrush,p[4]);
+					_graphics.FillRectangle(darkbrush,bars[4]);
 				
-					_graphics.FillRectangle(darkbrush,p[3]);
+					_graphics.FillRectangle(darkbrush,bars[3]);
 				
-					flag = true;
+					lastFillDark = true;
 				}
 				else
 				{
-					_graphics.FillRectangle(lightbrush,p[4]);
+					_graphics.FillRectangle(lightbrush,bars[4]);
 					
-					_graphics.FillRectangle(lightbrush,p[3]);
+					_graphics.FillRectangle(lightbrush,bars[3]);
 
-					flag = false;
+					lastFillDark = false;
 				}
-					_graphics.FillRectangle(blankbrush,p[4]);
+					_graphics.FillRectangle(blankbrush,bars[4]);
 				
-					_graphics.FillRectangle(blankbrush,p[3]);
+					_graphics.FillRectangle(blankbrush,bars[3]);
 					break;
 
 				case 2:  // 2 LEDs on
-					if (flag == false)
+					if (lastFillDark == false)
 				{
-					_graphics.FillRectangle(darkbrush,p[4]);
+					_graphics.FillRectangle(darkbrush,bars[4]);
 				
-					_graphics.FillRectangle(darkbrush,p[3]);
+					_graphics.FillRectangle(darkbrush,bars[3]);
 				
-					_graphics.FillRectangle(darkbrush,p[2]);
+					_graphics.FillRectangle(darkbrush,bars[2]);
 
-					flag = true;
+					lastFillDark = true;
 				}
 				else
 				{
-					_graphics.FillRectangle(lightbrush,p[4]);
+					_graphics.FillRectangle(lightbrush,bars[4]);
 				
-					_graphics.FillRectangle(lightbrush,p[3]);
+					_graphics.FillRectangle(lightbrush,bars[3]);
 				
-					_graphics.FillRectangle(lightbrush,p[2]);
+					_graphics.FillRectangle(lightbrush,bars[2]);
 
-					flag = false;
+					lastFillDark = false;
 				}
-					_graphics.FillRectangle(blankbrush,p[4]);
+					_graphics.FillRectangle(blankbrush,bars[4]);
 				
-					_graphics.FillRectangle(blankbrush,p[3]);
+					_graphics.FillRectangle(blankbrush,bars[3]);
 
-					_graphics.FillRectangle(blankbrush,p[2]);
+					_graphics.FillRectangle(blankbrush,bars[2]);
 					break;
 
 				case 3:  // 3 LEDs on
-					if (flag == false)
+					if (lastFillDark == false)
 				{
-					_graphics.FillRectangle(darkbrush,p[4]);
+					_graphics.FillRectangle(darkbrush,bars[4]);
 				
-					_graphics.FillRectangle(darkbrush,p[3]);
+					_graphics.FillRectangle(darkbrush,bars[3]);
 				
-					_graphics.FillRectangle(darkbrush,p[2]);
+					_graphics.FillRectangle(darkbrush,bars[2]);
 				
-					_graphics.FillRectangle(darkbrush,p[1]);
+					_graphics.FillRectangle(darkbrush,bars[1]);
 
-					flag = true;
+					lastFillDark = true;
 				}
 				else
 				{
-					_graphics.FillRectangle(lightbrush,p[4]);
+					_graphics.FillRectangle(lightbrush,bars[4]);
 				
-					_graphics.FillRectangle(lightbrush,p[3]);
+					_graphics.FillRectangle(lightbrush,bars[3]);
 				
-					_graphics.FillRectangle(lightbrush,p[2]);
+					_graphics.FillRectangle(lightbrush,bars[2]);
 				
-					_graphics.FillRectangle(lightbrush,p[1]);
+					_graphics.FillRectangle(lightbrush,bars[1]);
 
-					flag = false;
+					lastFillDark = false;
 				}
-					_graphics.FillRectangle(blankbrush,p[4]);
+					_graphics.FillRectangle(blankbrush,bars[4]);
 				
-					_graphics.FillRectangle(blankbrush,p[3]);
+					_graphics.FillRectangle(blankbrush,bars[3]);
 				
-					_graphics.FillRectangle(blankbrush,p[2]);
+					_graphics.FillRectangle(blankbrush,bars[2]);
 				
-					_graphics.FillRectangle(blankbrush,p[1]);
+					_graphics.FillRectangle(blankbrush,bars[1]);
 					break;
 
 				case 4: // 4 LEDs on
-					if (flag == false)
+					if (lastFillDark == false)
 				{
-					_graphics.FillRectangle(darkbrush,p[0]);
+					_graphics.FillRectangle(darkbrush,bars[0]);
 				
-					_graphics.FillRectangle(darkbrush,p[1]);
+					_graphics.FillRectangle(darkbrush,bars[1]);
 				
-					_graphics.FillRectangle(darkbrush,p[2]);
+					_graphics.FillRectangle(darkbrush,bars[2]);
 				
-					_graphics.FillRectangle(darkbrush,p[3]);
+					_graphics.FillRectangle(darkbrush,bars[3]);
 				
-					_graphics.FillRectangle(darkbrush,p[4]);
+					_graphics.FillRectangle(darkbrush,bars[4]);
 
-					flag = true;
+					lastFillDark = true;
 				}
 				else
 				{
-					_graphics.FillRectangle(lightbrush,p[0]);
+					_graphics.FillRectangle(lightbrush,bars[0]);
 				
-					_graphics.FillRectangle(lightbrush,p[1]);
+					_graphics.FillRectangle(lightbrush,bars[1]);
 				
-					_graphics.FillRectangle(lightbrush,p[2]);
+					_graphics.FillRectangle(lightbrush,bars[2]);
 				
-					_graphics.FillRectangle(lightbrush,p[3]);
+					_graphics.FillRectangle(lightbrush,bars[3]);
 
-					_graphics.FillRectangle(lightbrush,p[4]);
-					flag = false;
+					_graphics.FillRectangle(lightbrush,bars[4]);
+					lastFillDark = false;
 				}
-					_graphics.FillRectangle(blankbrush,p[0]);
+					_graphics.FillRectangle(blankbrush,bars[0]);
 				
-					_graphics.FillRectangle(blankbrush,p[1]);
+					_graphics.FillRectangle(blankbrush,bars[1]);
 				
-					_graphics.FillRectangle(blankbrush,p[2]);
+					_graphics.FillRectangle(blankbrush,bars[2]);
 				
-					_graphics.FillRectangle(blankbrush,p[3]);
+					_graphics.FillRectangle(blankbrush,bars[3]);
 
-					_graphics.FillRectangle(blankbrush,p[4]);
+					_graphics.FillRectangle(blankbrush,bars[4]);
 					break;
 			}
 			
 			// The outlines are drawn after the fills so the 2-pixel gray border stays on top of
 			// the lit bars.
-			_graphics.DrawRectangles(pen1,p);
+			_graphics.DrawRectangles(outlinePen,bars);
 		
 			_graphics.Dispose();
 			darkbrush.Dispose();
@@ -407,45 +407,45 @@ namespace PowerSignal
 		/// </summary>
 		public Rectangle[] funcPaintRectangle()
 		{
-			// nWidth holds the control height, so the bars stack vertically. With Height 40 and
+			// nHeight holds the control height, so the bars stack vertically. With Height 40 and
 			// Width 30, each bar is 28 by 8 at Y 0, 8, 16, 24 and 32. Integer division can leave
 			// one-pixel gaps: with Height 42 the bars are 8 tall at Y 0, 8, 16, 25 and 33.
-			int nWidth = this.Height,nX = 0,nY=0;
+			int nHeight = this.Height,nX = 0,nY=0;
 				
-			p[0].Width = this.Width - 2;
-			p[0].Height = this.Height /5;
+			bars[0].Width = this.Width - 2;
+			bars[0].Height = this.Height /5;
 
-			p[1].Width = this.Width - 2;
-			p[1].Height = this.Height /5;
+			bars[1].Width = this.Width - 2;
+			bars[1].Height = this.Height /5;
 
-			p[2].Width = this.Width - 2;
-			p[2].Height = this.Height / 5 ;
+			bars[2].Width = this.Width - 2;
+			bars[2].Height = this.Height / 5 ;
 
-			p[3].Width = this.Width - 2;
-			p[3].Height = this.Height /5;
+			bars[3].Width = this.Width - 2;
+			bars[3].Height = this.Height /5;
 
-			p[4].Width = this.Width - 2;
-			p[4].Height = this.Height /5;
+			bars[4].Width = this.Width - 2;
+			bars[4].Height = this.Height /5;
 
-			p[0].X = nX;
-			p[0].Y = nY;
+			bars[0].X = nX;
+			bars[0].Y = nY;
 
-			p[1].X = nX;
-			p[1].Y = nY + nWidth / 5;
+			bars[1].X = nX;
+			bars[1].Y = nY + nHeight / 5;
 
-			p[2].X = 0;
-			p[2].Y = nY + nWidth * 2 / 5; 
+			bars[2].X = 0;
+			bars[2].Y = nY + nHeight * 2 / 5; 
 
-			p[3].X = 0;
-			p[3].Y = nY + nWidth * 3 / 5; 
+			bars[3].X = 0;
+			bars[3].Y = nY + nHeight * 3 / 5; 
 
-			p[4].X = 0;
-			p[4].Y = nY + nWidth * 4 / 5; 
-			return p;
+			bars[4].X = 0;
+			bars[4].Y = nY + nHeight * 4 / 5; 
+			return bars;
 		}
-		private Pen pen1 = new Pen(Color.Gray,2);
-		private Rectangle[] p =new Rectangle[5];
-		private bool flag = false;
+		private Pen outlinePen = new Pen(Color.Gray,2);
+		private Rectangle[] bars =new Rectangle[5];
+		private bool lastFillDark = false;
 		#endregion
 
 		#region Cleanup
@@ -462,7 +462,7 @@ namespace PowerSignal
 					// disposes the timer and stops further ticks.
 					components.Dispose();
 				}
-				pen1.Dispose();
+				outlinePen.Dispose();
 			}
 			base.Dispose( disposing );
 		}
