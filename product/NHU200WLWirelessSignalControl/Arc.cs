@@ -191,8 +191,7 @@ namespace NHU200WLWirelessSignalControl
             float diffrenceInRectHeightForSegment = System.Math.Abs(nextArcDetail.RectangleForSegment.Height - innerDrawingDetails.RectangleForSegment.Height) / lineWidth;
             for (int index = 0; index < lineWidth; index++)
             {
-                SegmentDrawingDetails fillSegmentDetail = CreateSingleFillingDetail(nextArcDetail, arcDrawingDetails);
-                fillingDetails.Add(fillSegmentDetail);
+                fillingDetails.Add(CreateSingleFillingDetail(nextArcDetail, arcDrawingDetails));
                 nextArcDetail.StartAngle = nextArcDetail.StartAngle + diffrenceInStartingAngle;
                 // The increments are truncated to int. For example, an inset of 10 over 5 steps
                 // moves 2 per step, while 10 over 3 steps moves only 3, so the last fill arc stops
@@ -267,8 +266,7 @@ namespace NHU200WLWirelessSignalControl
                 _arcSegments.Clear();
             for (int index = 0; index < _arcDrawingDetails.NoOfSegments; index++)
             {
-                Segment segment = new Segment();
-                _arcSegments.Add(index, segment);
+                _arcSegments.Add(index, new Segment());
             }
         }
         /// <summary>
@@ -276,10 +274,10 @@ namespace NHU200WLWirelessSignalControl
         /// </summary>
         /// <param name="outerSegmentDetails"></param>
         /// <param name="innerSegmentDetails"></param>
-        /// <param name="sourcePointForSegmentStart">Source Point.</param>
-        /// <param name="destinationPointForSegmentStart">Destination Point.</param>
+        /// <param name="sourcePoint">Source Point.</param>
+        /// <param name="destinationPoint">Destination Point.</param>
         private void GetSegmentCloseLines(SegmentDrawingDetails outerSegmentDetails, SegmentDrawingDetails innerSegmentDetails,
-            ref PointF sourcePointForSegmentStart, ref PointF destinationPointForSegmentStart)
+            ref PointF sourcePoint, ref PointF destinationPoint)
         {
             float centreX = 0, xRadius = 0,radianOfStartAngleOuter = 0, centreY = 0;
             centreX = (outerSegmentDetails.RectangleForSegment.X + (outerSegmentDetails.RectangleForSegment.Width / 2));
@@ -298,10 +296,10 @@ namespace NHU200WLWirelessSignalControl
             xRadiusInner = (innerSegmentDetails.RectangleForSegment.Width / 2);
             radianOfStartAngleInner = GetRadian(innerSegmentDetails.StartAngle);
 
-            sourcePointForSegmentStart.X = (float)(centreX + xRadius * System.Math.Cos(radianOfStartAngleOuter));
-            sourcePointForSegmentStart.Y = (float)(centreY + xRadius * System.Math.Sin(radianOfStartAngleOuter));
-            destinationPointForSegmentStart.X = (float)(centreXInner + xRadiusInner * System.Math.Cos(radianOfStartAngleInner));
-            destinationPointForSegmentStart.Y = (float)(centreYInner + xRadiusInner * System.Math.Sin(radianOfStartAngleInner));
+            sourcePoint.X = (float)(centreX + xRadius * System.Math.Cos(radianOfStartAngleOuter));
+            sourcePoint.Y = (float)(centreY + xRadius * System.Math.Sin(radianOfStartAngleOuter));
+            destinationPoint.X = (float)(centreXInner + xRadiusInner * System.Math.Cos(radianOfStartAngleInner));
+            destinationPoint.Y = (float)(centreYInner + xRadiusInner * System.Math.Sin(radianOfStartAngleInner));
         }
         /// <summary>
         /// Get Radian for angle.
@@ -344,8 +342,7 @@ namespace NHU200WLWirelessSignalControl
             // The total sweep is 2*(180 - start) + 180 degrees. For example, a start of 135 gives
             // 270, which with 6 segments is 45 per segment.
             float length = ((180 - startingAngle) * 2) + 180;
-            float segmentLength = length / noOfSegments;
-            return segmentLength;
+            return length / noOfSegments;
         }
 
         #region Fields

@@ -111,15 +111,13 @@ namespace NHU200WLWirelessSignalControl {
         _arcs.Clear();
 
       for ( int count = 0 ; count < numberOfArcs ; count++ ) {
-        Arc newarc = new Arc();
-        _arcs.Add(count , newarc);
+        _arcs.Add(count , new Arc());
       }
     }
 
     private float GetSegmentLength(int noOfSegments) {
       // With 200 degrees over 5 segments, each segment is 40 degrees.
-      float lengthOfASegment = _totalArcLength / noOfSegments;
-      return lengthOfASegment;
+      return _totalArcLength / noOfSegments;
     }
 
     private void OnSizeChanged(object sender , System.EventArgs e) {
