@@ -104,12 +104,12 @@ namespace NHU200WLWirelessSignalControl
         {
             if (!_fillApplicable)
                 return;
-            foreach (var item in _innerFillDetailsofSegment)
+            foreach (var fillDetail in _innerFillDetailsofSegment)
             {
                 Pen pen = new Pen(_fillColor, _segmentMinorThicknessScale);
                 // The sweep is shortened by one degree so adjacent segments' fills stay visibly
                 // separated.
-                _graphics.DrawArc(pen, item.RectangleForSegment, item.StartAngle, item.SweepAngle - 1);
+                _graphics.DrawArc(pen, fillDetail.RectangleForSegment, fillDetail.StartAngle, fillDetail.SweepAngle - 1);
                 pen.Dispose();
             }
         }
@@ -153,9 +153,9 @@ namespace NHU200WLWirelessSignalControl
                 _innerFillDetailsofSegment.Clear();
             // fillSegmentDetails must not be null; each item is cloned so Arc's later angle
             // updates do not leak in.
-            foreach (var item in fillSegmentDetails)
+            foreach (var fillDetail in fillSegmentDetails)
             {
-                _innerFillDetailsofSegment.Add((SegmentDrawingDetails)item.Clone());
+                _innerFillDetailsofSegment.Add((SegmentDrawingDetails)fillDetail.Clone());
             }
         }
         #endregion
