@@ -300,7 +300,7 @@ namespace GARVAVIA.Src.Operate
 
         private void FillTree()
         {
-            DTGMenu menu = _objAlwaysView.GetMenu("Operate");
+            DTGMenu menu = _objAlwaysView.GetMenu(Constants.MENU_OPERATE);
 
             string[] arrstrMenuItems = menu.Sections;
             if (arrstrMenuItems == null || arrstrMenuItems.Length == 0)
@@ -681,7 +681,7 @@ namespace GARVAVIA.Src.Operate
             if (radTreeView1.Nodes.Count > 0)
             {
                 radTreeView1.Nodes[0].Text = _objAlwaysView.LoadResString("DTM_OPERATE");
-                string[] arrstrSections = _objSvItems.GetNormalMenuData("Operate")["Sections"].ToString().Trim().Split(',');
+                string[] arrstrSections = _objSvItems.GetNormalMenuData(Constants.MENU_OPERATE)["Sections"].ToString().Trim().Split(',');
                 for (int intCount = 0; intCount < radTreeView1.Nodes[0].Nodes.Count; ++intCount)
                 {
                     radTreeView1.Nodes[0].Nodes[intCount].Text = _objAlwaysView.LoadResString(arrstrSections[intCount]);
@@ -698,7 +698,7 @@ namespace GARVAVIA.Src.Operate
 
         private void MakeTree()
         {
-            DTMHelper.MakeTree(ref radTreeView1, "Operate");
+            DTMHelper.MakeTree(ref radTreeView1, Constants.MENU_OPERATE);
 
             dtgHeaderBar1.EnableNavigationButton = false;
 
@@ -817,7 +817,7 @@ namespace GARVAVIA.Src.Operate
                 // The connect flag enables or disables the whole control. The item then still goes
                 // through the switch, whose default branch only acts on Public items, so nothing
                 // more happens for it.
-                if (objItem.ItemName == "&&private&&Connect")
+                if (objItem.ItemName == Constants.PRIVATE_CONNECT)
                 {
                     _blnConnected = Convert.ToBoolean(value, _objCurrentCulture);
                     Enabled = _blnConnected;
@@ -835,8 +835,8 @@ namespace GARVAVIA.Src.Operate
 
                         break;
 
-                    case "SENSORTYPE1":
-                        double dblSensor1 = Convert.ToDouble(_objSvItems.GetItemCurrentValue("SENSORTYPE1", true), _objCurrentCulture.NumberFormat);
+                    case Constants.SVD_SENSORTYPE1:
+                        double dblSensor1 = Convert.ToDouble(_objSvItems.GetItemCurrentValue(Constants.SVD_SENSORTYPE1, true), _objCurrentCulture.NumberFormat);
                         Constants.EnumMeasurementType enmMeasType1 = FncGetMeasurementType(dblSensor1);
                         if (enmMeasType1 != _enmMeasType1)
                         {
@@ -846,8 +846,8 @@ namespace GARVAVIA.Src.Operate
 
                         break;
 
-                    case "SENSORTYPE2":
-                        double dblSensor2 = Convert.ToDouble(_objSvItems.GetItemCurrentValue("SENSORTYPE2", true), _objCurrentCulture.NumberFormat);
+                    case Constants.SVD_SENSORTYPE2:
+                        double dblSensor2 = Convert.ToDouble(_objSvItems.GetItemCurrentValue(Constants.SVD_SENSORTYPE2, true), _objCurrentCulture.NumberFormat);
                         Constants.EnumMeasurementType enmMeasType2 = FncGetMeasurementType(dblSensor2);
                         if (enmMeasType2 != _enmMeasType2)
                         {
@@ -857,7 +857,7 @@ namespace GARVAVIA.Src.Operate
 
                         break;
 
-                    case "CFG_PV_SELECT":
+                    case Constants.SVD_CFG_PV_SELECT:
                         // Notifications with bit 8 set in the state info are ignored. The stored
                         // selection, the change flags and the reload request all stay as they
                         // were.
@@ -866,7 +866,7 @@ namespace GARVAVIA.Src.Operate
                             break;
                         }
 
-                        double dblResult = Convert.ToDouble(_objSvItems.GetItemCurrentValue("CFG_PV_SELECT", true), _objCurrentCulture.NumberFormat);
+                        double dblResult = Convert.ToDouble(_objSvItems.GetItemCurrentValue(Constants.SVD_CFG_PV_SELECT, true), _objCurrentCulture.NumberFormat);
                         // The stored selections start at -1, so the first real value always counts
                         // as a change. A change updates the shared label, sets the change flag
                         // that GetTextFromResource relies on, and requests a reload. The reload
@@ -883,13 +883,13 @@ namespace GARVAVIA.Src.Operate
 
                         break;
 
-                    case "CFG_SV_SELECT":
+                    case Constants.SVD_CFG_SV_SELECT:
                         if ((lStateInfo & 8) != 0)
                         {
                             break;
                         }
 
-                        dblResult = Convert.ToDouble(_objSvItems.GetItemCurrentValue("CFG_SV_SELECT", true), _objCurrentCulture.NumberFormat);
+                        dblResult = Convert.ToDouble(_objSvItems.GetItemCurrentValue(Constants.SVD_CFG_SV_SELECT, true), _objCurrentCulture.NumberFormat);
                         if (dblResult != _dblSv)
                         {
                             _dblSv = dblResult;
@@ -901,13 +901,13 @@ namespace GARVAVIA.Src.Operate
 
                         break;
 
-                    case "CFG_TV_SELECT":
+                    case Constants.SVD_CFG_TV_SELECT:
                         if ((lStateInfo & 8) != 0)
                         {
                             break;
                         }
 
-                        dblResult = Convert.ToDouble(_objSvItems.GetItemCurrentValue("CFG_TV_SELECT", true), _objCurrentCulture.NumberFormat);
+                        dblResult = Convert.ToDouble(_objSvItems.GetItemCurrentValue(Constants.SVD_CFG_TV_SELECT, true), _objCurrentCulture.NumberFormat);
                         if (dblResult != _dblTv)
                         {
                             _dblTv = dblResult;
@@ -919,13 +919,13 @@ namespace GARVAVIA.Src.Operate
 
                         break;
 
-                    case "CFG_QV_SELECT":
+                    case Constants.SVD_CFG_QV_SELECT:
                         if ((lStateInfo & 8) != 0)
                         {
                             break;
                         }
 
-                        dblResult = Convert.ToDouble(_objSvItems.GetItemCurrentValue("CFG_QV_SELECT", true), _objCurrentCulture.NumberFormat);
+                        dblResult = Convert.ToDouble(_objSvItems.GetItemCurrentValue(Constants.SVD_CFG_QV_SELECT, true), _objCurrentCulture.NumberFormat);
                         if (dblResult != _dblQv)
                         {
                             _dblQv = dblResult;
@@ -1105,12 +1105,12 @@ namespace GARVAVIA.Src.Operate
                     return ViewResult.Error;
                 }
 
-                if (_objSvItems.Register(DataTypeId.Boolean, "&&private&&Connect", false, DTGSVItemType.Private) == null)
+                if (_objSvItems.Register(DataTypeId.Boolean, Constants.PRIVATE_CONNECT, false, DTGSVItemType.Private) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register the Private Applet Item Connect");
                 }
 
-                if (_objSvItems.Register(DataTypeId.Boolean, "&&private&&CurrentSource", false, DTGSVItemType.Private) == null)
+                if (_objSvItems.Register(DataTypeId.Boolean, Constants.PRIVATE_CURRENTSOURCE, false, DTGSVItemType.Private) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register the Private Applet Item Connect");
                 }
@@ -1149,32 +1149,32 @@ namespace GARVAVIA.Src.Operate
                     _objDlg.DTGErrorMsg(StrComponentName, SeverityLevel.Information, "Unregister AppletItems inside ActiveX &&private_FDT&&ActiveX_Viewname FAILED");
                 }
 
-                if (_objSvItems.Register(DataTypeId.Boolean, "CFG_PV_SELECT", true, DTGSVItemType.Private) == null)
+                if (_objSvItems.Register(DataTypeId.Boolean, Constants.SVD_CFG_PV_SELECT, true, DTGSVItemType.Private) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register the SVD_CFG_PV_SELECT");
                 }
 
-                if (_objSvItems.Register(DataTypeId.Boolean, "CFG_SV_SELECT", true, DTGSVItemType.Private) == null)
+                if (_objSvItems.Register(DataTypeId.Boolean, Constants.SVD_CFG_SV_SELECT, true, DTGSVItemType.Private) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register the SVD_CFG_SV_SELECT");
                 }
 
-                if (_objSvItems.Register(DataTypeId.Boolean, "CFG_TV_SELECT", true, DTGSVItemType.Private) == null)
+                if (_objSvItems.Register(DataTypeId.Boolean, Constants.SVD_CFG_TV_SELECT, true, DTGSVItemType.Private) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register the SVD_CFG_TV_SELECT");
                 }
 
-                if (_objSvItems.Register(DataTypeId.Boolean, "CFG_QV_SELECT", true, DTGSVItemType.Private) == null)
+                if (_objSvItems.Register(DataTypeId.Boolean, Constants.SVD_CFG_QV_SELECT, true, DTGSVItemType.Private) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register the SVD_CFG_QV_SELECT");
                 }
 
-                if (_objSvItems.Register(DataTypeId.Boolean, "SENSORTYPE1", true, DTGSVItemType.Private) == null)
+                if (_objSvItems.Register(DataTypeId.Boolean, Constants.SVD_SENSORTYPE1, true, DTGSVItemType.Private) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register the SVD_SENSORTYPE1");
                 }
 
-                if (_objSvItems.Register(DataTypeId.Boolean, "SENSORTYPE2", true, DTGSVItemType.Private) == null)
+                if (_objSvItems.Register(DataTypeId.Boolean, Constants.SVD_SENSORTYPE2, true, DTGSVItemType.Private) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register the SVD_SENSORTYPE2");
                 }
