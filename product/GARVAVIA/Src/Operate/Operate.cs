@@ -60,7 +60,7 @@ namespace GARVAVIA.Src.Operate
 
         private CultureInfo _objCurrentCulture; // For Language support
         private IView _objIView;
-        private DTGSequence _objOperateSquence;
+        private DTGSequence _objRoutedSequence;
         private readonly DTGDebuggerHelper objDTGDebuggerHelper = DTGDebuggerHelper.GetInstance;
         private bool _blnObserve;
 
@@ -644,21 +644,21 @@ namespace GARVAVIA.Src.Operate
         {
             // An empty help file name is only logged. The existence check joins the installation
             // root and the stored name by plain concatenation.
-            string currentlocation = _objSvItems.FetchHelpFileName();
-            if (currentlocation.Length == 0)
+            string helpFileName = _objSvItems.FetchHelpFileName();
+            if (helpFileName.Length == 0)
             {
                 DebugTrace.LogError(StrComponentName, "No Help file specified");
                 return;
             }
 
-            string fullpath = _objDlg.GetInstallationRoot + currentlocation;
+            string fullpath = _objDlg.GetInstallationRoot + helpFileName;
             if (!File.Exists(fullpath))
             {
-                DebugTrace.LogError(StrComponentName, "Help File " + currentlocation + " Doesn't Exist");
+                DebugTrace.LogError(StrComponentName, "Help File " + helpFileName + " Doesn't Exist");
                 return;
             }
 
-            objHelp.ShowHelp(this, Convert.ToInt32(_objAlwaysView.GetCountryCode), currentlocation);
+            objHelp.ShowHelp(this, Convert.ToInt32(_objAlwaysView.GetCountryCode), helpFileName);
         }
 
         private void RefreshStrings()
@@ -963,10 +963,10 @@ namespace GARVAVIA.Src.Operate
                         break;
 
                     case "SecondaryValueStatus_Read":
-                        int iStatus1 = Convert.ToInt32(_objSvItems.GetItemCurrentValue("SecondaryValueStatus_Read"));
-                        if ((iStatus1 & 0xc0) != 0xc0)
+                        int iSecondaryStatus = Convert.ToInt32(_objSvItems.GetItemCurrentValue("SecondaryValueStatus_Read"));
+                        if ((iSecondaryStatus & 0xc0) != 0xc0)
                         {
-                            if ((iStatus1 & 0xc0) == 0 || (iStatus1 & 0xc0) == 0x40 || (iStatus1 & 0xc0) == 0x80)
+                            if ((iSecondaryStatus & 0xc0) == 0 || (iSecondaryStatus & 0xc0) == 0x40 || (iSecondaryStatus & 0xc0) == 0x80)
                             {
                                 _objSvItems.PutItemValue("SecondaryValueStatus", 0);
                             }
@@ -983,10 +983,10 @@ namespace GARVAVIA.Src.Operate
                         break;
 
                     case "TeritiaryValueStatus_Read":
-                        int iStatus2 = Convert.ToInt32(_objSvItems.GetItemCurrentValue("TeritiaryValueStatus_Read"));
-                        if ((iStatus2 & 0xc0) != 0xc0)
+                        int iTertiaryStatus = Convert.ToInt32(_objSvItems.GetItemCurrentValue("TeritiaryValueStatus_Read"));
+                        if ((iTertiaryStatus & 0xc0) != 0xc0)
                         {
-                            if ((iStatus2 & 0xc0) == 0 || (iStatus2 & 0xc0) == 0x40 || (iStatus2 & 0xc0) == 0x80)
+                            if ((iTertiaryStatus & 0xc0) == 0 || (iTertiaryStatus & 0xc0) == 0x40 || (iTertiaryStatus & 0xc0) == 0x80)
                             {
                                 _objSvItems.PutItemValue("TeritiaryValueStatus", 0);
                             }
@@ -1003,10 +1003,10 @@ namespace GARVAVIA.Src.Operate
                         break;
 
                     case "QuaternaryValueStatus_Read":
-                        int iStatus3 = Convert.ToInt32(_objSvItems.GetItemCurrentValue("QuaternaryValueStatus_Read"));
-                        if ((iStatus3 & 0xc0) != 0xc0)
+                        int iQuaternaryStatus = Convert.ToInt32(_objSvItems.GetItemCurrentValue("QuaternaryValueStatus_Read"));
+                        if ((iQuaternaryStatus & 0xc0) != 0xc0)
                         {
-                            if ((iStatus3 & 0xc0) == 0 || (iStatus3 & 0xc0) == 0x40 || (iStatus3 & 0xc0) == 0x80)
+                            if ((iQuaternaryStatus & 0xc0) == 0 || (iQuaternaryStatus & 0xc0) == 0x40 || (iQuaternaryStatus & 0xc0) == 0x80)
                             {
                                 _objSvItems.PutItemValue("QuaternaryValueStatus", 0);
                             }
@@ -1023,17 +1023,17 @@ namespace GARVAVIA.Src.Operate
                         break;
 
                     // Public items are passed to the sequence whose identifier equals the item
-                    // name. The sequence found is kept in _objOperateSquence, and the sequence
+                    // name. The sequence found is kept in _objRoutedSequence, and the sequence
                     // state handler later triggers its write on that field.
                     default:
                         if (objItem.ItemType == DTGSVItemType.Public)
                         {
                             if (_objSequenceManager != null)
                             {
-                                _objOperateSquence = _objSequenceManager.GetSequenceByIdentifier(objItem.ItemName);
-                                if (_objOperateSquence != null)
+                                _objRoutedSequence = _objSequenceManager.GetSequenceByIdentifier(objItem.ItemName);
+                                if (_objRoutedSequence != null)
                                 {
-                                    _objOperateSquence.RaiseEvent(objItem.ItemName, value, lStateInfo, bShadowValue);
+                                    _objRoutedSequence.RaiseEvent(objItem.ItemName, value, lStateInfo, bShadowValue);
                                 }
                             }
                         }
@@ -1049,29 +1049,29 @@ namespace GARVAVIA.Src.Operate
             return ViewResult.OK;
         }
 
-        private static Constants.EnumMeasurementType FncGetMeasurementType(double intSensorType)
+        private static Constants.EnumMeasurementType FncGetMeasurementType(double dblSensorType)
         {
-            if (intSensorType == 129 || intSensorType == 130)
+            if (dblSensorType == 129 || dblSensorType == 130)
             {
                 return Constants.EnumMeasurementType.Voltage_Current_Loop;
             }
 
-            if ((intSensorType >= 1 && intSensorType <= 3) || (intSensorType >= 11 && intSensorType <= 15) || (intSensorType == 21 || intSensorType == 22) || (intSensorType >= 31 && intSensorType <= 35) || (intSensorType >= 41 && intSensorType <= 43) || (intSensorType == 51) || (intSensorType >= 61 && intSensorType <= 64) || (intSensorType >= 71 && intSensorType <= 74) || (intSensorType == 81 || intSensorType == 82 || intSensorType == 91 || intSensorType == 92))
+            if ((dblSensorType >= 1 && dblSensorType <= 3) || (dblSensorType >= 11 && dblSensorType <= 15) || (dblSensorType == 21 || dblSensorType == 22) || (dblSensorType >= 31 && dblSensorType <= 35) || (dblSensorType >= 41 && dblSensorType <= 43) || (dblSensorType == 51) || (dblSensorType >= 61 && dblSensorType <= 64) || (dblSensorType >= 71 && dblSensorType <= 74) || (dblSensorType == 81 || dblSensorType == 82 || dblSensorType == 91 || dblSensorType == 92))
             {
                 return Constants.EnumMeasurementType.Ohms;
             }
 
-            if ((intSensorType >= 100 && intSensorType <= 103) || (intSensorType == 106) || (intSensorType >= 240 && intSensorType <= 243))
+            if ((dblSensorType >= 100 && dblSensorType <= 103) || (dblSensorType == 106) || (dblSensorType >= 240 && dblSensorType <= 243))
             {
                 return Constants.EnumMeasurementType.Ohms;
             }
 
-            if (intSensorType == 251)
+            if (dblSensorType == 251)
             {
                 return Constants.EnumMeasurementType.BridgeCell;
             }
 
-            if ((intSensorType >= 244 && intSensorType <= 248))
+            if ((dblSensorType >= 244 && dblSensorType <= 248))
             {
                 return Constants.EnumMeasurementType.Vortex_Flow;
             }
@@ -1228,9 +1228,9 @@ namespace GARVAVIA.Src.Operate
 
                 if (InvokeRequired)
                 {
-                    MethodInvoker mvoker = RegisterEvent;
-                    IAsyncResult aresult = BeginInvoke(mvoker);
-                    EndInvoke(aresult);
+                    MethodInvoker invoker = RegisterEvent;
+                    IAsyncResult asyncResult = BeginInvoke(invoker);
+                    EndInvoke(asyncResult);
                 }
                 else
                 {
@@ -1242,8 +1242,8 @@ namespace GARVAVIA.Src.Operate
                 if (InvokeRequired)
                 {
                     MethodInvoker handle = () => { LoadObserveObjects(); };
-                    IAsyncResult result1 = BeginInvoke(handle);
-                    EndInvoke(result1);
+                    IAsyncResult asyncResult = BeginInvoke(handle);
+                    EndInvoke(asyncResult);
                 }
                 else
                 {
@@ -1299,9 +1299,9 @@ namespace GARVAVIA.Src.Operate
                 // block repeats this, so the write still happens when the reload above throws.
                 if (e.SeqState != Sequence.Idle)
                 {
-                    if (_objOperateSquence != null)
+                    if (_objRoutedSequence != null)
                     {
-                        _objOperateSquence.DOAction(Sequence.Write);
+                        _objRoutedSequence.DOAction(Sequence.Write);
                     }
                 }
             }
@@ -1309,9 +1309,9 @@ namespace GARVAVIA.Src.Operate
             {
                 if (e.SeqState != Sequence.Idle)
                 {
-                    if (_objOperateSquence != null)
+                    if (_objRoutedSequence != null)
                     {
-                        _objOperateSquence.DOAction(Sequence.Write);
+                        _objRoutedSequence.DOAction(Sequence.Write);
                     }
                 }
             }
@@ -1532,8 +1532,8 @@ namespace GARVAVIA.Src.Operate
                 if (InvokeRequired)
                 {
                     MethodInvoker handle = () => { MakeTree(); };
-                    IAsyncResult result1 = BeginInvoke(handle);
-                    EndInvoke(result1);
+                    IAsyncResult asyncResult = BeginInvoke(handle);
+                    EndInvoke(asyncResult);
                 }
                 else
                 {
@@ -1545,8 +1545,8 @@ namespace GARVAVIA.Src.Operate
                 if (InvokeRequired)
                 {
                     MethodInvoker handle = () => { observe1.Init(_objAppletItemManager, (IResource)_objAlwaysView, _objObserveObjects); };
-                    IAsyncResult result2 = BeginInvoke(handle);
-                    EndInvoke(result2);
+                    IAsyncResult asyncResult = BeginInvoke(handle);
+                    EndInvoke(asyncResult);
                 }
                 else
                 {
@@ -1649,8 +1649,8 @@ namespace GARVAVIA.Src.Operate
 
         private void OnHelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            string searchFor = _objSvItems.FetchHelpFileName();
-            objHelp.ShowHelp(this, Convert.ToInt32(_objAlwaysView.GetCountryCode), searchFor);
+            string helpFileName = _objSvItems.FetchHelpFileName();
+            objHelp.ShowHelp(this, Convert.ToInt32(_objAlwaysView.GetCountryCode), helpFileName);
         }
 
         /// <summary>
