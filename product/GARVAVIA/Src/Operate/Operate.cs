@@ -308,9 +308,7 @@ namespace GARVAVIA.Src.Operate
                 return;
             }
 
-            string searchFor = _objAlwaysView.LoadResString(menu.Caption);
-
-            RadTreeNode rootNode = new RadTreeNode(searchFor);
+            RadTreeNode rootNode = new RadTreeNode(_objAlwaysView.LoadResString(menu.Caption));
             for (int intCount = 0; intCount < arrstrMenuItems.Length; ++intCount)
             {
                 rootNode.Nodes.Add(_objAlwaysView.LoadResString(arrstrMenuItems[intCount]));
@@ -1441,7 +1439,7 @@ namespace GARVAVIA.Src.Operate
         {
             if (_objAlwaysView == null)
             {
-                return (Icon)null;
+                return null;
             }
 
             return ((IResource)_objAlwaysView).GetIconFromResource(resourceId);
@@ -1456,7 +1454,7 @@ namespace GARVAVIA.Src.Operate
         {
             if (_objAlwaysView == null)
             {
-                return (Image)null;
+                return null;
             }
 
             return ((IResource)_objAlwaysView).GetImageFromResource(resourceId);
@@ -1690,8 +1688,7 @@ namespace GARVAVIA.Src.Operate
         {
             if (_blnSVchanged)
             {
-                int i = Convert.ToInt32(_dblSv);
-                switch (i)
+                switch (Convert.ToInt32(_dblSv))
                 {
                     case 0: _tempobserveObjects[1] = _overallObjects[1];
                         _strTrend += "2;";
@@ -1744,8 +1741,7 @@ namespace GARVAVIA.Src.Operate
 
             if (_blnTVchanged)
             {
-                int i = Convert.ToInt32(_dblTv);
-                switch (i)
+                switch (Convert.ToInt32(_dblTv))
                 {
                     case 0: _tempobserveObjects[2] = _overallObjects[7];
                         _strTrend += "8;";
@@ -1794,8 +1790,7 @@ namespace GARVAVIA.Src.Operate
 
             if (_blnQVchanged)
             {
-                int i = Convert.ToInt32(_dblQv);
-                switch (i)
+                switch (Convert.ToInt32(_dblQv))
                 {
                     case 0: _tempobserveObjects[3] = _overallObjects[13];
                         _strTrend += "14;";
@@ -1890,8 +1885,7 @@ namespace GARVAVIA.Src.Operate
 
             // The filter is written through PutObjectValue, which registers TREND_FILTER on demand
             // and unregisters it again right after the write.
-            GeneralCodes result = PutObjectValue("TREND_FILTER", _strTrend, DataTypeId.OctetString, false);
-            return result;
+            return PutObjectValue("TREND_FILTER", _strTrend, DataTypeId.OctetString, false);
         }
 
         /// <summary>
@@ -2157,13 +2151,11 @@ namespace GARVAVIA.Src.Operate
         // Get the variable label of PV/SV/TV/QV .
         private static string GetVariablelabel(int value, string var)
         {
-            int iValue = value;
-
             // The key is built from the select code and the variable name. Example: (2, "SV")
             // gives "DTM_SV_DIFF_SENSOR1-SENSOR2". Keys for 5 and 6 contain a space and must match
             // the resource keys exactly. Codes outside 0..9, including the initial -1, return
             // null.
-            switch (iValue)
+            switch (value)
             {
                 case 0: return "DTM_" + var + "_SENSOR1";
                 case 1: return "DTM_" + var + "_SENSOR2";
