@@ -60,7 +60,7 @@ namespace GARVAVIA.Src.Operate
 
         private CultureInfo _objCurrentCulture; // For Language support
         private IView _objIView;
-        private DTGSequence _objOperateSquence;
+        private DTGSequence _objRoutedSequence;
         private readonly DTGDebuggerHelper objDTGDebuggerHelper = DTGDebuggerHelper.GetInstance;
         private bool _blnObserve;
 
@@ -300,7 +300,7 @@ namespace GARVAVIA.Src.Operate
 
         private void FillTree()
         {
-            DTGMenu menu = _objAlwaysView.GetMenu("Operate");
+            DTGMenu menu = _objAlwaysView.GetMenu(Constants.MENU_OPERATE);
 
             string[] arrstrMenuItems = menu.Sections;
             if (arrstrMenuItems == null || arrstrMenuItems.Length == 0)
@@ -308,9 +308,7 @@ namespace GARVAVIA.Src.Operate
                 return;
             }
 
-            string searchFor = _objAlwaysView.LoadResString(menu.Caption);
-
-            RadTreeNode rootNode = new RadTreeNode(searchFor);
+            RadTreeNode rootNode = new RadTreeNode(_objAlwaysView.LoadResString(menu.Caption));
             for (int intCount = 0; intCount < arrstrMenuItems.Length; ++intCount)
             {
                 rootNode.Nodes.Add(_objAlwaysView.LoadResString(arrstrMenuItems[intCount]));
@@ -644,21 +642,21 @@ namespace GARVAVIA.Src.Operate
         {
             // An empty help file name is only logged. The existence check joins the installation
             // root and the stored name by plain concatenation.
-            string currentlocation = _objSvItems.FetchHelpFileName();
-            if (currentlocation.Length == 0)
+            string helpFileName = _objSvItems.FetchHelpFileName();
+            if (helpFileName.Length == 0)
             {
                 DebugTrace.LogError(StrComponentName, "No Help file specified");
                 return;
             }
 
-            string fullpath = _objDlg.GetInstallationRoot + currentlocation;
+            string fullpath = _objDlg.GetInstallationRoot + helpFileName;
             if (!File.Exists(fullpath))
             {
-                DebugTrace.LogError(StrComponentName, "Help File " + currentlocation + " Doesn't Exist");
+                DebugTrace.LogError(StrComponentName, "Help File " + helpFileName + " Doesn't Exist");
                 return;
             }
 
-            objHelp.ShowHelp(this, Convert.ToInt32(_objAlwaysView.GetCountryCode), currentlocation);
+            objHelp.ShowHelp(this, Convert.ToInt32(_objAlwaysView.GetCountryCode), helpFileName);
         }
 
         private void RefreshStrings()
@@ -681,7 +679,7 @@ namespace GARVAVIA.Src.Operate
             if (radTreeView1.Nodes.Count > 0)
             {
                 radTreeView1.Nodes[0].Text = _objAlwaysView.LoadResString("DTM_OPERATE");
-                string[] arrstrSections = _objSvItems.GetNormalMenuData("Operate")["Sections"].ToString().Trim().Split(',');
+                string[] arrstrSections = _objSvItems.GetNormalMenuData(Constants.MENU_OPERATE)["Sections"].ToString().Trim().Split(',');
                 for (int intCount = 0; intCount < radTreeView1.Nodes[0].Nodes.Count; ++intCount)
                 {
                     radTreeView1.Nodes[0].Nodes[intCount].Text = _objAlwaysView.LoadResString(arrstrSections[intCount]);
@@ -698,7 +696,7 @@ namespace GARVAVIA.Src.Operate
 
         private void MakeTree()
         {
-            DTMHelper.MakeTree(ref radTreeView1, "Operate");
+            DTMHelper.MakeTree(ref radTreeView1, Constants.MENU_OPERATE);
 
             dtgHeaderBar1.EnableNavigationButton = false;
 
@@ -817,7 +815,7 @@ namespace GARVAVIA.Src.Operate
                 // The connect flag enables or disables the whole control. The item then still goes
                 // through the switch, whose default branch only acts on Public items, so nothing
                 // more happens for it.
-                if (objItem.ItemName == "&&private&&Connect")
+                if (objItem.ItemName == Constants.PRIVATE_CONNECT)
                 {
                     _blnConnected = Convert.ToBoolean(value, _objCurrentCulture);
                     Enabled = _blnConnected;
@@ -835,8 +833,8 @@ namespace GARVAVIA.Src.Operate
 
                         break;
 
-                    case "SENSORTYPE1":
-                        double dblSensor1 = Convert.ToDouble(_objSvItems.GetItemCurrentValue("SENSORTYPE1", true), _objCurrentCulture.NumberFormat);
+                    case Constants.SVD_SENSORTYPE1:
+                        double dblSensor1 = Convert.ToDouble(_objSvItems.GetItemCurrentValue(Constants.SVD_SENSORTYPE1, true), _objCurrentCulture.NumberFormat);
                         Constants.EnumMeasurementType enmMeasType1 = FncGetMeasurementType(dblSensor1);
                         if (enmMeasType1 != _enmMeasType1)
                         {
@@ -846,8 +844,8 @@ namespace GARVAVIA.Src.Operate
 
                         break;
 
-                    case "SENSORTYPE2":
-                        double dblSensor2 = Convert.ToDouble(_objSvItems.GetItemCurrentValue("SENSORTYPE2", true), _objCurrentCulture.NumberFormat);
+                    case Constants.SVD_SENSORTYPE2:
+                        double dblSensor2 = Convert.ToDouble(_objSvItems.GetItemCurrentValue(Constants.SVD_SENSORTYPE2, true), _objCurrentCulture.NumberFormat);
                         Constants.EnumMeasurementType enmMeasType2 = FncGetMeasurementType(dblSensor2);
                         if (enmMeasType2 != _enmMeasType2)
                         {
@@ -857,7 +855,7 @@ namespace GARVAVIA.Src.Operate
 
                         break;
 
-                    case "CFG_PV_SELECT":
+                    case Constants.SVD_CFG_PV_SELECT:
                         // Notifications with bit 8 set in the state info are ignored. The stored
                         // selection, the change flags and the reload request all stay as they
                         // were.
@@ -866,7 +864,7 @@ namespace GARVAVIA.Src.Operate
                             break;
                         }
 
-                        double dblResult = Convert.ToDouble(_objSvItems.GetItemCurrentValue("CFG_PV_SELECT", true), _objCurrentCulture.NumberFormat);
+                        double dblResult = Convert.ToDouble(_objSvItems.GetItemCurrentValue(Constants.SVD_CFG_PV_SELECT, true), _objCurrentCulture.NumberFormat);
                         // The stored selections start at -1, so the first real value always counts
                         // as a change. A change updates the shared label, sets the change flag
                         // that GetTextFromResource relies on, and requests a reload. The reload
@@ -883,13 +881,13 @@ namespace GARVAVIA.Src.Operate
 
                         break;
 
-                    case "CFG_SV_SELECT":
+                    case Constants.SVD_CFG_SV_SELECT:
                         if ((lStateInfo & 8) != 0)
                         {
                             break;
                         }
 
-                        dblResult = Convert.ToDouble(_objSvItems.GetItemCurrentValue("CFG_SV_SELECT", true), _objCurrentCulture.NumberFormat);
+                        dblResult = Convert.ToDouble(_objSvItems.GetItemCurrentValue(Constants.SVD_CFG_SV_SELECT, true), _objCurrentCulture.NumberFormat);
                         if (dblResult != _dblSv)
                         {
                             _dblSv = dblResult;
@@ -901,13 +899,13 @@ namespace GARVAVIA.Src.Operate
 
                         break;
 
-                    case "CFG_TV_SELECT":
+                    case Constants.SVD_CFG_TV_SELECT:
                         if ((lStateInfo & 8) != 0)
                         {
                             break;
                         }
 
-                        dblResult = Convert.ToDouble(_objSvItems.GetItemCurrentValue("CFG_TV_SELECT", true), _objCurrentCulture.NumberFormat);
+                        dblResult = Convert.ToDouble(_objSvItems.GetItemCurrentValue(Constants.SVD_CFG_TV_SELECT, true), _objCurrentCulture.NumberFormat);
                         if (dblResult != _dblTv)
                         {
                             _dblTv = dblResult;
@@ -919,13 +917,13 @@ namespace GARVAVIA.Src.Operate
 
                         break;
 
-                    case "CFG_QV_SELECT":
+                    case Constants.SVD_CFG_QV_SELECT:
                         if ((lStateInfo & 8) != 0)
                         {
                             break;
                         }
 
-                        dblResult = Convert.ToDouble(_objSvItems.GetItemCurrentValue("CFG_QV_SELECT", true), _objCurrentCulture.NumberFormat);
+                        dblResult = Convert.ToDouble(_objSvItems.GetItemCurrentValue(Constants.SVD_CFG_QV_SELECT, true), _objCurrentCulture.NumberFormat);
                         if (dblResult != _dblQv)
                         {
                             _dblQv = dblResult;
@@ -963,10 +961,10 @@ namespace GARVAVIA.Src.Operate
                         break;
 
                     case "SecondaryValueStatus_Read":
-                        int iStatus1 = Convert.ToInt32(_objSvItems.GetItemCurrentValue("SecondaryValueStatus_Read"));
-                        if ((iStatus1 & 0xc0) != 0xc0)
+                        int iSecondaryStatus = Convert.ToInt32(_objSvItems.GetItemCurrentValue("SecondaryValueStatus_Read"));
+                        if ((iSecondaryStatus & 0xc0) != 0xc0)
                         {
-                            if ((iStatus1 & 0xc0) == 0 || (iStatus1 & 0xc0) == 0x40 || (iStatus1 & 0xc0) == 0x80)
+                            if ((iSecondaryStatus & 0xc0) == 0 || (iSecondaryStatus & 0xc0) == 0x40 || (iSecondaryStatus & 0xc0) == 0x80)
                             {
                                 _objSvItems.PutItemValue("SecondaryValueStatus", 0);
                             }
@@ -983,10 +981,10 @@ namespace GARVAVIA.Src.Operate
                         break;
 
                     case "TeritiaryValueStatus_Read":
-                        int iStatus2 = Convert.ToInt32(_objSvItems.GetItemCurrentValue("TeritiaryValueStatus_Read"));
-                        if ((iStatus2 & 0xc0) != 0xc0)
+                        int iTertiaryStatus = Convert.ToInt32(_objSvItems.GetItemCurrentValue("TeritiaryValueStatus_Read"));
+                        if ((iTertiaryStatus & 0xc0) != 0xc0)
                         {
-                            if ((iStatus2 & 0xc0) == 0 || (iStatus2 & 0xc0) == 0x40 || (iStatus2 & 0xc0) == 0x80)
+                            if ((iTertiaryStatus & 0xc0) == 0 || (iTertiaryStatus & 0xc0) == 0x40 || (iTertiaryStatus & 0xc0) == 0x80)
                             {
                                 _objSvItems.PutItemValue("TeritiaryValueStatus", 0);
                             }
@@ -1003,10 +1001,10 @@ namespace GARVAVIA.Src.Operate
                         break;
 
                     case "QuaternaryValueStatus_Read":
-                        int iStatus3 = Convert.ToInt32(_objSvItems.GetItemCurrentValue("QuaternaryValueStatus_Read"));
-                        if ((iStatus3 & 0xc0) != 0xc0)
+                        int iQuaternaryStatus = Convert.ToInt32(_objSvItems.GetItemCurrentValue("QuaternaryValueStatus_Read"));
+                        if ((iQuaternaryStatus & 0xc0) != 0xc0)
                         {
-                            if ((iStatus3 & 0xc0) == 0 || (iStatus3 & 0xc0) == 0x40 || (iStatus3 & 0xc0) == 0x80)
+                            if ((iQuaternaryStatus & 0xc0) == 0 || (iQuaternaryStatus & 0xc0) == 0x40 || (iQuaternaryStatus & 0xc0) == 0x80)
                             {
                                 _objSvItems.PutItemValue("QuaternaryValueStatus", 0);
                             }
@@ -1023,17 +1021,17 @@ namespace GARVAVIA.Src.Operate
                         break;
 
                     // Public items are passed to the sequence whose identifier equals the item
-                    // name. The sequence found is kept in _objOperateSquence, and the sequence
+                    // name. The sequence found is kept in _objRoutedSequence, and the sequence
                     // state handler later triggers its write on that field.
                     default:
                         if (objItem.ItemType == DTGSVItemType.Public)
                         {
                             if (_objSequenceManager != null)
                             {
-                                _objOperateSquence = _objSequenceManager.GetSequenceByIdentifier(objItem.ItemName);
-                                if (_objOperateSquence != null)
+                                _objRoutedSequence = _objSequenceManager.GetSequenceByIdentifier(objItem.ItemName);
+                                if (_objRoutedSequence != null)
                                 {
-                                    _objOperateSquence.RaiseEvent(objItem.ItemName, value, lStateInfo, bShadowValue);
+                                    _objRoutedSequence.RaiseEvent(objItem.ItemName, value, lStateInfo, bShadowValue);
                                 }
                             }
                         }
@@ -1049,29 +1047,29 @@ namespace GARVAVIA.Src.Operate
             return ViewResult.OK;
         }
 
-        private static Constants.EnumMeasurementType FncGetMeasurementType(double intSensorType)
+        private static Constants.EnumMeasurementType FncGetMeasurementType(double dblSensorType)
         {
-            if (intSensorType == 129 || intSensorType == 130)
+            if (dblSensorType == 129 || dblSensorType == 130)
             {
                 return Constants.EnumMeasurementType.Voltage_Current_Loop;
             }
 
-            if ((intSensorType >= 1 && intSensorType <= 3) || (intSensorType >= 11 && intSensorType <= 15) || (intSensorType == 21 || intSensorType == 22) || (intSensorType >= 31 && intSensorType <= 35) || (intSensorType >= 41 && intSensorType <= 43) || (intSensorType == 51) || (intSensorType >= 61 && intSensorType <= 64) || (intSensorType >= 71 && intSensorType <= 74) || (intSensorType == 81 || intSensorType == 82 || intSensorType == 91 || intSensorType == 92))
+            if ((dblSensorType >= 1 && dblSensorType <= 3) || (dblSensorType >= 11 && dblSensorType <= 15) || (dblSensorType == 21 || dblSensorType == 22) || (dblSensorType >= 31 && dblSensorType <= 35) || (dblSensorType >= 41 && dblSensorType <= 43) || (dblSensorType == 51) || (dblSensorType >= 61 && dblSensorType <= 64) || (dblSensorType >= 71 && dblSensorType <= 74) || (dblSensorType == 81 || dblSensorType == 82 || dblSensorType == 91 || dblSensorType == 92))
             {
                 return Constants.EnumMeasurementType.Ohms;
             }
 
-            if ((intSensorType >= 100 && intSensorType <= 103) || (intSensorType == 106) || (intSensorType >= 240 && intSensorType <= 243))
+            if ((dblSensorType >= 100 && dblSensorType <= 103) || (dblSensorType == 106) || (dblSensorType >= 240 && dblSensorType <= 243))
             {
                 return Constants.EnumMeasurementType.Ohms;
             }
 
-            if (intSensorType == 251)
+            if (dblSensorType == 251)
             {
                 return Constants.EnumMeasurementType.BridgeCell;
             }
 
-            if ((intSensorType >= 244 && intSensorType <= 248))
+            if ((dblSensorType >= 244 && dblSensorType <= 248))
             {
                 return Constants.EnumMeasurementType.Vortex_Flow;
             }
@@ -1105,12 +1103,12 @@ namespace GARVAVIA.Src.Operate
                     return ViewResult.Error;
                 }
 
-                if (_objSvItems.Register(DataTypeId.Boolean, "&&private&&Connect", false, DTGSVItemType.Private) == null)
+                if (_objSvItems.Register(DataTypeId.Boolean, Constants.PRIVATE_CONNECT, false, DTGSVItemType.Private) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register the Private Applet Item Connect");
                 }
 
-                if (_objSvItems.Register(DataTypeId.Boolean, "&&private&&CurrentSource", false, DTGSVItemType.Private) == null)
+                if (_objSvItems.Register(DataTypeId.Boolean, Constants.PRIVATE_CURRENTSOURCE, false, DTGSVItemType.Private) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register the Private Applet Item Connect");
                 }
@@ -1149,32 +1147,32 @@ namespace GARVAVIA.Src.Operate
                     _objDlg.DTGErrorMsg(StrComponentName, SeverityLevel.Information, "Unregister AppletItems inside ActiveX &&private_FDT&&ActiveX_Viewname FAILED");
                 }
 
-                if (_objSvItems.Register(DataTypeId.Boolean, "CFG_PV_SELECT", true, DTGSVItemType.Private) == null)
+                if (_objSvItems.Register(DataTypeId.Boolean, Constants.SVD_CFG_PV_SELECT, true, DTGSVItemType.Private) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register the SVD_CFG_PV_SELECT");
                 }
 
-                if (_objSvItems.Register(DataTypeId.Boolean, "CFG_SV_SELECT", true, DTGSVItemType.Private) == null)
+                if (_objSvItems.Register(DataTypeId.Boolean, Constants.SVD_CFG_SV_SELECT, true, DTGSVItemType.Private) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register the SVD_CFG_SV_SELECT");
                 }
 
-                if (_objSvItems.Register(DataTypeId.Boolean, "CFG_TV_SELECT", true, DTGSVItemType.Private) == null)
+                if (_objSvItems.Register(DataTypeId.Boolean, Constants.SVD_CFG_TV_SELECT, true, DTGSVItemType.Private) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register the SVD_CFG_TV_SELECT");
                 }
 
-                if (_objSvItems.Register(DataTypeId.Boolean, "CFG_QV_SELECT", true, DTGSVItemType.Private) == null)
+                if (_objSvItems.Register(DataTypeId.Boolean, Constants.SVD_CFG_QV_SELECT, true, DTGSVItemType.Private) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register the SVD_CFG_QV_SELECT");
                 }
 
-                if (_objSvItems.Register(DataTypeId.Boolean, "SENSORTYPE1", true, DTGSVItemType.Private) == null)
+                if (_objSvItems.Register(DataTypeId.Boolean, Constants.SVD_SENSORTYPE1, true, DTGSVItemType.Private) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register the SVD_SENSORTYPE1");
                 }
 
-                if (_objSvItems.Register(DataTypeId.Boolean, "SENSORTYPE2", true, DTGSVItemType.Private) == null)
+                if (_objSvItems.Register(DataTypeId.Boolean, Constants.SVD_SENSORTYPE2, true, DTGSVItemType.Private) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register the SVD_SENSORTYPE2");
                 }
@@ -1228,9 +1226,9 @@ namespace GARVAVIA.Src.Operate
 
                 if (InvokeRequired)
                 {
-                    MethodInvoker mvoker = RegisterEvent;
-                    IAsyncResult aresult = BeginInvoke(mvoker);
-                    EndInvoke(aresult);
+                    MethodInvoker invoker = RegisterEvent;
+                    IAsyncResult asyncResult = BeginInvoke(invoker);
+                    EndInvoke(asyncResult);
                 }
                 else
                 {
@@ -1242,8 +1240,8 @@ namespace GARVAVIA.Src.Operate
                 if (InvokeRequired)
                 {
                     MethodInvoker handle = () => { LoadObserveObjects(); };
-                    IAsyncResult result1 = BeginInvoke(handle);
-                    EndInvoke(result1);
+                    IAsyncResult asyncResult = BeginInvoke(handle);
+                    EndInvoke(asyncResult);
                 }
                 else
                 {
@@ -1299,9 +1297,9 @@ namespace GARVAVIA.Src.Operate
                 // block repeats this, so the write still happens when the reload above throws.
                 if (e.SeqState != Sequence.Idle)
                 {
-                    if (_objOperateSquence != null)
+                    if (_objRoutedSequence != null)
                     {
-                        _objOperateSquence.DOAction(Sequence.Write);
+                        _objRoutedSequence.DOAction(Sequence.Write);
                     }
                 }
             }
@@ -1309,9 +1307,9 @@ namespace GARVAVIA.Src.Operate
             {
                 if (e.SeqState != Sequence.Idle)
                 {
-                    if (_objOperateSquence != null)
+                    if (_objRoutedSequence != null)
                     {
-                        _objOperateSquence.DOAction(Sequence.Write);
+                        _objRoutedSequence.DOAction(Sequence.Write);
                     }
                 }
             }
@@ -1441,7 +1439,7 @@ namespace GARVAVIA.Src.Operate
         {
             if (_objAlwaysView == null)
             {
-                return (Icon)null;
+                return null;
             }
 
             return ((IResource)_objAlwaysView).GetIconFromResource(resourceId);
@@ -1456,7 +1454,7 @@ namespace GARVAVIA.Src.Operate
         {
             if (_objAlwaysView == null)
             {
-                return (Image)null;
+                return null;
             }
 
             return ((IResource)_objAlwaysView).GetImageFromResource(resourceId);
@@ -1532,8 +1530,8 @@ namespace GARVAVIA.Src.Operate
                 if (InvokeRequired)
                 {
                     MethodInvoker handle = () => { MakeTree(); };
-                    IAsyncResult result1 = BeginInvoke(handle);
-                    EndInvoke(result1);
+                    IAsyncResult asyncResult = BeginInvoke(handle);
+                    EndInvoke(asyncResult);
                 }
                 else
                 {
@@ -1545,8 +1543,8 @@ namespace GARVAVIA.Src.Operate
                 if (InvokeRequired)
                 {
                     MethodInvoker handle = () => { observe1.Init(_objAppletItemManager, (IResource)_objAlwaysView, _objObserveObjects); };
-                    IAsyncResult result2 = BeginInvoke(handle);
-                    EndInvoke(result2);
+                    IAsyncResult asyncResult = BeginInvoke(handle);
+                    EndInvoke(asyncResult);
                 }
                 else
                 {
@@ -1649,8 +1647,8 @@ namespace GARVAVIA.Src.Operate
 
         private void OnHelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            string searchFor = _objSvItems.FetchHelpFileName();
-            objHelp.ShowHelp(this, Convert.ToInt32(_objAlwaysView.GetCountryCode), searchFor);
+            string helpFileName = _objSvItems.FetchHelpFileName();
+            objHelp.ShowHelp(this, Convert.ToInt32(_objAlwaysView.GetCountryCode), helpFileName);
         }
 
         /// <summary>
@@ -1690,8 +1688,7 @@ namespace GARVAVIA.Src.Operate
         {
             if (_blnSVchanged)
             {
-                int i = Convert.ToInt32(_dblSv);
-                switch (i)
+                switch (Convert.ToInt32(_dblSv))
                 {
                     case 0: _tempobserveObjects[1] = _overallObjects[1];
                         _strTrend += "2;";
@@ -1744,8 +1741,7 @@ namespace GARVAVIA.Src.Operate
 
             if (_blnTVchanged)
             {
-                int i = Convert.ToInt32(_dblTv);
-                switch (i)
+                switch (Convert.ToInt32(_dblTv))
                 {
                     case 0: _tempobserveObjects[2] = _overallObjects[7];
                         _strTrend += "8;";
@@ -1794,8 +1790,7 @@ namespace GARVAVIA.Src.Operate
 
             if (_blnQVchanged)
             {
-                int i = Convert.ToInt32(_dblQv);
-                switch (i)
+                switch (Convert.ToInt32(_dblQv))
                 {
                     case 0: _tempobserveObjects[3] = _overallObjects[13];
                         _strTrend += "14;";
@@ -1890,8 +1885,7 @@ namespace GARVAVIA.Src.Operate
 
             // The filter is written through PutObjectValue, which registers TREND_FILTER on demand
             // and unregisters it again right after the write.
-            GeneralCodes result = PutObjectValue("TREND_FILTER", _strTrend, DataTypeId.OctetString, false);
-            return result;
+            return PutObjectValue("TREND_FILTER", _strTrend, DataTypeId.OctetString, false);
         }
 
         /// <summary>
@@ -2157,13 +2151,11 @@ namespace GARVAVIA.Src.Operate
         // Get the variable label of PV/SV/TV/QV .
         private static string GetVariablelabel(int value, string var)
         {
-            int iValue = value;
-
             // The key is built from the select code and the variable name. Example: (2, "SV")
             // gives "DTM_SV_DIFF_SENSOR1-SENSOR2". Keys for 5 and 6 contain a space and must match
             // the resource keys exactly. Codes outside 0..9, including the initial -1, return
             // null.
-            switch (iValue)
+            switch (value)
             {
                 case 0: return "DTM_" + var + "_SENSOR1";
                 case 1: return "DTM_" + var + "_SENSOR2";
