@@ -11,7 +11,7 @@ namespace DorraVio
     [ToolboxBitmap(typeof(resfinder), "DRAVEVIO.DTM500.Library.DTGLabel.bmp")]
     public sealed class LabelExtended : Label, IRegUnregister
     {
-        private LabelExtendedView objClass;
+        private LabelExtendedView objView;
 
         string strObjectNameLabel;
 
@@ -223,12 +223,12 @@ namespace DorraVio
             try
             {
                 // Control can be registered only once.
-                if (objClass != null)
+                if (objView != null)
                     UnRegister();
 
                 objParent = Parent;
-                objClass = new LabelExtendedView();
-                objClass.SetControlRef = this;
+                objView = new LabelExtendedView();
+                objView.SetControlRef = this;
 
                 if (string.IsNullOrEmpty(ObjectNameLabel))
                 {
@@ -238,7 +238,7 @@ namespace DorraVio
                     WriteLabel();
                     return GeneralCodes.OK;
                 }
-                GeneralCodes objRet = objClass.RegisterControlItem(clsAppletItemManager);
+                GeneralCodes objRet = objView.RegisterControlItem(clsAppletItemManager);
 
                 if (objRet != GeneralCodes.OK)
                 {
@@ -271,11 +271,11 @@ namespace DorraVio
         {
             try
             {
-                GeneralCodes objRet = objClass.objAppletItemManager.GetUIntValue(
-                    objClass.intPrivCountryCodeHdl, ref objClass.intCountryCode);
+                GeneralCodes objRet = objView.objAppletItemManager.GetUIntValue(
+                    objView.intPrivCountryCodeHdl, ref objView.intCountryCode);
                 if (objRet == GeneralCodes.OK)
                 {
-                    objClass.objCurrentCultureInfo = new CultureInfo(objClass.intCountryCode);
+                    objView.objCurrentCultureInfo = new CultureInfo(objView.intCountryCode);
                     objDebugger.DTGDebugMessage(this.Name, Severity.Debug,
                         "Registeration to CountryCode-appletItem done");
                 }
@@ -349,10 +349,10 @@ namespace DorraVio
             try
             {
                 GeneralCodes objRet = GeneralCodes.E_FAIL;
-                if (objClass != null)
+                if (objView != null)
                 {
-                    objRet = objClass.UnRegisterControlItem();
-                    objClass = null;
+                    objRet = objView.UnRegisterControlItem();
+                    objView = null;
                 }
                 return objRet;
             }
@@ -378,8 +378,8 @@ namespace DorraVio
 
         private void Enable()
         {
-            if (objClass != null)
-                this.Enabled = !objClass.blnFDTLock;
+            if (objView != null)
+                this.Enabled = !objView.blnFDTLock;
         }
 
         private void DTGLabel_MouseEnter(object sender, EventArgs e)

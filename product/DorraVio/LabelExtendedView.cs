@@ -252,7 +252,7 @@ namespace DorraVio
         {
             GeneralCodes objRet = GeneralCodes.E_FAIL;
             string vid = string.Empty;
-            int flg = 0;
+            int intFlags = 0;
             try
             {
                 // A cycle time of zero registers without cyclic reading; any other value enables
@@ -272,7 +272,7 @@ namespace DorraVio
                 // Fills enmDataTypeText, enmFormatLabel and strFormatData, which NotifyChanged
                 // uses to format each value.
                 objRet |= objAppletItemManager.DDManagInst.GetObjectDataTypeInfo
-                                        (objControl.ObjectNameLabel, out vid, out enmDataTypeText, out flg,
+                                        (objControl.ObjectNameLabel, out vid, out enmDataTypeText, out intFlags,
                                             out enmFormatLabel, out strFormatData);
             }
             catch (NullReferenceException ex)
@@ -297,7 +297,7 @@ namespace DorraVio
             objAppletItemManager = clsAppletItemManager;
             try
             {
-                objRet = (GeneralCodes)objAppletItemManager.fncRegisterView((IView)this);
+                objRet = objAppletItemManager.fncRegisterView(this);
             }
             catch (NullReferenceException ex)
             {
@@ -321,7 +321,7 @@ namespace DorraVio
                 // cleared only afterwards.
                 objRet = UnRegisterItemLabel();
                 if (objAppletItemManager != null)
-                    objRet |= objAppletItemManager.fncUnRegisterView((IView)this);
+                    objRet |= objAppletItemManager.fncUnRegisterView(this);
                 objAppletItemManager = null;
                 objControl = null;
                 objCurrentCultureInfo = null;
