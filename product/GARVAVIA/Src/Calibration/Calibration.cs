@@ -200,7 +200,7 @@ namespace GARVAVIA.Src.Calibration
             // The navigation button stays disabled and the tree panel collapsed unless the first
             // root node has children. With no nodes at all, the method returns before captions,
             // strings and the sensor 1 page are set.
-            DTMHelper.MakeTree(ref radTreeView1, "calibration");
+            DTMHelper.MakeTree(ref radTreeView1, Constants.MENU_CALIBRATION);
             dtgHeaderBar1.EnableNavigationButton = false;
             if (radTreeView1.Nodes.Count == 0)
             {
@@ -235,7 +235,7 @@ namespace GARVAVIA.Src.Calibration
         void objAlwaysView_OnReadSensor2(object sender, System.EventArgs e)
         {
             double dblSensor2;
-            dblSensor2 = Convert.ToDouble(this.objSvItems.GetItemCurrentValue("SENSORTYPE2", true),
+            dblSensor2 = Convert.ToDouble(this.objSvItems.GetItemCurrentValue(Constants.SVD_SENSORTYPE2, true),
                                           this.objCurrentCulture.NumberFormat);
 
             if (this.InvokeRequired)
@@ -530,10 +530,10 @@ namespace GARVAVIA.Src.Calibration
             this.txtTrimHigh2Value.Enabled = false;
             this.txtLowTrim1Value.Enabled = false;
             this.txtTrimLow2Value.Enabled = false;
-            objSvItems.PutItemValue("LOWER_TRIM_SENSOR1", 0);
-            objSvItems.PutItemValue("LOWER_TRIM_SENSOR2", 0);
-            objSvItems.PutItemValue("UPPER_TRIM_SENSOR1", 0);
-            objSvItems.PutItemValue("UPPER_TRIM_SENSOR2", 0);
+            objSvItems.PutItemValue(Constants.SVD_CALIB_LOW_TRIM1, 0);
+            objSvItems.PutItemValue(Constants.SVD_CALIB_LOW_TRIM2, 0);
+            objSvItems.PutItemValue(Constants.SVD_CALIB_HIGH_TRIM1, 0);
+            objSvItems.PutItemValue(Constants.SVD_CALIB_HIGH_TRIM2, 0);
         }
 
         /// <summary>
@@ -632,31 +632,31 @@ namespace GARVAVIA.Src.Calibration
             // the label to refresh, may come before StartSequence returns. Only the last started
             // name is kept. If a second trim starts before the first reports done, the refresh
             // goes to the second.
-            strSeqenceName = "WRITE_S1_TRIM_LOW";
-            rc = objAlwaysView.StartSequence("WRITE_S1_TRIM_LOW", true);
+            strSeqenceName = Constants.SEQ_WRITE_S1_TRIM_LOW;
+            rc = objAlwaysView.StartSequence(Constants.SEQ_WRITE_S1_TRIM_LOW, true);
         }
 
         private void btnTrimLow2_Click(object sender, System.EventArgs e)
         {
-            strSeqenceName = "WRITE_S2_TRIM_LOW";
-            rc = objAlwaysView.StartSequence("WRITE_S2_TRIM_LOW", true);
+            strSeqenceName = Constants.SEQ_WRITE_S2_TRIM_LOW;
+            rc = objAlwaysView.StartSequence(Constants.SEQ_WRITE_S2_TRIM_LOW, true);
         }
 
         private void btnTrimHigh1_Click(object sender, System.EventArgs e)
         {
-            strSeqenceName = "WRITE_S1_TRIM_HIGH";
-            rc = objAlwaysView.StartSequence("WRITE_S1_TRIM_HIGH", true);
+            strSeqenceName = Constants.SEQ_WRITE_S1_TRIM_HIGH;
+            rc = objAlwaysView.StartSequence(Constants.SEQ_WRITE_S1_TRIM_HIGH, true);
         }
 
         private void btnTrimHigh2_Click(object sender, System.EventArgs e)
         {
-            strSeqenceName = "WRITE_S2_TRIM_HIGH";
-            rc = objAlwaysView.StartSequence("WRITE_S2_TRIM_HIGH", true);
+            strSeqenceName = Constants.SEQ_WRITE_S2_TRIM_HIGH;
+            rc = objAlwaysView.StartSequence(Constants.SEQ_WRITE_S2_TRIM_HIGH, true);
         }
 
         private void btnResetTrim1_Click(object sender, System.EventArgs e)
         {
-            GeneralCodes rc = objAlwaysView.StartSequence("RESET_TRIM_S1", true);
+            GeneralCodes rc = objAlwaysView.StartSequence(Constants.SEQ_RESET_TRIM_S1, true);
 
             if (rc == GeneralCodes.SUCCESS)
             {
@@ -666,31 +666,31 @@ namespace GARVAVIA.Src.Calibration
                 // item name before it is registered. Nothing is rebound when the reset sequence
                 // does not return SUCCESS.
                 objRegUnReg = txtLowTrim1Value;
-                txtLowTrim1Value.ObjectNameLabel = "LOWER_TRIM_SENSOR1_WORKAROUND_STRING";
+                txtLowTrim1Value.ObjectNameLabel = Constants.SVD_LOWER_TRIM_SENSOR1_WORKAROUND_STRING;
                 this.objRegUnReg.Register(appletItemManager, this);
-                objSvItems.PutItemValue("LOWER_TRIM_SENSOR1_WORKAROUND_STRING", "-/-");
+                objSvItems.PutItemValue(Constants.SVD_LOWER_TRIM_SENSOR1_WORKAROUND_STRING, "-/-");
                 objRegUnReg = txtHighTrim1Value;
-                txtHighTrim1Value.ObjectNameLabel = "UPPER_TRIM_SENSOR1_WORKAROUND_STRING";
+                txtHighTrim1Value.ObjectNameLabel = Constants.SVD_UPPER_TRIM_SENSOR1_WORKAROUND_STRING;
                 this.objRegUnReg.Register(appletItemManager, this);
-                objSvItems.PutItemValue("UPPER_TRIM_SENSOR1_WORKAROUND_STRING", "-/-");
+                objSvItems.PutItemValue(Constants.SVD_UPPER_TRIM_SENSOR1_WORKAROUND_STRING, "-/-");
             }
         }
 
         private void btnResetTrim2_Click(object sender, System.EventArgs e)
         {
-            GeneralCodes rc = objAlwaysView.StartSequence("RESET_TRIM_S2", true);
+            GeneralCodes rc = objAlwaysView.StartSequence(Constants.SEQ_RESET_TRIM_S2, true);
 
             if (rc == GeneralCodes.SUCCESS)
             {
                 // Same rebinding as the sensor 1 reset, for the two sensor 2 labels.
                 objRegUnReg = txtTrimLow2Value;
-                txtTrimLow2Value.ObjectNameLabel = "LOWER_TRIM_SENSOR2_WORKAROUND_STRING";
+                txtTrimLow2Value.ObjectNameLabel = Constants.SVD_LOWER_TRIM_SENSOR2_WORKAROUND_STRING;
                 this.objRegUnReg.Register(appletItemManager, this);
-                objSvItems.PutItemValue("LOWER_TRIM_SENSOR2_WORKAROUND_STRING", "-/-");
+                objSvItems.PutItemValue(Constants.SVD_LOWER_TRIM_SENSOR2_WORKAROUND_STRING, "-/-");
                 objRegUnReg = txtTrimHigh2Value;
-                txtTrimHigh2Value.ObjectNameLabel = "UPPER_TRIM_SENSOR2_WORKAROUND_STRING";
+                txtTrimHigh2Value.ObjectNameLabel = Constants.SVD_UPPER_TRIM_SENSOR2_WORKAROUND_STRING;
                 this.objRegUnReg.Register(appletItemManager, this);
-                objSvItems.PutItemValue("UPPER_TRIM_SENSOR2_WORKAROUND_STRING", "-/-");
+                objSvItems.PutItemValue(Constants.SVD_UPPER_TRIM_SENSOR2_WORKAROUND_STRING, "-/-");
             }
         }
 
@@ -808,7 +808,7 @@ namespace GARVAVIA.Src.Calibration
                 }
                 switch (objDTGSVItem.ItemName)
                 {
-                    case "&&private&&Connect":
+                    case Constants.PRIVATE_CONNECT:
                         // Disabling the user control itself greys out every child control while
                         // the device is not connected.
                         blnConnected = Convert.ToBoolean(objValue, objCurrentCulture);
@@ -891,82 +891,82 @@ namespace GARVAVIA.Src.Calibration
                 // SENSORTYPE2 and the sensor 2 trims are registered with true here and read back
                 // with GetItemCurrentValue(..., true). Sensor 1 trims use false on both sides.
                 // Keep the two flags paired when adding items.
-                if (objSvItems.Register(DataTypeId.BINARY, "&&private&&Connect", false, DTGSVItemType.APPLETITEM) ==
+                if (objSvItems.Register(DataTypeId.BINARY, Constants.PRIVATE_CONNECT, false, DTGSVItemType.APPLETITEM) ==
                     null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register the Private Applet Item " +
                                                           "PRIV_APPLETITEM_CONNECT");
                 }
-                if (objSvItems.Register(DataTypeId.BINARY, "SENSORTYPE2", true, DTGSVItemType.APPLETITEM) == null)
+                if (objSvItems.Register(DataTypeId.BINARY, Constants.SVD_SENSORTYPE2, true, DTGSVItemType.APPLETITEM) == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD_SENSORTYPE2");
                 }
 
-                if (objSvItems.Register(DataTypeId.REAL, "LOWER_TRIM_SENSOR1", false,
+                if (objSvItems.Register(DataTypeId.REAL, Constants.SVD_CALIB_LOW_TRIM1, false,
                                         DTGSVItemType.APPLETITEM) == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register the SVD_CALIB_LOW_TRIM1");
                 }
 
-                if (objSvItems.Register(DataTypeId.REAL, "UPPER_TRIM_SENSOR1", false,
+                if (objSvItems.Register(DataTypeId.REAL, Constants.SVD_CALIB_HIGH_TRIM1, false,
                                         DTGSVItemType.APPLETITEM) == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register the SVD_CALIB_HIGH_TRIM1");
                 }
 
-                if (objSvItems.Register(DataTypeId.REAL, "UPPER_TRIM_SENSOR2", true,
+                if (objSvItems.Register(DataTypeId.REAL, Constants.SVD_CALIB_HIGH_TRIM2, true,
                                         DTGSVItemType.APPLETITEM) == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register the SVD_CALIB_HIGH_TRIM2");
                 }
-                if (objSvItems.Register(DataTypeId.REAL, "LOWER_TRIM_SENSOR2", true,
+                if (objSvItems.Register(DataTypeId.REAL, Constants.SVD_CALIB_LOW_TRIM2, true,
                                         DTGSVItemType.APPLETITEM) == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register the SVD_CALIB_LOW_TRIM2");
                 }
-                if (objSvItems.Register(DataTypeId.STRING, "LOWER_TRIM_SENSOR1_WORKAROUND_STRING", false,
+                if (objSvItems.Register(DataTypeId.STRING, Constants.SVD_LOWER_TRIM_SENSOR1_WORKAROUND_STRING, false,
                                      DTGSVItemType.APPLETITEM) == null)
                 {
                     DebugTrace.LogError(strComponentName,
                                         "Failed to Register the SVD_LOWER_TRIM_SENSOR1_WORKAROUND_STRING");
                 }
-                if (objSvItems.Register(DataTypeId.STRING, "UPPER_TRIM_SENSOR1_WORKAROUND_STRING", false,
+                if (objSvItems.Register(DataTypeId.STRING, Constants.SVD_UPPER_TRIM_SENSOR1_WORKAROUND_STRING, false,
                                      DTGSVItemType.APPLETITEM) == null)
                 {
                     DebugTrace.LogError(strComponentName,
                                         "Failed to Register the SVD_UPPER_TRIM_SENSOR1_WORKAROUND_STRING");
                 }
-                if (objSvItems.Register(DataTypeId.STRING, "LOWER_TRIM_SENSOR2_WORKAROUND_STRING", false,
+                if (objSvItems.Register(DataTypeId.STRING, Constants.SVD_LOWER_TRIM_SENSOR2_WORKAROUND_STRING, false,
                                      DTGSVItemType.APPLETITEM) == null)
                 {
                     DebugTrace.LogError(strComponentName,
                                         "Failed to Register the SVD_LOWER_TRIM_SENSOR2_WORKAROUND_STRING");
                 }
-                if (objSvItems.Register(DataTypeId.STRING, "UPPER_TRIM_SENSOR2_WORKAROUND_STRING", false,
+                if (objSvItems.Register(DataTypeId.STRING, Constants.SVD_UPPER_TRIM_SENSOR2_WORKAROUND_STRING, false,
                                      DTGSVItemType.APPLETITEM) == null)
                 {
                     DebugTrace.LogError(strComponentName,
                                         "Failed to Register the SVD_UPPER_TRIM_SENSOR2_WORKAROUND_STRING");
                 }
-                if (objSvItems.Register(DataTypeId.REAL, "LOWER_TRIM_SENSOR1_WORKAROUND_NUMBER", false,
+                if (objSvItems.Register(DataTypeId.REAL, Constants.SVD_LOWER_TRIM_SENSOR1_WORKAROUND_NUM, false,
                                      DTGSVItemType.APPLETITEM) == null)
                 {
                     DebugTrace.LogError(strComponentName,
                                         "Failed to Register the SVD_LOWER_TRIM_SENSOR1_WORKAROUND_NUM");
                 }
-                if (objSvItems.Register(DataTypeId.REAL, "UPPER_TRIM_SENSOR1_WORKAROUND_NUMBER", false,
+                if (objSvItems.Register(DataTypeId.REAL, Constants.SVD_UPPER_TRIM_SENSOR1_WORKAROUND_NUM, false,
                                      DTGSVItemType.APPLETITEM) == null)
                 {
                     DebugTrace.LogError(strComponentName,
                                         "Failed to Register the SVD_UPPER_TRIM_SENSOR1_WORKAROUND_NUM");
                 }
-                if (objSvItems.Register(DataTypeId.REAL, "LOWER_TRIM_SENSOR2_WORKAROUND_NUMBER", false,
+                if (objSvItems.Register(DataTypeId.REAL, Constants.SVD_LOWER_TRIM_SENSOR2_WORKAROUND_NUM, false,
                                      DTGSVItemType.APPLETITEM) == null)
                 {
                     DebugTrace.LogError(strComponentName,
                                         "Failed to Register the SVD_LOWER_TRIM_SENSOR2_WORKAROUND_NUM");
                 }
-                if (objSvItems.Register(DataTypeId.REAL, "UPPER_TRIM_SENSOR2_WORKAROUND_NUMBER", false,
+                if (objSvItems.Register(DataTypeId.REAL, Constants.SVD_UPPER_TRIM_SENSOR2_WORKAROUND_NUM, false,
                                      DTGSVItemType.APPLETITEM) == null)
                 {
                     DebugTrace.LogError(strComponentName,
@@ -990,21 +990,21 @@ namespace GARVAVIA.Src.Calibration
                     DebugTrace.LogError(strComponentName, "Failed to Register the Private Applet Item " +
                                                           "PRIV_APPLETITEM_FDT_LOCKED");
                 }
-                if (objSvItems.Register(DataTypeId.REAL, "PRIMARY_FIXED_CURRENT", false,
+                if (objSvItems.Register(DataTypeId.REAL, Constants.SVD_PRIMARY_FIXED_CURRENT, false,
                                      DTGSVItemType.APPLETITEM) == null)
                 {
                     DebugTrace.LogError(strComponentName,
                                         "Failed to Register the SVD_PRIMARY_FIXED_CURRENT");
                 }
 
-                if (objSvItems.Register(DataTypeId.REAL, "PRIMARY_FIXED_CURRENT", true,
+                if (objSvItems.Register(DataTypeId.REAL, Constants.SVD_PRIMARY_FIXED_CURRENT, true,
                                      DTGSVItemType.APPLETITEM) == null)
                 {
                     DebugTrace.LogError(strComponentName,
                                         "Failed to Register the SVD_PRIMARY_FIXED_CURRENT");
                 }
 
-                if (objSvItems.Register(DataTypeId.REAL, "PRIMARY_CURR_TRIMDAC", false,
+                if (objSvItems.Register(DataTypeId.REAL, Constants.SVD_PRIMARY_CURR_TRIMDAC, false,
                                      DTGSVItemType.APPLETITEM) == null)
                 {
                     DebugTrace.LogError(strComponentName,
@@ -1292,7 +1292,7 @@ namespace GARVAVIA.Src.Calibration
         bool IDtmActiveXControl.PrepareToRelease()
         {
             this.blnCleanup = true;
-            this.objSvItems.PutItemValue("PRIMARY_FIXED_CURRENT", 0);
+            this.objSvItems.PutItemValue(Constants.SVD_PRIMARY_FIXED_CURRENT, 0);
             Cleanup();
             return true;
         }
@@ -1337,39 +1337,39 @@ namespace GARVAVIA.Src.Calibration
             GeneralCodes rc = GeneralCodes.FAILURE;
             switch (strSeqName)
             {
-                case "WRITE_S1_TRIM_LOW":
+                case Constants.SEQ_WRITE_S1_TRIM_LOW:
                     // objRegUnReg keeps only the label registered most recently, and Cleanup
                     // unregisters just that one.
                     objRegUnReg = txtLowTrim1Value;
-                    txtLowTrim1Value.ObjectNameLabel = "LOWER_TRIM_SENSOR1_WORKAROUND_NUMBER";
+                    txtLowTrim1Value.ObjectNameLabel = Constants.SVD_LOWER_TRIM_SENSOR1_WORKAROUND_NUM;
                     this.objRegUnReg.Register(appletItemManager, this);
                     rc =
-                        objSvItems.PutItemValue("LOWER_TRIM_SENSOR1_WORKAROUND_NUMBER",
-                                                objSvItems.GetItemCurrentValue("LOWER_TRIM_SENSOR1", false));
+                        objSvItems.PutItemValue(Constants.SVD_LOWER_TRIM_SENSOR1_WORKAROUND_NUM,
+                                                objSvItems.GetItemCurrentValue(Constants.SVD_CALIB_LOW_TRIM1, false));
                     break;
-                case "WRITE_S2_TRIM_LOW":
+                case Constants.SEQ_WRITE_S2_TRIM_LOW:
                     objRegUnReg = txtTrimLow2Value;
-                    txtTrimLow2Value.ObjectNameLabel = "LOWER_TRIM_SENSOR2_WORKAROUND_NUMBER";
+                    txtTrimLow2Value.ObjectNameLabel = Constants.SVD_LOWER_TRIM_SENSOR2_WORKAROUND_NUM;
                     this.objRegUnReg.Register(appletItemManager, this);
                     rc =
-                        objSvItems.PutItemValue("LOWER_TRIM_SENSOR2_WORKAROUND_NUMBER",
-                                                objSvItems.GetItemCurrentValue("LOWER_TRIM_SENSOR2", true));
+                        objSvItems.PutItemValue(Constants.SVD_LOWER_TRIM_SENSOR2_WORKAROUND_NUM,
+                                                objSvItems.GetItemCurrentValue(Constants.SVD_CALIB_LOW_TRIM2, true));
                     break;
-                case "WRITE_S1_TRIM_HIGH":
+                case Constants.SEQ_WRITE_S1_TRIM_HIGH:
                     objRegUnReg = txtHighTrim1Value;
-                    txtHighTrim1Value.ObjectNameLabel = "UPPER_TRIM_SENSOR1_WORKAROUND_NUMBER";
+                    txtHighTrim1Value.ObjectNameLabel = Constants.SVD_UPPER_TRIM_SENSOR1_WORKAROUND_NUM;
                     this.objRegUnReg.Register(appletItemManager, this);
                     rc =
-                        objSvItems.PutItemValue("UPPER_TRIM_SENSOR1_WORKAROUND_NUMBER",
-                                                objSvItems.GetItemCurrentValue("UPPER_TRIM_SENSOR1", false));
+                        objSvItems.PutItemValue(Constants.SVD_UPPER_TRIM_SENSOR1_WORKAROUND_NUM,
+                                                objSvItems.GetItemCurrentValue(Constants.SVD_CALIB_HIGH_TRIM1, false));
                     break;
-                case "WRITE_S2_TRIM_HIGH":
+                case Constants.SEQ_WRITE_S2_TRIM_HIGH:
                     objRegUnReg = txtTrimHigh2Value;
-                    txtTrimHigh2Value.ObjectNameLabel = "UPPER_TRIM_SENSOR2_WORKAROUND_NUMBER";
+                    txtTrimHigh2Value.ObjectNameLabel = Constants.SVD_UPPER_TRIM_SENSOR2_WORKAROUND_NUM;
                     this.objRegUnReg.Register(appletItemManager, this);
                     rc =
-                        objSvItems.PutItemValue("UPPER_TRIM_SENSOR2_WORKAROUND_NUMBER",
-                                                objSvItems.GetItemCurrentValue("UPPER_TRIM_SENSOR2", true));
+                        objSvItems.PutItemValue(Constants.SVD_UPPER_TRIM_SENSOR2_WORKAROUND_NUM,
+                                                objSvItems.GetItemCurrentValue(Constants.SVD_CALIB_HIGH_TRIM2, true));
                     break;
             }
             // rc starts as FAILURE, so a name that matches no case is logged here. An example is
