@@ -548,8 +548,7 @@ namespace GARVAVIA.Src.Calibration
             {
                 return;
             }
-            string strTemp = objDlg.GetInstallationRoot + strFileName;
-            if (!File.Exists(strTemp))
+            if (!File.Exists(objDlg.GetInstallationRoot + strFileName))
             {
                 return;
             }
@@ -816,8 +815,7 @@ namespace GARVAVIA.Src.Calibration
                         break;
                     case "&&private&&PreparetoRelease":
                         {
-                            bool ItemValue = Convert.ToBoolean(objValue, objCurrentCulture);
-                            if (ItemValue)
+                            if (Convert.ToBoolean(objValue, objCurrentCulture))
                             {
                                 this.objSvItems.CloseActivex(this.strInvokeID);
                             }
@@ -825,8 +823,7 @@ namespace GARVAVIA.Src.Calibration
                         }
                     case "&&private&&PreparetoReleaseComm":
                         {
-                            bool ItemValue = Convert.ToBoolean(objValue, objCurrentCulture);
-                            if (ItemValue)
+                            if (Convert.ToBoolean(objValue, objCurrentCulture))
                             {
                                 this.objSvItems.CloseActivex(this.strInvokeID);
                             }
@@ -1219,8 +1216,7 @@ namespace GARVAVIA.Src.Calibration
                 }
                 objFDTManagerRef = dtm as IFDTManagerCallback;
                 bool bIsViewRegistered = false;
-                IDTMStartAlwaysCallback objIDTMStartAlwaysCallback = objFDTManagerRef.FetchStartAlwaysView();
-                objAlwaysView = (IAlwaysView)objIDTMStartAlwaysCallback;
+                objAlwaysView = (IAlwaysView)objFDTManagerRef.FetchStartAlwaysView();
 
                 ////----------SV Client initialization----------
                 objIView = this;
