@@ -137,11 +137,11 @@ namespace VELSAZO.Src.BurstMessages
                 }
                 // This write must come before the next one, because UPDATE_PERIOD_OBJ is computed
                 // by reading UPDATE_PERIOD_OBJ_DIS back.
-                GeneralCodes tempvalue = _objSvItems.PutItemValue("UPDATE_PERIOD_OBJ_DIS", objValue);
+                GeneralCodes rtnCode = _objSvItems.PutItemValue("UPDATE_PERIOD_OBJ_DIS", objValue);
 
-                if (tempvalue != GeneralCodes.okay)
+                if (rtnCode != GeneralCodes.okay)
                 {
-                    ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, Severity.Error, " Error starting Sequence  UPDATE_PERIOD_OBJ_DIS, Reason: " + tempvalue);
+                    ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, Severity.Error, " Error starting Sequence  UPDATE_PERIOD_OBJ_DIS, Reason: " + rtnCode);
                 }
                 // If the read-back fails, GetFloatObjectValue yields -1 and that value goes into
                 // the conversion.
@@ -314,12 +314,12 @@ namespace VELSAZO.Src.BurstMessages
                             // The combo value is copied into UPDATE_PERIOD_OBJ_DIS, then read back
                             // and converted into UPDATE_PERIOD_OBJ, the same two steps
                             // TxtUpdatePeriodLeave takes.
-                            GeneralCodes tempvalue = _objSvItems.PutItemValue("UPDATE_PERIOD_OBJ_DIS", objValue);
-                            if (tempvalue != GeneralCodes.okay)
+                            GeneralCodes rtnCode = _objSvItems.PutItemValue("UPDATE_PERIOD_OBJ_DIS", objValue);
+                            if (rtnCode != GeneralCodes.okay)
                             {
-                                ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, Severity.Error, " Error starting Sequence  UPDATE_PERIOD_OBJ_DIS, Reason: " + tempvalue);
+                                ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, Severity.Error, " Error starting Sequence  UPDATE_PERIOD_OBJ_DIS, Reason: " + rtnCode);
                             }
-                            tempvalue = _objSvItems.PutItemValue("UPDATE_PERIOD_OBJ", (int)BurstVariableVisibilityHelper.ConvertionMstoS(false, 0, GetFloatObjectValue("UPDATE_PERIOD_OBJ_DIS", false)));
+                            rtnCode = _objSvItems.PutItemValue("UPDATE_PERIOD_OBJ", (int)BurstVariableVisibilityHelper.ConvertionMstoS(false, 0, GetFloatObjectValue("UPDATE_PERIOD_OBJ_DIS", false)));
                         }
                         break;
                     case "BURST_MODE_OBJ":
@@ -488,14 +488,14 @@ namespace VELSAZO.Src.BurstMessages
         /// </summary>
         private void ExecuteCmdVaraiables()
         {
-            int temp=0;
-            _objSvItems.GetItemCurrentUIntValue("BURST_COMMAND_OBJ", ref temp);
+            int commandType=0;
+            _objSvItems.GetItemCurrentUIntValue("BURST_COMMAND_OBJ", ref commandType);
             // The helper runs first, and commands 9 and 33 then override the group size and the
             // visibility of slots 4 to 7.
-            BurstVariableVisibilityHelper.ChangeVisualPropertyOfCommandVariables(temp, grpBurstVariables, this,grpburstMessage1,dtgLCUBVarCode7);
+            BurstVariableVisibilityHelper.ChangeVisualPropertyOfCommandVariables(commandType, grpBurstVariables, this,grpburstMessage1,dtgLCUBVarCode7);
             // Command 9 shows slots 4 to 7 as well. Command 33 hides them. Any other command hides
             // the whole variables group.
-            if (temp == 9)
+            if (commandType == 9)
             {
                 grpBurstVariables.Visible = true;
                 // 213 + 21 + 6 = 240 for slot 7, the designer height. The control then becomes 266
@@ -507,7 +507,7 @@ namespace VELSAZO.Src.BurstMessages
                 dtgLCUBVarCode6.Visible = true;
                 dtgLCUBVarCode7.Visible = true;
             }
-            else if (temp == 33)
+            else if (commandType == 33)
             {
                 grpBurstVariables.Visible = true;
                 // Slot 3 gives 102 + 21 + 6 = 129, and the control becomes 266 + 129 + 6 = 401

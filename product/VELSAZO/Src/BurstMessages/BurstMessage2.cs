@@ -174,12 +174,12 @@ namespace VELSAZO.Src.BurstMessages
 		}
 		private float GetFloatObjectValue(string objectName, bool shadow)
 		{
-			Int32 dd;
+			Int32 itemHandle;
 			// -1 is returned when the handle lookup or the read fails. Callers pass it on without
 			// checking.
-			float dummyvalue = -1;
+			float objectValue = -1;
 			// Get the item handle of the variable
-			GeneralCodes rtnCode = _appletItemManager.GetItemHandle(objectName, out dd);
+			GeneralCodes rtnCode = _appletItemManager.GetItemHandle(objectName, out itemHandle);
 			if (rtnCode != GeneralCodes.OK)
 			{
 				ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, Severity.Error, "Failed to get the Item Handle for " + objectName);
@@ -187,14 +187,14 @@ namespace VELSAZO.Src.BurstMessages
 			else
 			{
 				// Get the value of the handle and store it on the ITEM.
-				rtnCode = _appletItemManager.GetFloat((Int32)dd, ref dummyvalue, shadow);
+				rtnCode = _appletItemManager.GetFloat(itemHandle, ref objectValue, shadow);
 				if (rtnCode != GeneralCodes.OK)
 				{
 					ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, Severity.Error, "Failed to get the Item Handle for " + objectName);
 				}
 
 			}
-			return dummyvalue;
+			return objectValue;
 		}
 
 		/// <summary>
