@@ -249,7 +249,7 @@ namespace VELSAZO.Src.BurstMessages
             {
                 // Notifications whose state info has the bit of value 16 set are dropped and
                 // reported as okay, before any item lookup.
-                if ((lStateInfo & 16) > 0)
+                if ((lStateInfo & (int)StateInfo.PutCalling) > 0)
                 {
                     return ViewResult.okay;
                 }
@@ -454,7 +454,7 @@ namespace VELSAZO.Src.BurstMessages
         /// </summary>
         int IContextHelp.ContextHelpID
         {
-            get { return 1059; }
+            get { return (int)BurstSettingConstants.HelpIdDefines.HID_BurstConfiguration; }
         }
         #endregion
 

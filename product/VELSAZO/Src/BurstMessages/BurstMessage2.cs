@@ -489,7 +489,7 @@ namespace VELSAZO.Src.BurstMessages
 		/// </summary>
 		int IContextHelp.ContextHelpID
 		{
-			get { return 1059; }
+			get { return (int)BurstSettingConstants.HelpIdDefines.HID_BurstConfiguration; }
 		}
 
 		#endregion Functions
