@@ -64,7 +64,7 @@ namespace GARVAVIA.Src.Diagnosis
         /// Raw join-status bit mask, read by NotifyChange and consumed by UpdateJoinStatus. It is
         /// shared between threads, so it must be filled before UpdateJoinStatus runs.
         /// </summary>
-        private uint dblTmp;
+        private uint _uintJoinStatusMask;
         // Force to initialize
         private int _intJoinStatus = -1;
         /// <summary>
@@ -81,7 +81,7 @@ namespace GARVAVIA.Src.Diagnosis
         /// Starts empty. ApplyResources fills it through the helper on every call, including each
         /// culture change.
         /// </summary>
-        IDictionary<int, string> IDictJoinMode2 = new Dictionary<int, string>();
+        IDictionary<int, string> _joinStatusTexts = new Dictionary<int, string>();
         #endregion 
 
         #region Constructor
@@ -99,7 +99,7 @@ namespace GARVAVIA.Src.Diagnosis
         int IContextHelp.ContextHelpID
         {
             // Fixed help topic ID for this page.
-            get { return 1073; }
+            get { return (int)DiagTreeConstants.HelpIdDefines.HID_WirelessHARTConnection; }
         }
 
         #endregion
@@ -164,10 +164,10 @@ namespace GARVAVIA.Src.Diagnosis
                 customLabelControl512.Text = this.ObjAlwaysView.LoadResString("ENM_JOINSTATUS_512");  //thenth bitset                
                 customLabelControl1024.Text = this.ObjAlwaysView.LoadResString("ENM_JOINSTATUS_1024");  //eleventh bitset
 
-                // Fills IDictJoinMode2 only with entries that are still missing, so calling this
+                // Fills _joinStatusTexts only with entries that are still missing, so calling this
                 // again on a culture change does not add duplicate keys.
                 TrafficLightControlHelper joinStatusHelper = new TrafficLightControlHelper(ObjAlwaysView);
-                joinStatusHelper.FillAllPossibleJoinStatusIfNotAvailable(IDictJoinMode2);
+                joinStatusHelper.FillAllPossibleJoinStatusIfNotAvailable(_joinStatusTexts);
             }
         }
 
@@ -183,7 +183,6 @@ namespace GARVAVIA.Src.Diagnosis
         public override ViewResult NotifyChanged
                         (int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
-            System.Windows.Forms.MethodInvoker _methodInvoker;
             try
             {
                 // The base class is told of every change first, whichever thread delivers it.
@@ -192,9 +191,8 @@ namespace GARVAVIA.Src.Diagnosis
                 // UI thread and returns at once, so the caller is not blocked.
                 if (this.InvokeRequired)
                 {
-                    _methodInvoker = new MethodInvoker(() =>
-                    { NotifyChange(lAppletItemHandle, lUserlong);});
-                    this.BeginInvoke(_methodInvoker);
+                    this.BeginInvoke(new MethodInvoker(() =>
+                    { NotifyChange(lAppletItemHandle, lUserlong);}));
                 }
                 else
                 {
@@ -218,8 +216,7 @@ namespace GARVAVIA.Src.Diagnosis
         /// <returns>Enum Exception Indicating Success/failure</returns>
         private ViewResult NotifyChange(int lAppletItemHandle, int lUserlong)
         {
-            IAsyncResult _result;
-            MethodInvoker method;
+            IAsyncResult asyncResult;
 
             try
             {
@@ -235,17 +232,16 @@ namespace GARVAVIA.Src.Diagnosis
                 }
                 else if (lUserlong == UserlongJoinStatus)
                 {
-                    // Reads the new mask into dblTmp before UpdateJoinStatus is invoked. That
+                    // Reads the new mask into _uintJoinStatusMask before UpdateJoinStatus is invoked. That
                     // method has no parameter and takes its input from this field.
-                    ObjAppManager.fncGetUIntEx(lAppletItemHandle, ref this.dblTmp, true);
+                    ObjAppManager.fncGetUIntEx(lAppletItemHandle, ref this._uintJoinStatusMask, true);
                     if (this.InvokeRequired)
                     {
-                        method = new MethodInvoker(() => {
+                        asyncResult = this.BeginInvoke(new MethodInvoker(() => {
                             UpdateJoinStatus();
-                        });
-                        _result = this.BeginInvoke(method);
+                        }));
                         // Waits until the UI thread has finished the update before returning.
-                        EndInvoke(_result);
+                        EndInvoke(asyncResult);
                     }
                     else
                     {
@@ -275,7 +271,7 @@ namespace GARVAVIA.Src.Diagnosis
         {           
             // The uint mask is cast to int. Masks at or above 2^31 become negative, but the eleven
             // tested bits are kept.
-            double temp = (int)dblTmp;
+            double dblJoinStatusMask = (int)_uintJoinStatusMask;
             // All boxes are cleared before the set bits are checked again, so the boxes always
             // match only the current mask.
             UncheckAll();
@@ -283,9 +279,9 @@ namespace GARVAVIA.Src.Diagnosis
             
             // The helper maps the raw mask to the three-state enum. For example, a mask with only
             // bit 1024 set gives whatever state the helper assigns to that mask.
-            _customJoinStatusEnum = trafficLightHelper.GetThreeStateFromActualJoinStatusFromDevice((int)temp);
-            trafficLightHelper.GetJoinStatusString((int)temp, ref _status);
-            UpdateCustomLabelControl((int)temp);
+            _customJoinStatusEnum = trafficLightHelper.GetThreeStateFromActualJoinStatusFromDevice((int)dblJoinStatusMask);
+            trafficLightHelper.GetJoinStatusString((int)dblJoinStatusMask, ref _status);
+            UpdateCustomLabelControl((int)dblJoinStatusMask);
             // Publishes the image state and the status text through the dummy items, so other
             // views can show the same join status. These are the handles obtained in
             // RegisterCyclicObjects.
@@ -299,12 +295,12 @@ namespace GARVAVIA.Src.Diagnosis
         /// <summary>
         /// Updates Color based on Join Mode
         /// </summary>
-        /// <param name="intTemp"></param>
-        private void UpdateCustomLabelControl(int intTemp)
+        /// <param name="intJoinStatusMask"></param>
+        private void UpdateCustomLabelControl(int intJoinStatusMask)
         {
             // 0,Get the first bit. 
             if (JoinStatusConstants.WIRELESS_SIGNAL_FOUND_1_ST_BITSET
-                == (intTemp & JoinStatusConstants.WIRELESS_SIGNAL_FOUND_1_ST_BITSET))
+                == (intJoinStatusMask & JoinStatusConstants.WIRELESS_SIGNAL_FOUND_1_ST_BITSET))
             {
                 // Each box is driven by one bit, tested as (mask & bit) == bit. For example,
                 // 0x0105 checks the boxes for 1, 4 and 256.
@@ -312,62 +308,62 @@ namespace GARVAVIA.Src.Diagnosis
             }
             // 1,Get the second bit.
             if (JoinStatusConstants.WIRELESS_SIGNAL_IDENTIFIED_2_ND_BITSET
-                == (intTemp & JoinStatusConstants.WIRELESS_SIGNAL_IDENTIFIED_2_ND_BITSET))
+                == (intJoinStatusMask & JoinStatusConstants.WIRELESS_SIGNAL_IDENTIFIED_2_ND_BITSET))
             {
                 customLabelControl2.Checked = true;
             }
             // 2,Get the third bit.
             if (JoinStatusConstants.WIRELESS_TIME_SYNCRHONIZED_3_RD_BITSET
-                == (intTemp & JoinStatusConstants.WIRELESS_TIME_SYNCRHONIZED_3_RD_BITSET))
+                == (intJoinStatusMask & JoinStatusConstants.WIRELESS_TIME_SYNCRHONIZED_3_RD_BITSET))
             {
                 customLabelControl4.Checked = true;
             }
             // 3,Get the fourth bit.
             if (JoinStatusConstants.WIRELESS_HART_SIGNAL_IDENTIFIED_4_TH_BITSET
-            == (intTemp & JoinStatusConstants.WIRELESS_HART_SIGNAL_IDENTIFIED_4_TH_BITSET))
+            == (intJoinStatusMask & JoinStatusConstants.WIRELESS_HART_SIGNAL_IDENTIFIED_4_TH_BITSET))
             {
                 customLabelControl8.Checked = true;
             }
             // 4,Get the fifth bit.
             if (JoinStatusConstants.NETWORK_ADMISSION_REQUESTED_5_TH_BITSET
-                == (intTemp & JoinStatusConstants.NETWORK_ADMISSION_REQUESTED_5_TH_BITSET))
+                == (intJoinStatusMask & JoinStatusConstants.NETWORK_ADMISSION_REQUESTED_5_TH_BITSET))
             {
                 customLabelControl16.Checked = true;
             }
             // 5,Get the sixth bit.
             if (JoinStatusConstants.JOIN_RETRY_6_TH_BISET
-                == (intTemp & JoinStatusConstants.JOIN_RETRY_6_TH_BISET))
+                == (intJoinStatusMask & JoinStatusConstants.JOIN_RETRY_6_TH_BISET))
             {
                 customLabelControl32.Checked = true;
             }
             // 6,Get the seventh bit.
             if (JoinStatusConstants.JOIN_FAILED_7_TH_BITSET
-                == (intTemp & JoinStatusConstants.JOIN_FAILED_7_TH_BITSET))
+                == (intJoinStatusMask & JoinStatusConstants.JOIN_FAILED_7_TH_BITSET))
             {
                 customLabelControl64.Checked = true;
             }
             // 7,Get the eighth bit.
             if (JoinStatusConstants.NETWORK_SECURITY_CLEARANCE_GRANTED_8_TH_BITSET
-                == (intTemp & JoinStatusConstants.NETWORK_SECURITY_CLEARANCE_GRANTED_8_TH_BITSET))
+                == (intJoinStatusMask & JoinStatusConstants.NETWORK_SECURITY_CLEARANCE_GRANTED_8_TH_BITSET))
             {
                 customLabelControl128.Checked = true;
             }
             // 8,Get the ninth bit.
             if (JoinStatusConstants.NETWORK_JOINED_9_TH_BITSET
-                == (intTemp & JoinStatusConstants.NETWORK_JOINED_9_TH_BITSET))
+                == (intJoinStatusMask & JoinStatusConstants.NETWORK_JOINED_9_TH_BITSET))
             {
                 customLabelControl256.Checked = true;
             }
             // 9,Get the tenth bit.
             if (JoinStatusConstants.NETWORK_BANDWIDTH_REQUESTED_10_TH_BITSET ==
-                (intTemp & JoinStatusConstants.NETWORK_BANDWIDTH_REQUESTED_10_TH_BITSET))
+                (intJoinStatusMask & JoinStatusConstants.NETWORK_BANDWIDTH_REQUESTED_10_TH_BITSET))
             {
                 customLabelControl512.Checked = true;
             }
             // 10,Get the eleventh bit.
             
             if (JoinStatusConstants.JOIN_COMPLETE_11_TH_BITSET
-                == (intTemp & JoinStatusConstants.JOIN_COMPLETE_11_TH_BITSET))
+                == (intJoinStatusMask & JoinStatusConstants.JOIN_COMPLETE_11_TH_BITSET))
             {
                 this.customLabelControl1024.Checked = true;
             }
@@ -527,12 +523,12 @@ namespace GARVAVIA.Src.Diagnosis
             {
                 // The handle fields are passed by reference and filled with the item handles. The
                 // user longs given here are the values NotifyChange later receives.
-                ObjAppManager.fncRegisterViewAtAppletItem("Join_Status", true, this._viewHandle, ref this._intJoinStatus, UserlongJoinStatus, (short)20);
-                ObjAppManager.fncRegisterViewAtAppletItem("NeighbourCount", true, _viewHandle, ref this._intNeighborCount, 1, (short)20);
+                ObjAppManager.fncRegisterViewAtAppletItem(DiagTreeConstants.JOIN_STATUS, true, this._viewHandle, ref this._intJoinStatus, UserlongJoinStatus, (short)20);
+                ObjAppManager.fncRegisterViewAtAppletItem(DiagTreeConstants.NEIGHBOURCOUNT, true, _viewHandle, ref this._intNeighborCount, UserlongNeighborCount, (short)20);
                 // The two dummy items use the same handle fields that UpdateJoinStatus writes to,
                 // so this must run before the first join-status update.
-                ObjAppManager.fncRegisterViewAtAppletItem("Dummy_Join_Status", false, this._viewHandle, ref this.IntJoinStatusStringDummy, UserLongJoinStatusStringDummy, (short)0);
-                ObjAppManager.fncRegisterViewAtAppletItem("Dummy_Join_Status_Image", false, _viewHandle, ref IntJoinStatusImageDummy, UserLongJoinStatusImageDummy, (short)0);
+                ObjAppManager.fncRegisterViewAtAppletItem(DiagTreeConstants.JOIN_STATUS_STRING_DUMMY, false, this._viewHandle, ref this.IntJoinStatusStringDummy, UserLongJoinStatusStringDummy, (short)0);
+                ObjAppManager.fncRegisterViewAtAppletItem(DiagTreeConstants.JOIN_STATUS_IMAGE_DUMMY, false, _viewHandle, ref IntJoinStatusImageDummy, UserLongJoinStatusImageDummy, (short)0);
                 // Errors are only traced and are not rethrown, so a failed registration leaves the
                 // view without cyclic updates and raises no error.
                 base.RegisterCyclicObjects();                
@@ -552,17 +548,17 @@ namespace GARVAVIA.Src.Diagnosis
             {
 					// Each handle is looked up again by name before it is unregistered. The
 					// looked-up value overwrites the stored field.
-					ObjAppManager.GetItemHandle("Join_Status", out _intJoinStatus);
+					ObjAppManager.GetItemHandle(DiagTreeConstants.JOIN_STATUS, out _intJoinStatus);
 					ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, this._intJoinStatus, true);
-					ObjAppManager.GetItemHandle("NeighbourCount", out _intNeighborCount);
+					ObjAppManager.GetItemHandle(DiagTreeConstants.NEIGHBOURCOUNT, out _intNeighborCount);
 					ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, this._intNeighborCount, true);
-					ObjAppManager.GetItemHandle("Join_Status_Dummy", out _intJoinStatus);
+					ObjAppManager.GetItemHandle(DiagTreeConstants.JOIN_STATUS_DUMMY, out _intJoinStatus);
 					ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, this._intJoinStatus, true);
-					ObjAppManager.GetItemHandle("NeighbourCount_Dummy", out _intNeighborCount);
+					ObjAppManager.GetItemHandle(DiagTreeConstants.NEIGHBOURCOUNT_DUMMY, out _intNeighborCount);
 					ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, this._intNeighborCount, true);
-					ObjAppManager.GetItemHandle("Dummy_Join_Status", out IntJoinStatusStringDummy);
+					ObjAppManager.GetItemHandle(DiagTreeConstants.JOIN_STATUS_STRING_DUMMY, out IntJoinStatusStringDummy);
 					ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, this.IntJoinStatusStringDummy, true);
-					ObjAppManager.GetItemHandle("Dummy_Join_Status_Image", out IntJoinStatusImageDummy);
+					ObjAppManager.GetItemHandle(DiagTreeConstants.JOIN_STATUS_IMAGE_DUMMY, out IntJoinStatusImageDummy);
 					ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, this.IntJoinStatusImageDummy, true);
 
                     // The base items are released only after this class has released its own

@@ -19,7 +19,7 @@ namespace GARVAVIA.Src.Diagnosis
         /// This backing delegate is invoked directly in SetMessageNodesForOverview, so that method
         /// needs at least one handler attached.
         /// </summary>
-        private RadTreeNodeData r;
+        private RadTreeNodeData _radTreeNodeData;
         public event RadTreeNodeData RadTreeNodeDataHandler
         {
             // Lock-free add: the handler is combined with a snapshot of the delegate and written
@@ -27,27 +27,27 @@ namespace GARVAVIA.Src.Diagnosis
             // with the newer value, so concurrent subscriptions are not lost.
             add
             {
-                RadTreeNodeData d = r;
-                RadTreeNodeData v;
+                RadTreeNodeData current = _radTreeNodeData;
+                RadTreeNodeData snapshot;
                 do
                 {
-                    v = d;
-                    RadTreeNodeData c = (RadTreeNodeData)Delegate.Combine(v, value);
-                    d = System.Threading.Interlocked.CompareExchange(ref r, c, v);
-                } while (d != v);
+                    snapshot = current;
+                    RadTreeNodeData updated = (RadTreeNodeData)Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref _radTreeNodeData, updated, snapshot);
+                } while (current != snapshot);
             }
 
             // Same compare-and-swap loop as add, using Delegate.Remove.
             remove
             {
-                RadTreeNodeData d = r;
-                RadTreeNodeData v;
+                RadTreeNodeData current = _radTreeNodeData;
+                RadTreeNodeData snapshot;
                 do
                 {
-                    v = d;
-                    RadTreeNodeData c = (RadTreeNodeData)Delegate.Remove(v, value);
-                    d = System.Threading.Interlocked.CompareExchange(ref r, c, v);
-                } while (d != v);
+                    snapshot = current;
+                    RadTreeNodeData updated = (RadTreeNodeData)Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref _radTreeNodeData, updated, snapshot);
+                } while (current != snapshot);
             }
         }
 
@@ -75,7 +75,7 @@ namespace GARVAVIA.Src.Diagnosis
         /// <summary>
         /// Result for int parse
         /// </summary>
-        private int _intResult;
+        private int _intConditionValue;
 
         /// <summary>
         /// Value changed
@@ -337,7 +337,7 @@ namespace GARVAVIA.Src.Diagnosis
                         // The first condition whose Value does not parse ends the method here. The
                         // child nodes have already been cleared, and the parent icons and health
                         // text are not updated.
-                        if (int.TryParse(messageCondition.Value, System.Globalization.NumberStyles.Any, this._objCulture.NumberFormat, out this._intResult) == false)
+                        if (int.TryParse(messageCondition.Value, System.Globalization.NumberStyles.Any, this._objCulture.NumberFormat, out this._intConditionValue) == false)
                         {
                             return;
                         }
@@ -345,10 +345,10 @@ namespace GARVAVIA.Src.Diagnosis
                         // Every condition whose Value equals the device value is applied in list
                         // order. With duplicate values, the last match sets the icon, and the
                         // shared cause and action nodes carry the last match's text.
-                        if (_intResult == Convert.ToInt32(_objDiagValue, _objCulture.NumberFormat))
+                        if (_intConditionValue == Convert.ToInt32(_objDiagValue, _objCulture.NumberFormat))
                         {
-                            diagErrorNode.Text = alwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + alwaysView.LoadResString(messageCondition.DiagCause);
-                            diagActionNode.Text = alwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + ": " + alwaysView.LoadResString(messageCondition.DiagAction);
+                            diagErrorNode.Text = alwaysView.LoadResString(DiagConstants.RES_POSSIBLECAUSE) + ": " + alwaysView.LoadResString(messageCondition.DiagCause);
+                            diagActionNode.Text = alwaysView.LoadResString(DiagConstants.RES_SUGGESTEDACTION) + ": " + alwaysView.LoadResString(messageCondition.DiagAction);
 
                             if (!string.IsNullOrEmpty(messageCondition.DiagCause))
                                 this._diagRadTreeNode.Nodes.Add(diagErrorNode);
@@ -361,7 +361,7 @@ namespace GARVAVIA.Src.Diagnosis
                             _diagRadTreeNode.Visible = true;
                             // Subscribers receive the node and the current diagnosis value each
                             // time a condition matches.
-                            r(_diagRadTreeNode, Convert.ToInt32(_objDiagValue, _objCulture.NumberFormat));
+                            _radTreeNodeData(_diagRadTreeNode, Convert.ToInt32(_objDiagValue, _objCulture.NumberFormat));
                         }
                     }
                 }
@@ -369,20 +369,20 @@ namespace GARVAVIA.Src.Diagnosis
                 {
                     // With a value of zero the entry is hidden and set to icon index 2. A negative
                     // value leaves the icon and visibility as they were.
-                    this._diagRadTreeNode.ImageIndex = 2;
-                    this._diagRadTreeNode.SelectedImageIndex = 2;
+                    this._diagRadTreeNode.ImageIndex = (int)ImageListIconIndex.OK;
+                    this._diagRadTreeNode.SelectedImageIndex = (int)ImageListIconIndex.OK;
                     this._diagRadTreeNode.Visible = false;
                 }
    
                 // Level - 1 is the direct parent (the sub group) and Level - 2 is the grandparent
                 // (the health root). The health node itself is skipped because it has no group
                 // above it.
-                if (_diagRadTreeNode.Name != "nodeHealth" && _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 1) != null)
+                if (_diagRadTreeNode.Name != DiagTreeConstants.NODE_HEALTH && _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 1) != null)
                 {
                     if (_diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 1).ImageIndex != _diagRadTreeNode.ImageIndex)
                     {
-                        _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 1).ImageIndex = 2;
-                        _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 1).SelectedImageIndex = 2;
+                        _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 1).ImageIndex = (int)ImageListIconIndex.OK;
+                        _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 1).SelectedImageIndex = (int)ImageListIconIndex.OK;
                         foreach (RadTreeNode childNode in _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 1).Nodes)
                         {
                             if (childNode.ImageIndex > _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 1).ImageIndex)
@@ -395,8 +395,8 @@ namespace GARVAVIA.Src.Diagnosis
 
                     if (_diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 2).ImageIndex != _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 1).ImageIndex)
                     {
-                        _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 2).ImageIndex = 2;
-                        _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 2).SelectedImageIndex = 2;
+                        _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 2).ImageIndex = (int)ImageListIconIndex.OK;
+                        _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 2).SelectedImageIndex = (int)ImageListIconIndex.OK;
                         foreach (RadTreeNode childNode in _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 2).Nodes)
                         {
                             if (childNode.ImageIndex >= childNode.GetParentByDepth(_diagRadTreeNode.Level - 2).ImageIndex)
@@ -449,29 +449,29 @@ namespace GARVAVIA.Src.Diagnosis
                 // values leaves both unchanged.
                 if (diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).SelectedImageIndex == Convert.ToInt32(ImageListIconIndex.OK, _objCulture))
                 {
-                    diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).Text = alwaysView.LoadResString("DTM_HEALTH") + " : " + alwaysView.LoadResString("DTM_NAMUR_OK");
+                    diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).Text = alwaysView.LoadResString(DiagTreeConstants.RES_HEALTH) + " : " + alwaysView.LoadResString("DTM_NAMUR_OK");
                     // DiagnosisStatus is the private item registered in InitSVdObjects, and this
                     // is how the overall health is published to the other users of ObjSvItems.
                     ObjSvItems.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.GoodWorking);
                 }
                 else if (diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).SelectedImageIndex == Convert.ToInt32(ImageListIconIndex.Fail, _objCulture))
                 {
-                    diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).Text = alwaysView.LoadResString("DTM_HEALTH") + " : " + alwaysView.LoadResString("DTM_NAMUR_FAILURE");
+                    diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).Text = alwaysView.LoadResString(DiagTreeConstants.RES_HEALTH) + " : " + alwaysView.LoadResString("DTM_NAMUR_FAILURE");
                     ObjSvItems.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.MalFunction);
                 }
                 else if (diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).SelectedImageIndex == Convert.ToInt32(ImageListIconIndex.Maintenance, _objCulture))
                 {
-                    diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).Text = alwaysView.LoadResString("DTM_HEALTH") + " : " + alwaysView.LoadResString("DTM_NAMUR_MAINTENANCE_REQUEST");
+                    diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).Text = alwaysView.LoadResString(DiagTreeConstants.RES_HEALTH) + " : " + alwaysView.LoadResString("DTM_NAMUR_MAINTENANCE_REQUEST");
                     ObjSvItems.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.NeedMaintenance);
                 }
                 else if (diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).SelectedImageIndex == Convert.ToInt32(ImageListIconIndex.OutOfSpecs, _objCulture))
                 {
-                    diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).Text = alwaysView.LoadResString("DTM_HEALTH") + " : " + alwaysView.LoadResString("DTM_NAMUR_OUT_OF_SPECIFICATION");
+                    diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).Text = alwaysView.LoadResString(DiagTreeConstants.RES_HEALTH) + " : " + alwaysView.LoadResString("DTM_NAMUR_OUT_OF_SPECIFICATION");
                     ObjSvItems.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.OutOfSpec);
                 }
                 else if (diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).SelectedImageIndex == Convert.ToInt32(ImageListIconIndex.Test, _objCulture))
                 {
-                    diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).Text = alwaysView.LoadResString("DTM_HEALTH") + " : " + alwaysView.LoadResString("DTM_NAMUR_FUNCTION_CHECK");
+                    diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).Text = alwaysView.LoadResString(DiagTreeConstants.RES_HEALTH) + " : " + alwaysView.LoadResString("DTM_NAMUR_FUNCTION_CHECK");
                     ObjSvItems.PutItemValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.FunctionCheck);
                 }
             }
@@ -527,8 +527,8 @@ namespace GARVAVIA.Src.Diagnosis
                         // exception is not among those caught below.
                         if (int.Parse(messageCondition.Value, _objCulture.NumberFormat) == Convert.ToInt32(_objDiagValue, _objCulture.NumberFormat))
                         {
-                            diagErrorNode.Text = alwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + ": " + alwaysView.LoadResString(messageCondition.DiagCause);
-                            diagActionNode.Text = alwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + ": " + alwaysView.LoadResString(messageCondition.DiagAction);
+                            diagErrorNode.Text = alwaysView.LoadResString(DiagConstants.RES_POSSIBLECAUSE) + ": " + alwaysView.LoadResString(messageCondition.DiagCause);
+                            diagActionNode.Text = alwaysView.LoadResString(DiagConstants.RES_SUGGESTEDACTION) + ": " + alwaysView.LoadResString(messageCondition.DiagAction);
 
                             if (!string.IsNullOrEmpty(messageCondition.DiagCause))
                                 this._diagRadTreeNode.Nodes.Add(diagErrorNode);
@@ -552,17 +552,17 @@ namespace GARVAVIA.Src.Diagnosis
 
                 else
                 {
-                    _diagRadTreeNode.ImageIndex = 2;
-                    _diagRadTreeNode.SelectedImageIndex = 2;
+                    _diagRadTreeNode.ImageIndex = (int)ImageListIconIndex.OK;
+                    _diagRadTreeNode.SelectedImageIndex = (int)ImageListIconIndex.OK;
                 }
                 // This covers the sub group only. Simulation view leaves the health root's text
                 // and DiagnosisStatus untouched.
-                if (_diagRadTreeNode.Name != "nodeHealth" && _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 1) != null)
+                if (_diagRadTreeNode.Name != DiagTreeConstants.NODE_HEALTH && _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 1) != null)
                 {
                     if (_diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 1).ImageIndex != _diagRadTreeNode.ImageIndex)
                     {
-                        _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 1).ImageIndex = 2;
-                        _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 1).SelectedImageIndex = 2;
+                        _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 1).ImageIndex = (int)ImageListIconIndex.OK;
+                        _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 1).SelectedImageIndex = (int)ImageListIconIndex.OK;
                         foreach (RadTreeNode childNode in _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 1).Nodes)
                         {
                             if (childNode.ImageIndex > _diagRadTreeNode.GetParentByDepth(_diagRadTreeNode.Level - 1).ImageIndex )
