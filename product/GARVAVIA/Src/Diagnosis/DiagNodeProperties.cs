@@ -232,43 +232,43 @@ namespace GARVAVIA.Src.Diagnosis
             // This replaces the culture set in the field initialiser, so every later int.Parse and
             // Convert.ToInt32 in this class follows the country code that alwaysView reports.
             _objCulture = new System.Globalization.CultureInfo(alwaysView.GetCountryCode);
-            XmlNode nameNode = XMLHelper.GetSpecificNode(xNode, "Name");
-            if (nameNode != null)
+            XmlNode propertyNode = XMLHelper.GetSpecificNode(xNode, "Name");
+            if (propertyNode != null)
             {
-                _name = alwaysView.LoadResString(XMLHelper.GetNodeValue(nameNode));
+                _name = alwaysView.LoadResString(XMLHelper.GetNodeValue(propertyNode));
             }
 
-            nameNode = XMLHelper.GetSpecificNode(xNode, "Parent");
-            if (nameNode != null)
+            propertyNode = XMLHelper.GetSpecificNode(xNode, "Parent");
+            if (propertyNode != null)
             {
-                _parentName = XMLHelper.GetNodeValue(nameNode);
+                _parentName = XMLHelper.GetNodeValue(propertyNode);
             }
 
-           nameNode = XMLHelper.GetSpecificNode(xNode, "DisplayText");
-           if (nameNode != null)
+           propertyNode = XMLHelper.GetSpecificNode(xNode, "DisplayText");
+           if (propertyNode != null)
            {
-                _displayText = alwaysView.LoadResString(XMLHelper.GetNodeValue(nameNode));
+                _displayText = alwaysView.LoadResString(XMLHelper.GetNodeValue(propertyNode));
            }
 
-           nameNode = XMLHelper.GetSpecificNode(xNode, "SVDObjectValue");
-           if (nameNode != null)
+           propertyNode = XMLHelper.GetSpecificNode(xNode, "SVDObjectValue");
+           if (propertyNode != null)
            {
-                _strObjectValue = XMLHelper.GetNodeValue(nameNode);
+                _strObjectValue = XMLHelper.GetNodeValue(propertyNode);
            }
 
-           nameNode = XMLHelper.GetSpecificNode(xNode, "SVDObjectEnable");
-           if (nameNode != null)
+           propertyNode = XMLHelper.GetSpecificNode(xNode, "SVDObjectEnable");
+           if (propertyNode != null)
            {
-                _strObjectEnable = XMLHelper.GetNodeValue(nameNode);
+                _strObjectEnable = XMLHelper.GetNodeValue(propertyNode);
            }
 
-           nameNode = XMLHelper.GetSpecificNode(xNode, "Available");
-           if (nameNode != null)
+           propertyNode = XMLHelper.GetSpecificNode(xNode, "Available");
+           if (propertyNode != null)
            {
                 // The number is parsed with the culture from alwaysView.GetCountryCode, not the
                 // invariant culture, so the Available text must use that culture's digits and
                 // signs; a missing Available element leaves the availability at its default value.
-                _availability = (Availability)(int.Parse(XMLHelper.GetNodeValue(nameNode), _objCulture));
+                _availability = (Availability)(int.Parse(XMLHelper.GetNodeValue(propertyNode), _objCulture));
            }
 
            XmlNode nodeCondition = XMLHelper.GetSpecificNode(xNode, "MessageCondition");
