@@ -130,14 +130,14 @@ namespace PRISATIA.Src.Network
                 {
                     return ViewResult.Fail;
                 }
-                DTGSVItem dtgSVJoinKey1 = _objSvItems.GetItemByHandle(lAppletItemHandle);
-                if (dtgSVJoinKey1 == null)
+                DTGSVItem changedItem = _objSvItems.GetItemByHandle(lAppletItemHandle);
+                if (changedItem == null)
                 {
                     return ViewResult.Fail;
                 }
                 // The returned value is not used. The icon is worked out again from all four
                 // fields, not just the item that changed.
-                _objSvItems.GetItemCurrentValue(dtgSVJoinKey1);
+                _objSvItems.GetItemCurrentValue(changedItem);
                 CheckandUpdatePencilIcon();
                 return ViewResult.Success;
             }
@@ -190,33 +190,33 @@ namespace PRISATIA.Src.Network
             // reuses it afterwards.
             if (CreateInstance())
             {
-                Icon icon1;
+                Icon stateIcon;
                 switch (icon)
                 {
                     // Each resource icon is requested at 16 x 16 pixels. ParameterIcon.None and
                     // any unlisted value fall to default and clear the picture.
                     case ParameterIcon.Changed:
-                        icon1 = new Icon(_rServer.GetIcon("value_is_changed_by_user"), new Size(16, 16));
+                        stateIcon = new Icon(_rServer.GetIcon("value_is_changed_by_user"), new Size(16, 16));
                         break;
                     case ParameterIcon.ManualTriggered:
-                        icon1 = new Icon(_rServer.GetIcon("insecure_value"), new Size(16, 16));
+                        stateIcon = new Icon(_rServer.GetIcon("insecure_value"), new Size(16, 16));
                         break;
                     case ParameterIcon.Invalid:
-                        icon1 = new Icon(_rServer.GetIcon("invalide_value"), new Size(16, 16));
+                        stateIcon = new Icon(_rServer.GetIcon("invalide_value"), new Size(16, 16));
                         break;
                     case ParameterIcon.Dynamic:
-                        icon1 = new Icon(_rServer.GetIcon("dynamic_value"), new Size(16, 16));
+                        stateIcon = new Icon(_rServer.GetIcon("dynamic_value"), new Size(16, 16));
                         break;
                     default:
-                        icon1 = null;
+                        stateIcon = null;
                         break;
                 }
                 ObjDTGDebuggerHelper.DTGTraceMessage("JoinKey", Severity.Error, "Before PicIcon Set");
                 // A null image empties the picture box, so the None state shows no icon.
                 Image oldImage = picIconBox.Image;
-                picIconBox.Image = icon1 != null ? icon1.ToBitmap() : null;
+                picIconBox.Image = stateIcon != null ? stateIcon.ToBitmap() : null;
                 if (oldImage != null) oldImage.Dispose();
-                if (icon1 != null) icon1.Dispose();
+                if (stateIcon != null) stateIcon.Dispose();
                 picIconBox.Refresh();
                 ObjDTGDebuggerHelper.DTGTraceMessage("JoinKey", Severity.Error, "After PicIcon Set");
 
@@ -245,7 +245,7 @@ namespace PRISATIA.Src.Network
         {
             // This handler is wired to the clear fields and the masked fields. Any click on them
             // switches the panel to clear text.
-            PasswordChange(false);
+            SetKeysMasked(false);
         }
 
         /// <summary>
@@ -255,7 +255,7 @@ namespace PRISATIA.Src.Network
         /// <param name="e">Event Arguments</param>
         private void DTGJoinKey4TabIndexChanged(object sender, EventArgs e)
         {
-            PasswordChange(false);
+            SetKeysMasked(false);
         }
 
         /// <summary>
@@ -383,9 +383,9 @@ namespace PRISATIA.Src.Network
         /// icons are turned off, leaving picIconBox to show the state. Tooltips are reloaded only
         /// when an always view has been set; otherwise the designer texts "Key_1" to "Key_4" stay.
         /// </summary>
-        public void PasswordChange(bool blnbtofront)
+        public void SetKeysMasked(bool blnMasked)
         {
-            if (blnbtofront)
+            if (blnMasked)
             {
                 dtgJoinKeyStar1.Visible = true;
                 dtgJoinKeyStar2.Visible = true;

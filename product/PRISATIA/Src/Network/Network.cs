@@ -23,11 +23,11 @@ namespace PRISATIA.Src.Network
         #region Members
 
         /// <summary>
-        /// Intjoinmode and Nwrkid start at -1 and are passed by ref when the cyclic items are
+        /// CyclicJoinModeHandle and CyclicNetworkIdHandle start at -1 and are passed by ref when the cyclic items are
         /// registered.
         /// </summary>
-        protected int       Intjoinmode = -1;
-        protected int       Nwrkid = -1;
+        protected int       CyclicJoinModeHandle = -1;
+        protected int       CyclicNetworkIdHandle = -1;
         protected uint      ModeSelection;
         protected int       IhandleNetworkId = -1;
         /// <summary>
@@ -99,12 +99,12 @@ namespace PRISATIA.Src.Network
             // ObjAlwaysView is still null here because the host sets it only after construction.
             // SetAppletItemManagRef therefore passes it to the join key control again.
             joinkey1.SetAlwaysViewObject(this.ObjAlwaysView);
-            SetPassword(true);
+            SetJoinKeysMasked(true);
         } 
         
-        public void SetPassword(bool blnvisible)
+        public void SetJoinKeysMasked(bool blnMasked)
         {
-            joinkey1.PasswordChange(blnvisible);
+            joinkey1.SetKeysMasked(blnMasked);
         }
 
         #endregion
@@ -119,18 +119,18 @@ namespace PRISATIA.Src.Network
         /// </summary>
         internal void RegisterCyclicObjects()
         {
-            ObjAppManager.fncRegisterViewAtAppletItem("Network_Id", false, _viewHandle, ref Nwrkid, 12, 5);
-            ObjAppManager.fncRegisterViewAtAppletItem("Join_Mode", false, _viewHandle, ref Intjoinmode, 11, 5);
+            ObjAppManager.fncRegisterViewAtAppletItem("Network_Id", false, _viewHandle, ref CyclicNetworkIdHandle, 12, 5);
+            ObjAppManager.fncRegisterViewAtAppletItem("Join_Mode", false, _viewHandle, ref CyclicJoinModeHandle, 11, 5);
         }
         #endregion
 
         #region UnRegistration of Cyclic objects
         internal void UnRegisterCyclicObjects()
         {
-            // Nwrkid and Intjoinmode were passed by ref at registration, and whatever they then
+            // CyclicNetworkIdHandle and CyclicJoinModeHandle were passed by ref at registration, and whatever they then
             // hold is what is passed back here.
-            ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, Nwrkid, false);
-            ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, Intjoinmode, false);
+            ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, CyclicNetworkIdHandle, false);
+            ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, CyclicJoinModeHandle, false);
 
         }
         #endregion
@@ -243,11 +243,11 @@ namespace PRISATIA.Src.Network
                 {
                     root.CreateSubKey("Control");
                     root.CreateSubKey(@"Implemented Categories\{40FC6ED4-2438-11CF-A3DB-080036F12502}");
-                    RegistryKey key1 = root.CreateSubKey("MiscStatus");
-                    if (key1 != null) key1.SetValue("", "131457");
-                    RegistryKey key2 = root.CreateSubKey("TypeLib");
-                    if (key2 != null)
-                        key2.SetValue("", Marshal.GetTypeLibGuidForAssembly(type.Assembly).ToString("B"));
+                    RegistryKey miscStatusKey = root.CreateSubKey("MiscStatus");
+                    if (miscStatusKey != null) miscStatusKey.SetValue("", "131457");
+                    RegistryKey typeLibKey = root.CreateSubKey("TypeLib");
+                    if (typeLibKey != null)
+                        typeLibKey.SetValue("", Marshal.GetTypeLibGuidForAssembly(type.Assembly).ToString("B"));
                 }
                 // The invariant culture keeps the separator fixed, so assembly version 3.2.x.y is
                 // stored as "3.2" whatever the machine's language.
@@ -255,8 +255,8 @@ namespace PRISATIA.Src.Network
                 Version ver = type.Assembly.GetName().Version;
                 if (root != null)
                 {
-                    RegistryKey key3 = root.CreateSubKey("Version");
-                    if (key3 != null) key3.SetValue("", ver.Major.ToString(ci) + "." + ver.Minor.ToString(ci));
+                    RegistryKey versionKey = root.CreateSubKey("Version");
+                    if (versionKey != null) versionKey.SetValue("", ver.Major.ToString(ci) + "." + ver.Minor.ToString(ci));
                     root.Close();
                 }
             }
@@ -648,7 +648,7 @@ namespace PRISATIA.Src.Network
             // Upper-cases the entered ID with the culture taken from ObjAlwaysView, so "1a2b"
             // becomes "1A2B". The field accepts at most 8 characters.
             dtgNetworkID.Text = dtgNetworkID.Text.ToUpper(ObjCurrentCultureinfo);
-            SetPassword(false);
+            SetJoinKeysMasked(false);
         }
         /// <summary>
         /// Writes 2, matching the mapping in UpdateJoinMode, straight to the device.
