@@ -412,8 +412,7 @@ namespace PRISATIA.Src.Network
                 {
                     case "&&private&&PreparetoRelease":
                     case "&&private&&PreparetoReleaseComm":
-                        bool status = Convert.ToBoolean(objValue, ObjCurrentCultureinfo.NumberFormat);
-                        if (status)
+                        if (Convert.ToBoolean(objValue, ObjCurrentCultureinfo.NumberFormat))
                             ObjSvItems.CloseActivex(StrInvokeID);
                         break;
                 }
@@ -428,7 +427,6 @@ namespace PRISATIA.Src.Network
         {
             try
             {
-                ViewResult objOperationResult = ViewResult.VIEWRESULT_FAILED;
                 // ObjAlwaysView must be set before this call. If it is null, the
                 // NullReferenceException is caught below and the view reports failure with nothing
                 // registered.
@@ -455,10 +453,9 @@ namespace PRISATIA.Src.Network
                 
                 // If registration fails, the method returns FAILED. The members assigned above
                 // keep their values.
-                bool ok = ObjSvItems.RegisterFDTItems();
-                if (!ok)
+                if (!ObjSvItems.RegisterFDTItems())
                 {
-                    return objOperationResult;
+                    return ViewResult.VIEWRESULT_FAILED;
                 }
                 // This repeats what the constructor did, now that ObjAlwaysView has been set
                 // through SetAlwaysViewObject.
