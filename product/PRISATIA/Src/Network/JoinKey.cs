@@ -94,19 +94,19 @@ namespace PRISATIA.Src.Network
             // These names must match the ObjectNameText of the clear and masked fields. A null
             // result means that part was not registered. The failure is only traced, and the
             // method still returns Success.
-            if (_objSvItems.Register(DataTypeId.VisibleString, "Join_Key_1", false, DTGSVItemType.NormalSV) == null)
+            if (_objSvItems.Register(DataTypeId.VisibleString, NetworkSettingsConstants.JOIN_KEY_1, false, DTGSVItemType.NormalSV) == null)
             {
                 ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, Severity.Error, "Failed to Register join key 1");
             }
-            if (_objSvItems.Register(DataTypeId.VisibleString, "Join_Key_2", false, DTGSVItemType.NormalSV) == null)
+            if (_objSvItems.Register(DataTypeId.VisibleString, NetworkSettingsConstants.JOIN_KEY_2, false, DTGSVItemType.NormalSV) == null)
             {
                 ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, Severity.Error, "Failed to Register join key 2");
             }
-            if (_objSvItems.Register(DataTypeId.VisibleString, "Join_Key_3", false, DTGSVItemType.NormalSV) == null)
+            if (_objSvItems.Register(DataTypeId.VisibleString, NetworkSettingsConstants.JOIN_KEY_3, false, DTGSVItemType.NormalSV) == null)
             {
                 ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, Severity.Error, "Failed to Register join key 3");
             }
-            if (_objSvItems.Register(DataTypeId.VisibleString, "Join_Key_4", false, DTGSVItemType.NormalSV) == null)
+            if (_objSvItems.Register(DataTypeId.VisibleString, NetworkSettingsConstants.JOIN_KEY_4, false, DTGSVItemType.NormalSV) == null)
             {
                 ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, Severity.Error, "Failed to Register joint key 4");
             }

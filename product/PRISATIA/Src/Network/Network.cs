@@ -119,8 +119,8 @@ namespace PRISATIA.Src.Network
         /// </summary>
         internal void RegisterCyclicObjects()
         {
-            ObjAppManager.fncRegisterViewAtAppletItem("Network_Id", false, _viewHandle, ref CyclicNetworkIdHandle, 12, 5);
-            ObjAppManager.fncRegisterViewAtAppletItem("Join_Mode", false, _viewHandle, ref CyclicJoinModeHandle, 11, 5);
+            ObjAppManager.fncRegisterViewAtAppletItem(NetworkSettingsConstants.NETWORK_ID, false, _viewHandle, ref CyclicNetworkIdHandle, 12, 5);
+            ObjAppManager.fncRegisterViewAtAppletItem(NetworkSettingsConstants.JOIN_MODE, false, _viewHandle, ref CyclicJoinModeHandle, 11, 5);
         }
         #endregion
 
@@ -374,7 +374,7 @@ namespace PRISATIA.Src.Network
                 ObjAppManager.GetItemName(lAppletItemHandle, out itemname);
                 // Only Join_Mode changes update the controls here. Network_Id is shown by
                 // dtgNetworkID.
-                if (itemname == "Join_Mode")
+                if (itemname == NetworkSettingsConstants.JOIN_MODE)
                 {
                     UpdateJoinMode(objValue);
                 }
@@ -468,11 +468,11 @@ namespace PRISATIA.Src.Network
                 // IhandleNetworkId and IhandleJoinmode are looked up here. The radio button
                 // handlers write through IhandleJoinmode, so it must be set before any user
                 // change.
-                clsAppletItemManager.GetItemHandle("Network_Id", out IhandleNetworkId);
+                clsAppletItemManager.GetItemHandle(NetworkSettingsConstants.NETWORK_ID, out IhandleNetworkId);
                 clsAppletItemManager.GetUIntValueEx(IhandleNetworkId, ref objValue);
                 ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, Severity.Informational, "Network_id on SetAppletitemManageRef:" + Convert.ToString(objValue));
                 uint objJoinmodevalue = 0U;
-                clsAppletItemManager.GetItemHandle("Join_Mode", out IhandleJoinmode);
+                clsAppletItemManager.GetItemHandle(NetworkSettingsConstants.JOIN_MODE, out IhandleJoinmode);
                 clsAppletItemManager.GetUIntEx(IhandleJoinmode, ref objJoinmodevalue, false);
                 // Shows the device's current join mode. The designer default of "attempt to join"
                 // is replaced by this value.
@@ -503,7 +503,7 @@ namespace PRISATIA.Src.Network
 
             // A failed registration is only traced. The view still opens, but that item's
             // notifications will not reach HandleGUIClose.
-            if (ObjSvItems.Register(DataTypeId.Unisigned, "&&private&&CurrentSource", false, DTGSVItemType.ReadWrite) == null)
+            if (ObjSvItems.Register(DataTypeId.Unisigned, Constants.PRIVATE_CURRENTSOURCE, false, DTGSVItemType.ReadWrite) == null)
                 ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, Severity.Error, "Failed to Register PRIV_APPLETITEM_CURRENTSOURCE");
             //For Prepare To Release (Close view when communication is disconnected)
             if (ObjSvItems.Register(DataTypeId.Boolean, "&&private&&PreparetoRelease", false, DTGSVItemType.ReadWrite) == null)
@@ -591,7 +591,7 @@ namespace PRISATIA.Src.Network
         {
             get
             {
-                return 1057;
+                return (int)HelpIdDefine.HID_NetworkSettings;
             }
         }
 
