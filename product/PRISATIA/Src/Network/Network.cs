@@ -23,11 +23,11 @@ namespace PRISATIA.Src.Network
         #region Members
 
         /// <summary>
-        /// Intjoinmode and Nwrkid start at -1 and are passed by ref when the cyclic items are
+        /// CyclicJoinModeHandle and CyclicNetworkIdHandle start at -1 and are passed by ref when the cyclic items are
         /// registered.
         /// </summary>
-        protected int       Intjoinmode = -1;
-        protected int       Nwrkid = -1;
+        protected int       CyclicJoinModeHandle = -1;
+        protected int       CyclicNetworkIdHandle = -1;
         protected uint      ModeSelection;
         protected int       IhandleNetworkId = -1;
         /// <summary>
@@ -99,12 +99,12 @@ namespace PRISATIA.Src.Network
             // ObjAlwaysView is still null here because the host sets it only after construction.
             // SetAppletItemManagRef therefore passes it to the join key control again.
             joinkey1.SetAlwaysViewObject(this.ObjAlwaysView);
-            SetPassword(true);
+            SetJoinKeysMasked(true);
         } 
         
-        public void SetPassword(bool blnvisible)
+        public void SetJoinKeysMasked(bool blnMasked)
         {
-            joinkey1.PasswordChange(blnvisible);
+            joinkey1.SetKeysMasked(blnMasked);
         }
 
         #endregion
@@ -119,18 +119,18 @@ namespace PRISATIA.Src.Network
         /// </summary>
         internal void RegisterCyclicObjects()
         {
-            ObjAppManager.fncRegisterViewAtAppletItem("Network_Id", false, _viewHandle, ref Nwrkid, 12, 5);
-            ObjAppManager.fncRegisterViewAtAppletItem("Join_Mode", false, _viewHandle, ref Intjoinmode, 11, 5);
+            ObjAppManager.fncRegisterViewAtAppletItem(NetworkSettingsConstants.NETWORK_ID, false, _viewHandle, ref CyclicNetworkIdHandle, 12, 5);
+            ObjAppManager.fncRegisterViewAtAppletItem(NetworkSettingsConstants.JOIN_MODE, false, _viewHandle, ref CyclicJoinModeHandle, 11, 5);
         }
         #endregion
 
         #region UnRegistration of Cyclic objects
         internal void UnRegisterCyclicObjects()
         {
-            // Nwrkid and Intjoinmode were passed by ref at registration, and whatever they then
+            // CyclicNetworkIdHandle and CyclicJoinModeHandle were passed by ref at registration, and whatever they then
             // hold is what is passed back here.
-            ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, Nwrkid, false);
-            ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, Intjoinmode, false);
+            ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, CyclicNetworkIdHandle, false);
+            ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, CyclicJoinModeHandle, false);
 
         }
         #endregion
@@ -243,11 +243,11 @@ namespace PRISATIA.Src.Network
                 {
                     root.CreateSubKey("Control");
                     root.CreateSubKey(@"Implemented Categories\{40FC6ED4-2438-11CF-A3DB-080036F12502}");
-                    RegistryKey key1 = root.CreateSubKey("MiscStatus");
-                    if (key1 != null) key1.SetValue("", "131457");
-                    RegistryKey key2 = root.CreateSubKey("TypeLib");
-                    if (key2 != null)
-                        key2.SetValue("", Marshal.GetTypeLibGuidForAssembly(type.Assembly).ToString("B"));
+                    RegistryKey miscStatusKey = root.CreateSubKey("MiscStatus");
+                    if (miscStatusKey != null) miscStatusKey.SetValue("", "131457");
+                    RegistryKey typeLibKey = root.CreateSubKey("TypeLib");
+                    if (typeLibKey != null)
+                        typeLibKey.SetValue("", Marshal.GetTypeLibGuidForAssembly(type.Assembly).ToString("B"));
                 }
                 // The invariant culture keeps the separator fixed, so assembly version 3.2.x.y is
                 // stored as "3.2" whatever the machine's language.
@@ -255,8 +255,8 @@ namespace PRISATIA.Src.Network
                 Version ver = type.Assembly.GetName().Version;
                 if (root != null)
                 {
-                    RegistryKey key3 = root.CreateSubKey("Version");
-                    if (key3 != null) key3.SetValue("", ver.Major.ToString(ci) + "." + ver.Minor.ToString(ci));
+                    RegistryKey versionKey = root.CreateSubKey("Version");
+                    if (versionKey != null) versionKey.SetValue("", ver.Major.ToString(ci) + "." + ver.Minor.ToString(ci));
                     root.Close();
                 }
             }
@@ -374,7 +374,7 @@ namespace PRISATIA.Src.Network
                 ObjAppManager.GetItemName(lAppletItemHandle, out itemname);
                 // Only Join_Mode changes update the controls here. Network_Id is shown by
                 // dtgNetworkID.
-                if (itemname == "Join_Mode")
+                if (itemname == NetworkSettingsConstants.JOIN_MODE)
                 {
                     UpdateJoinMode(objValue);
                 }
@@ -412,8 +412,7 @@ namespace PRISATIA.Src.Network
                 {
                     case "&&private&&PreparetoRelease":
                     case "&&private&&PreparetoReleaseComm":
-                        bool status = Convert.ToBoolean(objValue, ObjCurrentCultureinfo.NumberFormat);
-                        if (status)
+                        if (Convert.ToBoolean(objValue, ObjCurrentCultureinfo.NumberFormat))
                             ObjSvItems.CloseActivex(StrInvokeID);
                         break;
                 }
@@ -428,7 +427,6 @@ namespace PRISATIA.Src.Network
         {
             try
             {
-                ViewResult objOperationResult = ViewResult.VIEWRESULT_FAILED;
                 // ObjAlwaysView must be set before this call. If it is null, the
                 // NullReferenceException is caught below and the view reports failure with nothing
                 // registered.
@@ -455,10 +453,9 @@ namespace PRISATIA.Src.Network
                 
                 // If registration fails, the method returns FAILED. The members assigned above
                 // keep their values.
-                bool ok = ObjSvItems.RegisterFDTItems();
-                if (!ok)
+                if (!ObjSvItems.RegisterFDTItems())
                 {
-                    return objOperationResult;
+                    return ViewResult.VIEWRESULT_FAILED;
                 }
                 // This repeats what the constructor did, now that ObjAlwaysView has been set
                 // through SetAlwaysViewObject.
@@ -471,11 +468,11 @@ namespace PRISATIA.Src.Network
                 // IhandleNetworkId and IhandleJoinmode are looked up here. The radio button
                 // handlers write through IhandleJoinmode, so it must be set before any user
                 // change.
-                clsAppletItemManager.GetItemHandle("Network_Id", out IhandleNetworkId);
+                clsAppletItemManager.GetItemHandle(NetworkSettingsConstants.NETWORK_ID, out IhandleNetworkId);
                 clsAppletItemManager.GetUIntValueEx(IhandleNetworkId, ref objValue);
                 ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, Severity.Informational, "Network_id on SetAppletitemManageRef:" + Convert.ToString(objValue));
                 uint objJoinmodevalue = 0U;
-                clsAppletItemManager.GetItemHandle("Join_Mode", out IhandleJoinmode);
+                clsAppletItemManager.GetItemHandle(NetworkSettingsConstants.JOIN_MODE, out IhandleJoinmode);
                 clsAppletItemManager.GetUIntEx(IhandleJoinmode, ref objJoinmodevalue, false);
                 // Shows the device's current join mode. The designer default of "attempt to join"
                 // is replaced by this value.
@@ -506,7 +503,7 @@ namespace PRISATIA.Src.Network
 
             // A failed registration is only traced. The view still opens, but that item's
             // notifications will not reach HandleGUIClose.
-            if (ObjSvItems.Register(DataTypeId.Unisigned, "&&private&&CurrentSource", false, DTGSVItemType.ReadWrite) == null)
+            if (ObjSvItems.Register(DataTypeId.Unisigned, Constants.PRIVATE_CURRENTSOURCE, false, DTGSVItemType.ReadWrite) == null)
                 ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, Severity.Error, "Failed to Register PRIV_APPLETITEM_CURRENTSOURCE");
             //For Prepare To Release (Close view when communication is disconnected)
             if (ObjSvItems.Register(DataTypeId.Boolean, "&&private&&PreparetoRelease", false, DTGSVItemType.ReadWrite) == null)
@@ -594,7 +591,7 @@ namespace PRISATIA.Src.Network
         {
             get
             {
-                return 1057;
+                return (int)HelpIdDefine.HID_NetworkSettings;
             }
         }
 
@@ -648,7 +645,7 @@ namespace PRISATIA.Src.Network
             // Upper-cases the entered ID with the culture taken from ObjAlwaysView, so "1a2b"
             // becomes "1A2B". The field accepts at most 8 characters.
             dtgNetworkID.Text = dtgNetworkID.Text.ToUpper(ObjCurrentCultureinfo);
-            SetPassword(false);
+            SetJoinKeysMasked(false);
         }
         /// <summary>
         /// Writes 2, matching the mapping in UpdateJoinMode, straight to the device.
