@@ -55,9 +55,9 @@ namespace GARVAVIA
 
         #region Constructor
 
-        public CultureArgs(int n)
+        public CultureArgs(int countryCode)
         {
-            intCountrycode = n;
+            intCountrycode = countryCode;
         }
 
         #endregion
@@ -109,27 +109,27 @@ namespace GARVAVIA
             {
                 // Both lookups use "//", so the first matching element anywhere in the file wins,
                 // whatever its parent.
-                XmlNode oNodeList = (XmlNode)objXmlDocument.SelectSingleNode("//RetryCount");
-                if (oNodeList != null && oNodeList.Attributes != null)
+                XmlNode oNode = objXmlDocument.SelectSingleNode("//RetryCount");
+                if (oNode != null && oNode.Attributes != null)
                 {
                     // Convert.ToInt16 rejects values outside -32768..32767 with an
                     // OverflowException, which neither catch handles, so a large retry count stops
                     // construction even though the field is an int.
-                    Retrycount = Convert.ToInt16(oNodeList.Attributes["value"].Value);
+                    Retrycount = Convert.ToInt16(oNode.Attributes["value"].Value);
                 }
-                oNodeList = (XmlNode)objXmlDocument.SelectSingleNode("//Timeout");
-                if (oNodeList != null && oNodeList.Attributes != null)
+                oNode = objXmlDocument.SelectSingleNode("//Timeout");
+                if (oNode != null && oNode.Attributes != null)
                 {
-                    Timeout = Convert.ToInt32(oNodeList.Attributes["value"].Value);
+                    Timeout = Convert.ToInt32(oNode.Attributes["value"].Value);
                 }
             }
-            catch (XmlException xmx)
+            catch (XmlException xmlEx)
             {
-                System.Diagnostics.Trace.WriteLine("DelayResponse-->" + xmx.Message + xmx.StackTrace);
+                System.Diagnostics.Trace.WriteLine("DelayResponse-->" + xmlEx.Message + xmlEx.StackTrace);
             }
-            catch (NullReferenceException nrfx)
+            catch (NullReferenceException nullRefEx)
             {
-                System.Diagnostics.Trace.WriteLine("DelayResponse-->" + nrfx.Message + nrfx.StackTrace);
+                System.Diagnostics.Trace.WriteLine("DelayResponse-->" + nullRefEx.Message + nullRefEx.StackTrace);
             }
         }
 
