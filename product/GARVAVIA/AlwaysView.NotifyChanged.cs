@@ -27,8 +27,8 @@ namespace GARVAVIA {
                         // The value arrives as a number and is truncated to int. Only state 2
                         // registers the sequences and records; every other connection state is
                         // ignored.
-                        double dblHelpDouble = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_STATECONNECT), _objCurrentCulture);
-                        if ((int)dblHelpDouble == 2) {
+                        double dblConnectState = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_STATECONNECT), _objCurrentCulture);
+                        if ((int)dblConnectState == 2) {
                             RegisterSequencesAndRecords();
                         }
                         break;
@@ -54,13 +54,13 @@ namespace GARVAVIA {
                     case VAR_COUNTRYCODENEW:
                         // The value is parsed with the current culture's number format before the
                         // culture itself may be replaced below.
-                        double intCC = Convert.ToDouble(vNewValue, _objCurrentCulture.NumberFormat);
-                        int vCCShadow = Convert.ToInt32(intCC, _objCurrentCulture.NumberFormat);
+                        double dblCountryCode = Convert.ToDouble(vNewValue, _objCurrentCulture.NumberFormat);
+                        int intNewCountryCode = Convert.ToInt32(dblCountryCode, _objCurrentCulture.NumberFormat);
                         // The language only switches when the code differs. A repeated
                         // notification with the same code does not rebuild the culture or raise
                         // CultureSelectedEvent again.
-                        if (_intCountrycode != vCCShadow) {
-                            _intCountrycode = vCCShadow;
+                        if (_intCountrycode != intNewCountryCode) {
+                            _intCountrycode = intNewCountryCode;
                             // The resource server is switched before the culture object and the
                             // event, so handlers of CultureSelectedEvent already get strings in
                             // the new language.
@@ -70,8 +70,8 @@ namespace GARVAVIA {
                             // and formatted from here on.
                             _objCurrentCulture = new CultureInfo(_intCountrycode);
                             if (OnCultureChanged != null) {
-                                var ParamDic = new CultureArgs(_intCountrycode);
-                                OnCultureChanged(this, ParamDic);
+                                var objCultureArgs = new CultureArgs(_intCountrycode);
+                                OnCultureChanged(this, objCultureArgs);
                             }
                         }
                         break;
@@ -120,16 +120,16 @@ namespace GARVAVIA {
                     case VAR_DEVICEPROFILECODES:
                       // sKey is filled from the enum text and resolved by reference, but only the
                       // numeric code is written back, unchanged.
-                      int intNewValue = Convert.ToInt32(_objDtgItems.GetItemCurrentValue("DEVICE_PROFILE_CODE"), _objCurrentCulture.NumberFormat);
+                      int intNewValue = Convert.ToInt32(_objDtgItems.GetItemCurrentValue(VAR_DEVICEPROFILECODES), _objCurrentCulture.NumberFormat);
                       string sKey = _objDtgItems.FncEnumFromDdm2String("AllDeviceProfileCodes");
                       DTGHelper.FncStringValFromEnmString(ref sKey, intNewValue);
-                      _objDtgItems.PutItemValue("DEVICE_PROFILE_CODE", intNewValue);
+                      _objDtgItems.PutItemValue(VAR_DEVICEPROFILECODES, intNewValue);
                         break;
 
                     case VAR_POLLADDRRES:
                         // The shadow poll address (second argument false) is copied into the
                         // private address item. VAR_TAG later reads that item to fill VAR_ADDRESS.
-                        int nShadowValue = Convert.ToInt32(_objDtgItems.GetItemCurrentValue("polladdr", false), _objCurrentCulture.NumberFormat);
+                        int nShadowValue = Convert.ToInt32(_objDtgItems.GetItemCurrentValue(VAR_POLLADDRRES, false), _objCurrentCulture.NumberFormat);
                         _objDtgItems.PutItemValue("&&private_PM&&Address", nShadowValue);
                         int nNewValue = Convert.ToInt32(_objDtgItems.GetItemCurrentValue("&&private_PM&&Address", false), _objCurrentCulture);
                         break;
@@ -138,28 +138,28 @@ namespace GARVAVIA {
                     case VAR_HARDW_REV_MINOR:
                         // Either half of the revision rebuilds the whole string from both items,
                         // so the order in which major and minor arrive does not matter.
-                        double dblAddress = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("HARDW_REV_MAJOR"), _objCurrentCulture.NumberFormat);
-                        double dblTag = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("HARDW_REV_MINOR"), _objCurrentCulture.NumberFormat);
-                        string variableHardware = dblAddress.ToString(_objCurrentCulture);
-                        string variableHardware2 = dblTag.ToString(_objCurrentCulture);
+                        double dblHwRevMajor = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_HARDW_REV_MAJOR), _objCurrentCulture.NumberFormat);
+                        double dblHwRevMinor = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_HARDW_REV_MINOR), _objCurrentCulture.NumberFormat);
+                        string strHwRevMajor = dblHwRevMajor.ToString(_objCurrentCulture);
+                        string strHwRevMinor = dblHwRevMinor.ToString(_objCurrentCulture);
                         // Single digits are padded to two. For example, major 1 and minor 3 give
                         // "01.03". Values of 100 or more keep all their digits, and non-integers
                         // keep their decimals.
-                        if (variableHardware.Length == 1) {
-                            variableHardware = "0" + variableHardware;
+                        if (strHwRevMajor.Length == 1) {
+                            strHwRevMajor = "0" + strHwRevMajor;
                         }
-                        if (variableHardware2.Length == 1) {
-                            variableHardware2 = "0" + variableHardware2;
+                        if (strHwRevMinor.Length == 1) {
+                            strHwRevMinor = "0" + strHwRevMinor;
                         }
-                        string hardwareRev = variableHardware + "." + variableHardware2;
+                        string hardwareRev = strHwRevMajor + "." + strHwRevMinor;
                         _objDtgItems.PutItemValue("HARDWARE_REVISION", hardwareRev);
                         break;
                     case VAR_SOFTW_VER_MAJOR:
                     case VAR_SOFTW_VER_MINOR:
                     case VAR_SOFTW_VER_REV:
-                        double versMajor = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("SOFTW_VER_MAJOR"), _objCurrentCulture.NumberFormat);
-                        double versMinor = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("SOFTW_VER_MINOR"), _objCurrentCulture.NumberFormat);
-                        double versRev = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("SOFTW_VER_REV"), _objCurrentCulture.NumberFormat);
+                        double versMajor = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_SOFTW_VER_MAJOR), _objCurrentCulture.NumberFormat);
+                        double versMinor = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_SOFTW_VER_MINOR), _objCurrentCulture.NumberFormat);
+                        double versRev = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_SOFTW_VER_REV), _objCurrentCulture.NumberFormat);
                         string versionMajor = versMajor.ToString(_objCurrentCulture);
                         string versionMinor = versMinor.ToString(_objCurrentCulture);
                         string versionRev = versRev.ToString(_objCurrentCulture);
@@ -182,8 +182,8 @@ namespace GARVAVIA {
                         if ((lStateInfo & STATE_INFO_FISIC_ITEM) == 0) {
                             CopyStringsBetweenAppletItems(_objDtgItems.GetItemByName(VAR_TAG).ItemHandle, _objDtgItems.GetItemByName(VAR_HELPTAG).ItemHandle, false, true);
                         }
-                        double dblValueNumberTag = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("&&private_PM&&Address"), _objCurrentCulture.NumberFormat);
-                        _objDtgItems.PutItemValue(VAR_ADDRESS, dblValueNumberTag);
+                        double dblAddress = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("&&private_PM&&Address"), _objCurrentCulture.NumberFormat);
+                        _objDtgItems.PutItemValue(VAR_ADDRESS, dblAddress);
                         break;
                     case VAR_MAXUPDATEPERIODOBJDIS:
                         // The displayed period is converted by ConvertionMstoS and truncated to
@@ -293,19 +293,19 @@ namespace GARVAVIA {
                         }
 
 
-                        double dblPrimarySensorunits = FncGetSensorLimitUnit(Convert.ToInt32(dblValue0, _objCurrentCulture.NumberFormat));
+                        double dblSensorLimitUnit = FncGetSensorLimitUnit(Convert.ToInt32(dblValue0, _objCurrentCulture.NumberFormat));
                         // get old variable
                         _dblOldSensorType = Math.Round(Convert.ToDouble(_objDtgItems.GetItemOldValue(sSensorVariable), _objCurrentCulture.NumberFormat));
                         enumMCFromSensor1 = FncGetMeasurmentCategoryFromSensor(Convert.ToInt32(dblValue0, _objCurrentCulture.NumberFormat));
                         if (enumMCFromSensor1 == Constants.EnumMeasurementCategory.MCfree) {
-                            int measCat = Convert.ToInt32(_objDtgItems.GetItemCurrentValue(VAR_OUTPUT_1), _objCurrentCulture.NumberFormat);
-                            enumMCFromSensor1 = FncGetMeasurmentCategoryFromSensorFromUnit(measCat);
+                            int intOutputUnit1 = Convert.ToInt32(_objDtgItems.GetItemCurrentValue(VAR_OUTPUT_1), _objCurrentCulture.NumberFormat);
+                            enumMCFromSensor1 = FncGetMeasurmentCategoryFromSensorFromUnit(intOutputUnit1);
                         }
                         // get old measurement type
                         enumMCFromSensor2 = FncGetMeasurmentCategoryFromSensor(Convert.ToInt32(_dblOldSensorType, _objCurrentCulture.NumberFormat));
                         if (enumMCFromSensor2 == Constants.EnumMeasurementCategory.MCfree) {
-                            int measCat = Convert.ToInt32(_objDtgItems.GetItemCurrentValue(VAR_OUTPUT_1), _objCurrentCulture.NumberFormat);
-                            enumMCFromSensor2 = FncGetMeasurmentCategoryFromSensorFromUnit(measCat);
+                            int intOutputUnit1 = Convert.ToInt32(_objDtgItems.GetItemCurrentValue(VAR_OUTPUT_1), _objCurrentCulture.NumberFormat);
+                            enumMCFromSensor2 = FncGetMeasurmentCategoryFromSensorFromUnit(intOutputUnit1);
                         }
                       // select allowed selectable ranges for the new sensor
                         switch (FncGetMeasurementType(Convert.ToInt32(_dblSensorTypeTmp, _objCurrentCulture.NumberFormat))) {
@@ -457,21 +457,21 @@ namespace GARVAVIA {
                             // If the sensor's own limit unit has an invalid category, the current
                             // primary unit is used only when it is invalid as well. Otherwise the
                             // sensor's limit unit is kept.
-                            if (Constants.EnumMeasurementCategory.MCinvalid == FncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(dblPrimarySensorunits, _objCurrentCulture.NumberFormat))) {
+                            if (Constants.EnumMeasurementCategory.MCinvalid == FncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(dblSensorLimitUnit, _objCurrentCulture.NumberFormat))) {
                                 if (Constants.EnumMeasurementCategory.MCinvalid == FncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(_objDtgItems.GetItemCurrentValue(VAR_PRIMARYUNITS)))) {
                                     _objDtgItems.PutItemValue(VAR_LOW_SENSOR_UNIT, Convert.ToUInt32(_objDtgItems.GetItemCurrentValue(VAR_PRIMARYUNITS)));
                                 } else {
-                                    _objDtgItems.PutItemValue(VAR_LOW_SENSOR_UNIT, dblPrimarySensorunits);
+                                    _objDtgItems.PutItemValue(VAR_LOW_SENSOR_UNIT, dblSensorLimitUnit);
                                 }
                             } else {
-                                _objDtgItems.PutItemValue(VAR_LOW_SENSOR_UNIT, dblPrimarySensorunits);
+                                _objDtgItems.PutItemValue(VAR_LOW_SENSOR_UNIT, dblSensorLimitUnit);
                             }
                         }
                         // Set secondary sensor unit
                         else if (objTool.ItemName == VAR_SENSOR_2) {
                             // Sensor 2 writes the unit derived from the sensor-2 code into the
                             // high-sensor unit item.
-                            _objDtgItems.PutItemValue(VAR_HIGH_SENSOR_UNIT, dblPrimarySensorunits);
+                            _objDtgItems.PutItemValue(VAR_HIGH_SENSOR_UNIT, dblSensorLimitUnit);
                         }
                         break;
 
@@ -496,12 +496,12 @@ namespace GARVAVIA {
 
                         // get measurementtype
                         if (Constants.EnumMeasurementType.MTfree == FncGetMeasurementType(Convert.ToInt32(dblValue0, _objCurrentCulture.NumberFormat))) {
-                            double dblPrimary = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_WIRENUMBER), _objCurrentCulture.NumberFormat));
-                            if (dblPrimary == 4) {
+                            double dblWireNumber = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_WIRENUMBER), _objCurrentCulture.NumberFormat));
+                            if (dblWireNumber == 4) {
                                 AllowSensor2WireAll();
                                 AllowVoltageForSensor2();
                                 ForbidResistorsForSensor2();
-                            } else if (dblPrimary == 3) {
+                            } else if (dblWireNumber == 3) {
                                 AllowSensor2Wire3();
                                 AllowVoltageForSensor2();
                                 AllowResistorForSensor2();
@@ -515,10 +515,10 @@ namespace GARVAVIA {
                     // stores actual units of sensor 1
                     case VAR_INPUT_1:
                         // check value of sensor2
-                        double dblPrimary0 = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_INPUT_2), _objCurrentCulture.NumberFormat));
+                        double dblInputUnit2 = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_INPUT_2), _objCurrentCulture.NumberFormat));
                         // The two input units are kept equal. Writing the partner raises its own
                         // notification, which then finds them equal and stops mirroring.
-                        if (dblPrimary0 != Convert.ToDouble(vNewValue, _objCurrentCulture.NumberFormat)) {
+                        if (dblInputUnit2 != Convert.ToDouble(vNewValue, _objCurrentCulture.NumberFormat)) {
                             _objDtgItems.PutItemValue(VAR_INPUT_2, vNewValue);
                         }
                         dblValue0 = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_SENSOR_1), _objCurrentCulture.NumberFormat));
@@ -574,9 +574,9 @@ namespace GARVAVIA {
                     // stores actual units of sensor 2
                     case VAR_INPUT_2:
                         // check value of sensor 1
-                        double dblPrimary1 = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_INPUT_1), _objCurrentCulture.NumberFormat));
+                        double dblInputUnit1 = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_INPUT_1), _objCurrentCulture.NumberFormat));
                         // if sensor 1 does not equal sensor 2
-                        if (dblPrimary1 != Convert.ToDouble(vNewValue, _objCurrentCulture.NumberFormat)) {
+                        if (dblInputUnit1 != Convert.ToDouble(vNewValue, _objCurrentCulture.NumberFormat)) {
                             // put sensor 2 units in sensor 1
                             _objDtgItems.PutItemValue(VAR_INPUT_1, vNewValue);
                         }
@@ -588,8 +588,8 @@ namespace GARVAVIA {
                         dblValue1 = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_WIRENUMBER), _objCurrentCulture.NumberFormat));
                         // get freestyle sensor
                         if (Constants.EnumMeasurementType.MTfree == FncGetMeasurementType(Convert.ToInt32(dblValue0, _objCurrentCulture.NumberFormat))) {
-                            double dblPrimaryVar = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_OUTPUT_1), _objCurrentCulture.NumberFormat));
-                            if (Constants.EnumMeasurementCategory.MCinvalid == FncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(dblPrimaryVar, _objCurrentCulture.NumberFormat))) {
+                            double dblOutputUnit1 = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_OUTPUT_1), _objCurrentCulture.NumberFormat));
+                            if (Constants.EnumMeasurementCategory.MCinvalid == FncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(dblOutputUnit1, _objCurrentCulture.NumberFormat))) {
                                 AllowSensor2ExternalCJC();
                             } else {
                                 ForbidSensor2ExternalCJC();
@@ -670,8 +670,8 @@ namespace GARVAVIA {
                         }
 
                         // get measurement type of sensor 2
-                        double dblValue1value = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_SENSOR_2), _objCurrentCulture.NumberFormat));
-                        enumMCFromSensor2 = FncGetMeasurmentCategoryFromSensor(Convert.ToInt32(dblValue1value, _objCurrentCulture.NumberFormat));
+                        double dblSensor2Type = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_SENSOR_2), _objCurrentCulture.NumberFormat));
+                        enumMCFromSensor2 = FncGetMeasurmentCategoryFromSensor(Convert.ToInt32(dblSensor2Type, _objCurrentCulture.NumberFormat));
                         if (enumMCFromSensor2 == Constants.EnumMeasurementCategory.MCfree) {
                             _objDtgItems.PutItemValue(VAR_HIGH_SENSOR_UNIT, dblPrimaryUnits0);
                             enumMCFromSensor2 = FncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(dblPrimaryUnits0, _objCurrentCulture.NumberFormat));
@@ -814,11 +814,11 @@ namespace GARVAVIA {
                         break;
                     case VAR_CURRENTUNITCATEGORY:
                         double dblPrimaryUnitsValue = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_PRIMARYUNITS), _objCurrentCulture.NumberFormat));
-                        double dblValue2 = Convert.ToDouble(FncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(vNewValue, _objCurrentCulture.NumberFormat)), _objCurrentCulture.NumberFormat);
-                        double dblValue3 = Convert.ToDouble(FncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(dblPrimaryUnitsValue, _objCurrentCulture.NumberFormat)), _objCurrentCulture.NumberFormat);
+                        double dblNewUnitCategory = Convert.ToDouble(FncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(vNewValue, _objCurrentCulture.NumberFormat)), _objCurrentCulture.NumberFormat);
+                        double dblPrimaryUnitCategory = Convert.ToDouble(FncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(dblPrimaryUnitsValue, _objCurrentCulture.NumberFormat)), _objCurrentCulture.NumberFormat);
                         // The allowed primary units are rebuilt when the unit category changes, or
                         // on any device or write notification even if the category is unchanged.
-                        if ((dblValue2 != dblValue3) || ((lStateInfo & (STATE_INFO_FISIC_ITEM + STATE_INFO_WRITE)) > 0)) {
+                        if ((dblNewUnitCategory != dblPrimaryUnitCategory) || ((lStateInfo & (STATE_INFO_FISIC_ITEM + STATE_INFO_WRITE)) > 0)) {
                             FncAllowPrimaryUnits(FncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(vNewValue, _objCurrentCulture.NumberFormat)));
                             _objDtgItems.PutItemValue(VAR_PRIMARYUNITS, Convert.ToInt32(vNewValue, _objCurrentCulture.NumberFormat));
                         }
@@ -828,14 +828,14 @@ namespace GARVAVIA {
                         // Rounded to a tenth, then snapped to halves, and the item stores twice
                         // the value. For example, 2.5 stores 5. 2.7 becomes 2.5, is written back
                         // as a tenth and stores 5. 2.3 stores 4 and does not write a tenth.
-                        double helpValue = Math.Round(newValueDouble, 1);
-                        double intPart = Math.Truncate(helpValue);
-                        double decPart = helpValue - intPart;
+                        double dblRoundedToTenth = Math.Round(newValueDouble, 1);
+                        double intPart = Math.Truncate(dblRoundedToTenth);
+                        double decPart = dblRoundedToTenth - intPart;
                         if ((decPart == 0) || (decPart == 0.5)) {
-                            if (newValueDouble != helpValue) {
-                                _objDtgItems.PutItemValue(VAR_ESROUNDTOTENTH, helpValue);
+                            if (newValueDouble != dblRoundedToTenth) {
+                                _objDtgItems.PutItemValue(VAR_ESROUNDTOTENTH, dblRoundedToTenth);
                             }
-                            _objDtgItems.PutItemValue(VAR_ES, helpValue * 2);
+                            _objDtgItems.PutItemValue(VAR_ES, dblRoundedToTenth * 2);
                         } else if (decPart > 0.5) {
                             intPart = intPart + 0.5;
                             if (newValueDouble != intPart) {
