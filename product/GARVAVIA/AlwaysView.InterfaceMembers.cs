@@ -466,10 +466,10 @@ namespace GARVAVIA
         {
             // This throws if the item container is null, for example after disposal, or if the
             // stored value cannot be parsed.
-            double config =System.Convert.ToDouble(_objDtgItems.GetItemCurrentValue
+            double dblConnectState =System.Convert.ToDouble(_objDtgItems.GetItemCurrentValue
                 ("&&Menu_State&&Connect"),_objCurrentCulture.NumberFormat);
             const int OPCMODE_ONLINE =2;
-            return (((int)(config) & OPCMODE_ONLINE) != 0) ? true : false;
+            return (((int)(dblConnectState) & OPCMODE_ONLINE) != 0) ? true : false;
         }
 
         bool IAlwaysView.IsClick
@@ -597,8 +597,7 @@ namespace GARVAVIA
 
         System.Drawing.Image IResource.GetImageFromResource(string resourceId)
         {
-            System.Drawing.Image objImage = (System.Drawing.Image)LoadResImage(resourceId);
-            return objImage;
+            return (System.Drawing.Image)LoadResImage(resourceId);
         }
 
         string IResource.GetTextFromResource(string resourceId)
@@ -729,50 +728,50 @@ namespace GARVAVIA
         #region General Private functions
 
         /// <summary>
-        /// Copies the text of item1 into item2 when the two differ after stripping ASCII zeros and
+        /// Copies the text of fromItem into toItem when the two differ after stripping ASCII zeros and
         /// trimming. If bSync is set, the text is first cut to 8 characters for a tag (bTag) or 16
         /// otherwise, and converted to upper case. Null-reference and index errors are logged and
-        /// swallowed, so a failed copy leaves item2 unchanged.
+        /// swallowed, so a failed copy leaves toItem unchanged.
         /// </summary>
-        private void CopyStringsBetweenAppletItems(int item1, int item2, bool bSync, bool bTag)
+        private void CopyStringsBetweenAppletItems(int fromItem, int toItem, bool bSync, bool bTag)
         {
             try
             {
                 string strDummy= string.Empty;
-                string strToReturn = string.Empty;
-                string strReturn2= string.Empty;
+                string strFromText = string.Empty;
+                string strToText= string.Empty;
 
-                // item2 is read before item1. strDummy is reused for both reads, so the second
+                // toItem is read before fromItem. strDummy is reused for both reads, so the second
                 // value is taken from whatever the call leaves in it.
-                _objAppletItemManager.fncGetAsString(item2, ref strDummy, false);
+                _objAppletItemManager.fncGetAsString(toItem, ref strDummy, false);
                
                 if (!string.IsNullOrEmpty(strDummy))
                 {
-                    strReturn2 = StripASCIIZeros(strDummy);
+                    strToText = StripASCIIZeros(strDummy);
                 }
 
-                _objAppletItemManager.fncGetAsString(item1, ref strDummy, false);
+                _objAppletItemManager.fncGetAsString(fromItem, ref strDummy, false);
                 
                 if (!string.IsNullOrEmpty(strDummy)) 
                 {
-                    strToReturn = StripASCIIZeros(strDummy);
+                    strFromText = StripASCIIZeros(strDummy);
                 }
                  // The values are compared trimmed but written untrimmed. Values that differ only
                  // in surrounding spaces are therefore not copied.
-                 if (strToReturn.Trim() != strReturn2.Trim())
+                 if (strFromText.Trim() != strToText.Trim())
                 {
                     //Copy the Device string
 
                     if (bSync) //Limits the data length
                     {
-                        strToReturn = ChopString(strToReturn, bTag);
+                        strFromText = ChopString(strFromText, bTag);
                     }
                     GeneralCodes iErrCode;
 
                     if (!bTag)
                     {
                         //Long tag is writable at all times
-                        iErrCode = _objAppletItemManager.fncPutValueAsString(item2, strToReturn);
+                        iErrCode = _objAppletItemManager.fncPutValueAsString(toItem, strFromText);
 
                         if (iErrCode != GeneralCodes.Success)
                         {
@@ -792,9 +791,9 @@ namespace GARVAVIA
                         {
                             //Tag is read-only if communication is not valid
                             //To ensure writing takes place, do not overwrite if existing value is empty 
-                            if (!string.IsNullOrEmpty(strReturn2))
+                            if (!string.IsNullOrEmpty(strToText))
                             {
-                                iErrCode = _objAppletItemManager.fncPutValueAsString(item2, strToReturn);
+                                iErrCode = _objAppletItemManager.fncPutValueAsString(toItem, strFromText);
 
                                 if (iErrCode != GeneralCodes.Success)
                                 {
@@ -806,7 +805,7 @@ namespace GARVAVIA
                         }
                         else
                         {
-                            iErrCode = _objAppletItemManager.fncPutValueAsString(item2, strToReturn);
+                            iErrCode = _objAppletItemManager.fncPutValueAsString(toItem, strFromText);
 
                             if (iErrCode != GeneralCodes.Success)
                             {
