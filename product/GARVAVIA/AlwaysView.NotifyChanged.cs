@@ -870,8 +870,8 @@ namespace GARVAVIA {
                         }
                         break;
                     case VAR_VERSION:
-                        _sTempValue = _objDtgItems.GetGeneralSectionData("DTMVersion" );
-                        _objDtgItems.PutItemValue(VAR_VERSION, _sTempValue);
+                        _strDtmVersion = _objDtgItems.GetGeneralSectionData("DTMVersion" );
+                        _objDtgItems.PutItemValue(VAR_VERSION, _strDtmVersion);
                         break;
                     case VAR_PREPARETORELEASE:   // IMPORTANT and KEEP this: Applet item is modefied in reference to WinSV status -> prepare the release and clear all resources
                     case VAR_PREPARETORELEASECOMM:

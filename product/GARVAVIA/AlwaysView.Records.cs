@@ -599,11 +599,11 @@ namespace GARVAVIA
                                 // The display name is looked up by command number times 100. When
                                 // the lookup returns the key itself, the record identifier is used
                                 // instead.
-                                int intRespCode = rc[0] * 100;
+                                int intCmdNameKey = rc[0] * 100;
 
-                                strIdentifier = LoadResString(intRespCode.ToString(this._objCurrentCulture));
+                                strIdentifier = LoadResString(intCmdNameKey.ToString(this._objCurrentCulture));
 
-                                if (intRespCode.ToString(this._objCurrentCulture) == strIdentifier)
+                                if (intCmdNameKey.ToString(this._objCurrentCulture) == strIdentifier)
                                 {
                                     strIdentifier = objRecord.Identifier;
                                 }
@@ -699,16 +699,16 @@ namespace GARVAVIA
         /// </summary>
         void HandleDelayResponse(DTGRecord currentRecord)
         {
-            int iRetryCount = 0;
+            int iMaxRetryCount = 0;
 
             if (null != this._objDelayResponseRdr)
             {
-                iRetryCount = this._objDelayResponseRdr.Retrycount;
+                iMaxRetryCount = this._objDelayResponseRdr.Retrycount;
             }
 
             // A retry limit of 0, including when no reader exists, stops delay handling at once
             // and closes the progress dialog.
-            if (0 == iRetryCount)
+            if (0 == iMaxRetryCount)
             {
                 this._blnDelayResponse = false;
                 this._objDRMProgress.Close();
@@ -734,7 +734,7 @@ namespace GARVAVIA
                         int retryCount = (int)this.hshtable[currentRecord];
                         // Below the configured limit, the attempt count is incremented and the
                         // record stays in delayed mode.
-                        if (retryCount < iRetryCount)
+                        if (retryCount < iMaxRetryCount)
                         {
                             retryCount = retryCount + 1;
                             this.hshtable.Remove(currentRecord);

@@ -13,7 +13,7 @@ namespace GARVAVIA
     public sealed partial class AlwaysView : IView, IDTMStartAlwaysCallback, IAlwaysView, IResource, IDisposable
     {
         string _strSequenceName = string.Empty;
-        string _sTempValue = string.Empty;
+        string _strDtmVersion = string.Empty;
         CultureInfo _objCurrentCulture = new CultureInfo("en-US");
         private const string StrComponentName = @"SYRIVIA HART StartAlways View";
         private DTGDebuggerHelper objDTGDebuggerHelper = DTGDebuggerHelper.GetInstance;
