@@ -645,18 +645,18 @@ namespace GARVAVIA {
                     // stores actual units of sensor 2
                     case VAR_OUTPUT_2:
                         // check value of sensor 1
-                        double dblPrimaryUnits0 = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_OUTPUT_2), _objCurrentCulture.NumberFormat));
+                        double dblOutputUnits2 = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_OUTPUT_2), _objCurrentCulture.NumberFormat));
                         double dblOutputUnits1 = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_OUTPUT_1), _objCurrentCulture.NumberFormat));
                         // if sensor 2 does not equal sensor 1
-                        if (dblOutputUnits1 != dblPrimaryUnits0) {
+                        if (dblOutputUnits1 != dblOutputUnits2) {
                             // put sensor 2 units to sensor 1
-                            _objDtgItems.PutItemValue(VAR_OUTPUT_1, dblPrimaryUnits0);
+                            _objDtgItems.PutItemValue(VAR_OUTPUT_1, dblOutputUnits2);
                         }
                         // get sensor1 value
                         dblValue0 = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_SENSOR_1), _objCurrentCulture.NumberFormat));
                         // get freestyle CJC
                         if (Constants.EnumMeasurementType.MTfree == FncGetMeasurementType(Convert.ToInt32(dblValue0, _objCurrentCulture.NumberFormat))) {
-                            if (Constants.EnumMeasurementCategory.MCinvalid == FncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(dblPrimaryUnits0, _objCurrentCulture.NumberFormat))) {
+                            if (Constants.EnumMeasurementCategory.MCinvalid == FncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(dblOutputUnits2, _objCurrentCulture.NumberFormat))) {
                                 AllowSensor2ExternalCJC();
                             } else {
                                 ForbidSensor2ExternalCJC();
@@ -665,16 +665,16 @@ namespace GARVAVIA {
                         // get measurement type of sensor 1
                         enumMCFromSensor1 = FncGetMeasurmentCategoryFromSensor(Convert.ToInt32(dblValue0, _objCurrentCulture.NumberFormat));
                         if (enumMCFromSensor1 == Constants.EnumMeasurementCategory.MCfree) {
-                            _objDtgItems.PutItemValue(VAR_LOW_SENSOR_UNIT, dblPrimaryUnits0);
-                            enumMCFromSensor1 = FncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(dblPrimaryUnits0, _objCurrentCulture.NumberFormat));
+                            _objDtgItems.PutItemValue(VAR_LOW_SENSOR_UNIT, dblOutputUnits2);
+                            enumMCFromSensor1 = FncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(dblOutputUnits2, _objCurrentCulture.NumberFormat));
                         }
 
                         // get measurement type of sensor 2
                         double dblSensor2Type = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_SENSOR_2), _objCurrentCulture.NumberFormat));
                         enumMCFromSensor2 = FncGetMeasurmentCategoryFromSensor(Convert.ToInt32(dblSensor2Type, _objCurrentCulture.NumberFormat));
                         if (enumMCFromSensor2 == Constants.EnumMeasurementCategory.MCfree) {
-                            _objDtgItems.PutItemValue(VAR_HIGH_SENSOR_UNIT, dblPrimaryUnits0);
-                            enumMCFromSensor2 = FncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(dblPrimaryUnits0, _objCurrentCulture.NumberFormat));
+                            _objDtgItems.PutItemValue(VAR_HIGH_SENSOR_UNIT, dblOutputUnits2);
+                            enumMCFromSensor2 = FncGetMeasurmentCategoryFromSensorFromUnit(Convert.ToInt32(dblOutputUnits2, _objCurrentCulture.NumberFormat));
                         }
                         // if measurement types are equal allow all variables
                         if (enumMCFromSensor1 == enumMCFromSensor2) {
