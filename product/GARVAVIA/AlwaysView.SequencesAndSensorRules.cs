@@ -22,7 +22,7 @@ namespace GARVAVIA
         void SeqSequenceStateChanged(object sender, SequenceStateEventArgs e)
         {
             Sequence seqState = e.SeqState;
-            int iBurstState = 0;
+            int iSubDeviceIndex = 0;
 
                        
             // State changes that arrive while no sequence is current are ignored, so nothing below
@@ -54,8 +54,8 @@ namespace GARVAVIA
                             // handler.
                             if (objQueue.Count != 0)
                             {
-                                DelTimeoutFunc dlge = new DelTimeoutFunc(ConfigTimeout);
-                                dlge.BeginInvoke(null, null);
+                                DelTimeoutFunc timeoutCall = new DelTimeoutFunc(ConfigTimeout);
+                                timeoutCall.BeginInvoke(null, null);
                             }
                            
                             // The delayed-response wait is completed only when the queue is empty
@@ -92,8 +92,8 @@ namespace GARVAVIA
                             else
                             {
                                 _blnIsClick = true;
-                                // After a download, both the c and the i listeners are raised;
-                                // PARAMETERIZE_DOWNLOAD also raises f below.
+                                // After a download, both the OnDoReload and the OnReadSensor2 listeners are raised;
+                                // PARAMETERIZE_DOWNLOAD also raises OnSimlnOff below.
                                 if ((_strSequenceName == "DOWNLOAD") || (_strSequenceName == "PARAMETERIZE_DOWNLOAD"))
                                 {
                                     if (OnDoReload != null)
@@ -175,7 +175,7 @@ namespace GARVAVIA
                                     }
                                 }
 
-                                // The j listener is raised for every upload, download and simulate
+                                // The OnSupressPencilIcon listener is raised for every upload, download and simulate
                                 // sequence, in addition to any listener raised above for the same
                                 // name.
                                 if (_strSequenceName.Equals("UPLOAD") || (_strSequenceName == "PARAMETERIZE_UPLOAD") || (_strSequenceName == "SIMULATE") || (_strSequenceName == "DOWNLOAD") || (_strSequenceName == "PARAMETERIZE_DOWNLOAD"))
@@ -201,9 +201,9 @@ namespace GARVAVIA
                                     // Subindex0 upload and any other value selects Subindex1.
                                     switch (_seqCurrentSequence.Identifier)
                                     {
-                                        case "Download_BurstMessage1":
-                                            _objDtgItems.GetItemCurrentUIntValue("SUB_DEVICE_INDEX_OBJ", ref iBurstState);
-                                            if (iBurstState == 0)
+                                        case Constants.SEQ_DOWNLOAD_BURSTMESSAGE1:
+                                            _objDtgItems.GetItemCurrentUIntValue(Constants.SVD_SUB_DEVICE_INDEX_OBJ, ref iSubDeviceIndex);
+                                            if (iSubDeviceIndex == 0)
                                             {
                                                 StartSequence("Upload_BurstMessage1LongTagSubindex0", true);
                                                 break;
@@ -213,11 +213,11 @@ namespace GARVAVIA
                                                 StartSequence("Upload_BurstMessage1LongTagSubindex1", true);
                                                 break;
                                             }
-                                        case "Download_BurstMessage2":
+                                        case Constants.SEQ_DOWNLOAD_BURSTMESSAGE2:
                                             // Burst messages 2 and 3 both read the
                                             // SUB_DEVICE_INDEX_OBJ1 item.
-                                            _objDtgItems.GetItemCurrentUIntValue("SUB_DEVICE_INDEX_OBJ1", ref iBurstState);
-                                            if (iBurstState == 0)
+                                            _objDtgItems.GetItemCurrentUIntValue("SUB_DEVICE_INDEX_OBJ1", ref iSubDeviceIndex);
+                                            if (iSubDeviceIndex == 0)
                                             {
                                                 StartSequence("Upload_BurstMessage2LongTagSubindex0", true);
                                                 break;
@@ -227,9 +227,9 @@ namespace GARVAVIA
                                                 StartSequence("Upload_BurstMessage2LongTagSubindex1", true);
                                                 break;
                                             }
-                                        case "Download_BurstMessage3":
-                                            _objDtgItems.GetItemCurrentUIntValue("SUB_DEVICE_INDEX_OBJ1", ref iBurstState);
-                                            if (iBurstState == 0)
+                                        case Constants.SEQ_DOWNLOAD_BURSTMESSAGE3:
+                                            _objDtgItems.GetItemCurrentUIntValue("SUB_DEVICE_INDEX_OBJ1", ref iSubDeviceIndex);
+                                            if (iSubDeviceIndex == 0)
                                             {
                                                 StartSequence("Upload_BurstMessage3LongTagSubindex0", true);
                                                 break;
@@ -269,8 +269,7 @@ namespace GARVAVIA
                         // using a fixed sortable format such as 2000-01-31 13:05:09.
                         if (_strSequenceName.Equals("DOWNLOAD"))
                         {
-                            DateTime timestamp = DateTime.Now;
-                            dateTime = timestamp.ToString("yyyy-MM-dd HH:mm:ss", _objCurrentCulture);
+                            dateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", _objCurrentCulture);
                             _objDtgItems.PutItemValue("TIMESTAMP_DOWNLOAD", dateTime);
                         }
                         DebugTrace.LogError(_seqCurrentSequence.Identifier, "WriteActive");
@@ -364,8 +363,8 @@ namespace GARVAVIA
                 }
                 _seqDr.AddRecordsToSequence("DynamicSequence", objStrQueue, SequenceType.seqGroup);
    
-                DelTimeoutFunc dlg = new DelTimeoutFunc(ConfigTimeout);
-                dlg.BeginInvoke(null, null);
+                DelTimeoutFunc timeoutCall = new DelTimeoutFunc(ConfigTimeout);
+                timeoutCall.BeginInvoke(null, null);
             }
 
         }
@@ -408,7 +407,7 @@ namespace GARVAVIA
             var Constate = ConnectState.Disconnected;
             // The connection state is stored as a number under the private Connect item and is
             // cast directly to ConnectState.
-            Constate = (ConnectState)Convert.ToInt16(_objDtgItems.GetItemCurrentValue("&&private&&Connect"), _objCurrentCulture);
+            Constate = (ConnectState)Convert.ToInt16(_objDtgItems.GetItemCurrentValue(Constants.PRIVATE_CONNECT), _objCurrentCulture);
             if (Constate == ConnectState.Connected)
             {
                 _blnIsConnected = true;
@@ -482,7 +481,7 @@ namespace GARVAVIA
             // For sensor 2 the third wiring slot stays 0, so only the first two wiring choices are
             // offered.
             intObject[2] = 0;
-            _objDtgItems.PutItemValue("&&ObjectLimit&&WIRE_NUMBER2", intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_WIRE_NUMBER2, intObject);
         }
         /// <summary>
         /// This function will allow all wire numbers in sensor 1(wire 2, 3, 4)
@@ -493,7 +492,7 @@ namespace GARVAVIA
             intObject[0] = 255;
             intObject[1] = 255;
             intObject[2] = 255;
-            _objDtgItems.PutItemValue("&&ObjectLimit&&WIRE_NUMBER1", intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_WIRE_NUMBER1, intObject);
         }
 
         /// <summary>
@@ -505,7 +504,7 @@ namespace GARVAVIA
             intObject[0] = 0;
             intObject[1] = 0;
             intObject[2] = 255;
-            _objDtgItems.PutItemValue("&&ObjectLimit&&WIRE_NUMBER1", intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_WIRE_NUMBER1, intObject);
         }
 
         /// <summary>
@@ -517,7 +516,7 @@ namespace GARVAVIA
             intObject[0] = 255;
             intObject[1] = 0;
             intObject[2] = 0;
-            _objDtgItems.PutItemValue("&&ObjectLimit&&WIRE_NUMBER2", intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_WIRE_NUMBER2, intObject);
         }
         /// <summary>
         /// This function will only allow wire 3 in sensor 2
@@ -528,7 +527,7 @@ namespace GARVAVIA
             intObject[0] = 0;
             intObject[1] = 255;
             intObject[2] = 0;
-            _objDtgItems.PutItemValue("&&ObjectLimit&&WIRE_NUMBER2", intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_WIRE_NUMBER2, intObject);
         }
 
         /// <summary>
@@ -544,7 +543,7 @@ namespace GARVAVIA
             intObject[2] = 255;
             intObject[3] = 255;
 
-            _objDtgItems.PutItemValue("&&ObjectLimit&&MEASTYPE_CJMODE2", intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_MEASTYPE_CJMODE, intObject);
 
         }
 
@@ -559,7 +558,7 @@ namespace GARVAVIA
             intObject[2] = 255;
             intObject[3] = 255;
 
-            _objDtgItems.PutItemValue("&&ObjectLimit&&MEASTYPE_CJMODE2", intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_MEASTYPE_CJMODE, intObject);
 
 
         }
@@ -574,7 +573,7 @@ namespace GARVAVIA
             int[] intObject = new int[5];
             // The existing sensor-type limits are read and changed in place, so limits set by
             // other Allow or Forbid calls are kept.
-            intObject = (int[])(_objDtgItems.GetItemCurrentValue(_objDtgItems.GetItemByName("&&ObjectLimit&&SENSORTYPE2")));
+            intObject = (int[])(_objDtgItems.GetItemCurrentValue(_objDtgItems.GetItemByName(Constants.OBJECTLIMIT_SENSORTYPE2)));
             int intSensorTypeNumber;
             for (int i = 0; i < intObject.Length; i++)
             {
@@ -586,7 +585,7 @@ namespace GARVAVIA
                     intObject[i] = 0;
                 }
             }
-            _objDtgItems.PutItemValue("&&ObjectLimit&&SENSORTYPE2", intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_SENSORTYPE2, intObject);
 
         }
 
@@ -599,7 +598,7 @@ namespace GARVAVIA
             int[] intObject = new int[10];
             double dblSensor_UnitValue;
             int intSensorTypeNumber;
-            intObject = (int[])_objDtgItems.GetItemCurrentValue("&&ObjectLimit&&SENSORTYPE2");
+            intObject = (int[])_objDtgItems.GetItemCurrentValue(Constants.OBJECTLIMIT_SENSORTYPE2);
             // Sensor 2 free-style types are judged by the sensor 1 input unit, rounded to a whole
             // unit number before testing.
             dblSensor_UnitValue = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("INPUT_ENG_UNIT_SENSOR1"), _objCurrentCulture.NumberFormat);
@@ -615,7 +614,7 @@ namespace GARVAVIA
                 }
 
             }
-            _objDtgItems.PutItemValue("&&ObjectLimit&&SENSORTYPE2", intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_SENSORTYPE2, intObject);
 
         }
 
@@ -626,7 +625,7 @@ namespace GARVAVIA
         void ForbidVoltageForSensor2()
         {
             int[] intObject = new int[10];
-            intObject = (int[])_objDtgItems.GetItemCurrentValue("&&ObjectLimit&&SENSORTYPE2");
+            intObject = (int[])_objDtgItems.GetItemCurrentValue(Constants.OBJECTLIMIT_SENSORTYPE2);
             int intSensorTypeNumber;
             double dblSensor_UnitValue = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("INPUT_ENG_UNIT_SENSOR1"), _objCurrentCulture.NumberFormat);
             dblSensor_UnitValue = Math.Round(dblSensor_UnitValue);
@@ -641,7 +640,7 @@ namespace GARVAVIA
                 }
 
             }
-            _objDtgItems.PutItemValue("&&ObjectLimit&&SENSORTYPE2", intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_SENSORTYPE2, intObject);
         }
 
 
@@ -651,7 +650,7 @@ namespace GARVAVIA
         void AllowVoltageForSensor2()
         {
             int[] intObject = new int[10];
-            intObject = (int[])_objDtgItems.GetItemCurrentValue("&&ObjectLimit&&SENSORTYPE2");
+            intObject = (int[])_objDtgItems.GetItemCurrentValue(Constants.OBJECTLIMIT_SENSORTYPE2);
             int intSensorTypeNumber;
             double dblSensor_UnitValue = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("INPUT_ENG_UNIT_SENSOR1"), _objCurrentCulture.NumberFormat);
             dblSensor_UnitValue = Math.Round(dblSensor_UnitValue);
@@ -664,7 +663,7 @@ namespace GARVAVIA
                 }
 
             }
-            _objDtgItems.PutItemValue("&&ObjectLimit&&SENSORTYPE2", intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_SENSORTYPE2, intObject);
         }
 
 
@@ -674,7 +673,7 @@ namespace GARVAVIA
         void AllowFreeStyleForSensor2()
         {
             int[] intObject = new int[10];
-            intObject = (int[])_objDtgItems.GetItemCurrentValue("&&ObjectLimit&&SENSORTYPE2");
+            intObject = (int[])_objDtgItems.GetItemCurrentValue(Constants.OBJECTLIMIT_SENSORTYPE2);
             int intSensorTypeNumber;
             for (int i = 0; i < intObject.Length; i++)
             {
@@ -685,7 +684,7 @@ namespace GARVAVIA
                 }
 
             }
-            _objDtgItems.PutItemValue("&&ObjectLimit&&SENSORTYPE2", intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_SENSORTYPE2, intObject);
 
         }
 
@@ -699,7 +698,7 @@ namespace GARVAVIA
             int[] intObject = new int[10];
             double dblSensor_UnitValue;
             int intSensorTypeNumber;
-            intObject = (int[])_objDtgItems.GetItemCurrentValue("&&ObjectLimit&&SENSORTYPE2");
+            intObject = (int[])_objDtgItems.GetItemCurrentValue(Constants.OBJECTLIMIT_SENSORTYPE2);
             dblSensor_UnitValue = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("INPUT_ENG_UNIT_SENSOR1"), _objCurrentCulture.NumberFormat);
             dblSensor_UnitValue = Math.Round(dblSensor_UnitValue);
             for (int i = 0; i < intObject.Length; i++)
@@ -712,7 +711,7 @@ namespace GARVAVIA
                 }
 
             }
-            _objDtgItems.PutItemValue("&&ObjectLimit&&SENSORTYPE2", intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_SENSORTYPE2, intObject);
 
 
         }
@@ -729,16 +728,16 @@ namespace GARVAVIA
             {
                 intObject[i] = 255;
             }
-            _objDtgItems.PutItemValue("&&ObjectLimit&&CFG_PV_SELECT", intObject);
-            _objDtgItems.PutItemValue("&&ObjectLimit&&CFG_QV_SELECT", intObject);
-            _objDtgItems.PutItemValue("&&ObjectLimit&&CFG_SV_SELECT", intObject);
-            _objDtgItems.PutItemValue("&&ObjectLimit&&CFG_TV_SELECT", intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_CFG_PV_SELECT, intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_CFG_QV_SELECT, intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_CFG_SV_SELECT, intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_CFG_TV_SELECT, intObject);
 
             // The QV selection is written only on the first switch into this mode; the paired
             // flags stop each mode from writing it again until the other mode has run.
             if (!(_blnRecProt))
             {
-                _objDtgItems.PutItemValue("CFG_QV_SELECT", "6");
+                _objDtgItems.PutItemValue(Constants.SVD_CFG_QV_SELECT, "6");
                 _blnRecProt = true; _blnRecProt1 = false;
             }
 
@@ -767,14 +766,14 @@ namespace GARVAVIA
 
 
    
-            _objDtgItems.PutItemValue("&&ObjectLimit&&CFG_PV_SELECT", intObject);
-            _objDtgItems.PutItemValue("&&ObjectLimit&&CFG_QV_SELECT", intObject);
-            _objDtgItems.PutItemValue("&&ObjectLimit&&CFG_SV_SELECT", intObject);
-            _objDtgItems.PutItemValue("&&ObjectLimit&&CFG_TV_SELECT", intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_CFG_PV_SELECT, intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_CFG_QV_SELECT, intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_CFG_SV_SELECT, intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_CFG_TV_SELECT, intObject);
 
             if (!(_blnRecProt))
             {
-                _objDtgItems.PutItemValue("CFG_QV_SELECT", "6");
+                _objDtgItems.PutItemValue(Constants.SVD_CFG_QV_SELECT, "6");
                 _blnRecProt = true; _blnRecProt1 = false;
             }
 
@@ -794,16 +793,16 @@ namespace GARVAVIA
             intObject[5] = 255;
             intObject[8] = 255;
             intObject[9] = 255;
-            _objDtgItems.PutItemValue("&&ObjectLimit&&CFG_PV_SELECT", intObject);
-            _objDtgItems.PutItemValue("&&ObjectLimit&&CFG_QV_SELECT", intObject);
-            _objDtgItems.PutItemValue("&&ObjectLimit&&CFG_SV_SELECT", intObject);
-            _objDtgItems.PutItemValue("&&ObjectLimit&&CFG_TV_SELECT", intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_CFG_PV_SELECT, intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_CFG_QV_SELECT, intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_CFG_SV_SELECT, intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_CFG_TV_SELECT, intObject);
 
             if (!(_blnRecProt1))
             {
                 // Position 5 is one of the allowed positions above, so the QV selection is moved
                 // to a value that is still allowed.
-                _objDtgItems.PutItemValue("CFG_QV_SELECT", "5");
+                _objDtgItems.PutItemValue(Constants.SVD_CFG_QV_SELECT, "5");
                 _blnRecProt1 = true; _blnRecProt = false;
             }
         }
@@ -878,7 +877,7 @@ namespace GARVAVIA
                     }
                     break;
             }
-            _objDtgItems.PutItemValue("&&ObjectLimit&&PRIMARY_UNITS", intObject);
+            _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_PRIMARY_UNITS, intObject);
         }
 
 
