@@ -18,8 +18,8 @@ namespace GARVAVIA
         /// </summary>
         private double FncGetSensorLowLimit(int intSensorTypeNumber)
         {
-            double dblXA = 0;
-            double dblXB = 0;
+            double dblTableStart = 0;
+            double dblTableEnd = 0;
             if (intSensorTypeNumber == 1 || intSensorTypeNumber == 2)
             {
                 return GetSensorLimit(0);
@@ -67,23 +67,23 @@ namespace GARVAVIA
                 {
                     // Entry 0 and entry 31 are the ends of the table. The values are parsed with
                     // the current culture, so the stored text must use its decimal separator.
-                    dblXA = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE0_VALUE0_y"), _objCurrentCulture.NumberFormat);
-                    dblXB = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE0_VALUE31_Y"), _objCurrentCulture.NumberFormat);
+                    dblTableStart = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE0_VALUE0_Y), _objCurrentCulture.NumberFormat);
+                    dblTableEnd = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE0_VALUE31_Y), _objCurrentCulture.NumberFormat);
                 }
                 else if ((intSensorTypeNumber - 244) == 1)
                 {
-                    dblXA = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE1_VALUE0_Y"), _objCurrentCulture.NumberFormat);
-                    dblXB = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE1_VALUE31_Y"), _objCurrentCulture.NumberFormat);
+                    dblTableStart = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE1_VALUE0_Y), _objCurrentCulture.NumberFormat);
+                    dblTableEnd = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE1_VALUE31_Y), _objCurrentCulture.NumberFormat);
                 }
 
                 // The table may run up or down, so the smaller end is taken as the low limit. For
                 // example, ends of 150 and -50 give -50. Unlike the fixed cases, this value is not
                 // passed through GetSensorLimit.
-                if (dblXB <= dblXA)
+                if (dblTableEnd <= dblTableStart)
                 {
-                    return dblXB;
+                    return dblTableEnd;
                 }
-                return dblXA;
+                return dblTableStart;
             }
             return GetSensorLimit(0);
         }
@@ -94,8 +94,8 @@ namespace GARVAVIA
         /// </summary>
         private double FncGetSensorHighLimit(int intSensorTypeNumber)
         {
-            double dblXA = 0;
-            double dblXB = 0;
+            double dblTableStart = 0;
+            double dblTableEnd = 0;
             if (intSensorTypeNumber == 3 || (intSensorTypeNumber >= 11 && intSensorTypeNumber <= 15) || (intSensorTypeNumber >= 31 && intSensorTypeNumber <= 35) || intSensorTypeNumber == 100 || intSensorTypeNumber == 106 || (intSensorTypeNumber >= 240 && intSensorTypeNumber <= 243))
             {
                 return GetSensorLimit(850);
@@ -178,20 +178,20 @@ namespace GARVAVIA
             {
                 if ((intSensorTypeNumber - 244) == 0)
                 {
-                    dblXA = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE0_VALUE0_y"), _objCurrentCulture.NumberFormat);
-                    dblXB = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE0_VALUE31_Y"), _objCurrentCulture.NumberFormat);
+                    dblTableStart = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE0_VALUE0_Y), _objCurrentCulture.NumberFormat);
+                    dblTableEnd = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE0_VALUE31_Y), _objCurrentCulture.NumberFormat);
                 }
                 else if ((intSensorTypeNumber - 244) == 1)
                 {
-                    dblXA = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE1_VALUE0_Y"), _objCurrentCulture.NumberFormat);
-                    dblXB = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE1_VALUE31_Y"), _objCurrentCulture.NumberFormat);
+                    dblTableStart = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE1_VALUE0_Y), _objCurrentCulture.NumberFormat);
+                    dblTableEnd = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE1_VALUE31_Y), _objCurrentCulture.NumberFormat);
                 }
 
-                if (dblXB <= dblXA)
+                if (dblTableEnd <= dblTableStart)
                 {
-                    return dblXA;
+                    return dblTableStart;
                 }
-                return dblXB;
+                return dblTableEnd;
             }
             return GetSensorLimit(0);
         }
@@ -201,8 +201,8 @@ namespace GARVAVIA
         /// </summary>
         private double FncGetSensorMinSpan(int intSensorTypeNumber)
         {
-            double dblXA = 0;
-            double dblXB = 0;
+            double dblTableStart = 0;
+            double dblTableEnd = 0;
             if ((intSensorTypeNumber >= 11 && intSensorTypeNumber <= 15) || (intSensorTypeNumber >= 21 && intSensorTypeNumber <= 22) || (intSensorTypeNumber >= 31 && intSensorTypeNumber <= 35) || (intSensorTypeNumber >= 71 && intSensorTypeNumber <= 74) || intSensorTypeNumber == 91 || intSensorTypeNumber == 92 || intSensorTypeNumber == 100 || intSensorTypeNumber == 103 || intSensorTypeNumber == 106)
             {
                 return GetSensorLimit(10);
@@ -242,23 +242,21 @@ namespace GARVAVIA
             {
                 if ((intSensorTypeNumber - 244) == 0)
                 {
-                    dblXA = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE0_VALUE0_y"), _objCurrentCulture.NumberFormat);
-                    dblXB = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE0_VALUE31_Y"), _objCurrentCulture.NumberFormat);
+                    dblTableStart = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE0_VALUE0_Y), _objCurrentCulture.NumberFormat);
+                    dblTableEnd = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE0_VALUE31_Y), _objCurrentCulture.NumberFormat);
                 }
                 else if ((intSensorTypeNumber - 244) == 1)
                 {
-                    dblXA = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE1_VALUE0_Y"), _objCurrentCulture.NumberFormat);
-                    dblXB = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE1_VALUE31_Y"), _objCurrentCulture.NumberFormat);
+                    dblTableStart = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE1_VALUE0_Y), _objCurrentCulture.NumberFormat);
+                    dblTableEnd = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE1_VALUE31_Y), _objCurrentCulture.NumberFormat);
                 }
 
-                return Convert.ToDouble(((dblXB - dblXA) / 100), _objCurrentCulture.NumberFormat);
+                return (dblTableEnd - dblTableStart) / 100;
             }
 
             // Types with no fixed span get one percent of their measuring range. For example,
             // limits of -200 and 850 give 1050 / 100 = 10.5 before GetSensorLimit is applied.
-            dblXA = (FncGetSensorHighLimit(intSensorTypeNumber) - FncGetSensorLowLimit(intSensorTypeNumber)) / 100;
-
-            return GetSensorLimit(dblXA);
+            return GetSensorLimit((FncGetSensorHighLimit(intSensorTypeNumber) - FncGetSensorLowLimit(intSensorTypeNumber)) / 100);
         }
 
         /// <summary>
@@ -267,8 +265,8 @@ namespace GARVAVIA
         /// </summary>
         private double FncGetSensor2LowLimit(int intSensorTypeNumber)
         {
-            double dblXA = 0;
-            double dblXB = 0;
+            double dblTableStart = 0;
+            double dblTableEnd = 0;
             if (intSensorTypeNumber == 1 || intSensorTypeNumber == 2)
             {
                 return 0;
@@ -309,21 +307,21 @@ namespace GARVAVIA
             {
                 if ((intSensorTypeNumber - 244) == 0)
                 {
-                    dblXA = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE0_VALUE0_y"), _objCurrentCulture.NumberFormat);
-                    dblXB = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE0_VALUE31_Y"), _objCurrentCulture.NumberFormat);
+                    dblTableStart = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE0_VALUE0_Y), _objCurrentCulture.NumberFormat);
+                    dblTableEnd = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE0_VALUE31_Y), _objCurrentCulture.NumberFormat);
                 }
                 else if ((intSensorTypeNumber - 244) == 1)
                 {
-                    dblXA = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE1_VALUE0_Y"), _objCurrentCulture.NumberFormat);
-                    dblXB = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE1_VALUE31_Y"), _objCurrentCulture.NumberFormat);
+                    dblTableStart = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE1_VALUE0_Y), _objCurrentCulture.NumberFormat);
+                    dblTableEnd = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE1_VALUE31_Y), _objCurrentCulture.NumberFormat);
                 }
 
 
-                if (dblXB <= dblXA)
+                if (dblTableEnd <= dblTableStart)
                 {
-                    return dblXB;
+                    return dblTableEnd;
                 }
-                return dblXA;
+                return dblTableStart;
             }
 
             return 0;
@@ -335,8 +333,8 @@ namespace GARVAVIA
         /// </summary>
         private double FncGetSensor2HighLimit(int intSensorTypeNumber)
         {
-            double dblXA = 0;
-            double dblXB = 0;
+            double dblTableStart = 0;
+            double dblTableEnd = 0;
             if (intSensorTypeNumber == 3 || (intSensorTypeNumber >= 11 && intSensorTypeNumber <= 15) || (intSensorTypeNumber >= 31 && intSensorTypeNumber <= 35) || intSensorTypeNumber == 100 || intSensorTypeNumber == 106 || (intSensorTypeNumber >= 240 && intSensorTypeNumber <= 243))
             {
                 return 850;
@@ -417,21 +415,21 @@ namespace GARVAVIA
             {
                 if ((intSensorTypeNumber - 244) == 0)
                 {
-                    dblXA = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE0_VALUE0_y"), _objCurrentCulture.NumberFormat);
-                    dblXB = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE0_VALUE31_Y"), _objCurrentCulture.NumberFormat);
+                    dblTableStart = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE0_VALUE0_Y), _objCurrentCulture.NumberFormat);
+                    dblTableEnd = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE0_VALUE31_Y), _objCurrentCulture.NumberFormat);
                 }
                 else if ((intSensorTypeNumber - 244) == 1)
                 {
-                    dblXA = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE1_VALUE0_Y"), _objCurrentCulture.NumberFormat);
-                    dblXB = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE1_VALUE31_Y"), _objCurrentCulture.NumberFormat);
+                    dblTableStart = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE1_VALUE0_Y), _objCurrentCulture.NumberFormat);
+                    dblTableEnd = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE1_VALUE31_Y), _objCurrentCulture.NumberFormat);
                 }
 
 
-                if (dblXB <= dblXA)
+                if (dblTableEnd <= dblTableStart)
                 {
-                    return dblXA;
+                    return dblTableStart;
                 }
-                return dblXB;
+                return dblTableEnd;
             }
 
             return 0;
@@ -444,8 +442,8 @@ namespace GARVAVIA
         /// </summary>
         private double FncGetSensor2MinSpan(int intSensorTypeNumber)
         {
-            double dblXA = 0;
-            double dblXB = 0;
+            double dblTableStart = 0;
+            double dblTableEnd = 0;
             if ((intSensorTypeNumber >= 11 && intSensorTypeNumber <= 15) || (intSensorTypeNumber >= 21 && intSensorTypeNumber <= 22) || (intSensorTypeNumber >= 31 && intSensorTypeNumber <= 35) || (intSensorTypeNumber >= 71 && intSensorTypeNumber <= 74) || intSensorTypeNumber == 91 || intSensorTypeNumber == 92 || intSensorTypeNumber == 100 || intSensorTypeNumber == 103 || intSensorTypeNumber == 106)
             {
                 return 10;
@@ -482,21 +480,19 @@ namespace GARVAVIA
             {
                 if ((intSensorTypeNumber - 244) == 0)
                 {
-                    dblXA = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE0_VALUE0_y"), _objCurrentCulture.NumberFormat);
-                    dblXB = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE0_VALUE31_Y"), _objCurrentCulture.NumberFormat);
+                    dblTableStart = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE0_VALUE0_Y), _objCurrentCulture.NumberFormat);
+                    dblTableEnd = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE0_VALUE31_Y), _objCurrentCulture.NumberFormat);
                 }
                 else if ((intSensorTypeNumber - 244) == 1)
                 {
-                    dblXA = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE1_VALUE0_Y"), _objCurrentCulture.NumberFormat);
-                    dblXB = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("FIXPOINT_TABLE1_VALUE31_Y"), _objCurrentCulture.NumberFormat);
+                    dblTableStart = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE1_VALUE0_Y), _objCurrentCulture.NumberFormat);
+                    dblTableEnd = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_FIXEDPOINT_TABLE1_VALUE31_Y), _objCurrentCulture.NumberFormat);
                 }
 
-                return Convert.ToDouble(((dblXB - dblXA) / 100), _objCurrentCulture.NumberFormat);
+                return (dblTableEnd - dblTableStart) / 100;
             }
 
-            dblXA = (FncGetSensorHighLimit(intSensorTypeNumber) - FncGetSensorLowLimit(intSensorTypeNumber)) / 100;
-
-            return dblXA;
+            return (FncGetSensorHighLimit(intSensorTypeNumber) - FncGetSensorLowLimit(intSensorTypeNumber)) / 100;
         }
 
         /// <summary>
