@@ -670,14 +670,14 @@ namespace GARVAVIA
                 // value, for 320 names in total. The names run from "FIXPOINT_TABLE0_VALUE0_x" to
                 // "FIXPOINT_TABLE4_VALUE31_y". The inclusive bounds (<= 4, <= 31) must stay in
                 // step with how the items are named.
-                for (int iIndex1 = 0; iIndex1 <= 4; iIndex1++)
+                for (int iTable = 0; iTable <= 4; iTable++)
                 {
-                    for (int iIndex2 = 0; iIndex2 <= 31; iIndex2++)
+                    for (int iPoint = 0; iPoint <= 31; iPoint++)
                     {
-                        // For example, iIndex1 = 2 and iIndex2 = 7 give "FIXPOINT_TABLE2_VALUE7_x"
+                        // For example, iTable = 2 and iPoint = 7 give "FIXPOINT_TABLE2_VALUE7_x"
                         // and "FIXPOINT_TABLE2_VALUE7_y".
-                        StrX = "FIXPOINT_TABLE" + iIndex1 + "_VALUE" + iIndex2 + "_x";
-                        StrY = "FIXPOINT_TABLE" + iIndex1 + "_VALUE" + iIndex2 + "_y";
+                        StrX = "FIXPOINT_TABLE" + iTable + "_VALUE" + iPoint + "_x";
+                        StrY = "FIXPOINT_TABLE" + iTable + "_VALUE" + iPoint + "_y";
 
 
                         // The x and y values of a point are checked separately. A point whose x

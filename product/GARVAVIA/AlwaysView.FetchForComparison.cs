@@ -430,14 +430,14 @@ namespace GARVAVIA
                     // x entry and a y entry. That gives 5 × 32 × 2 = 320 entries. The 30 entries
                     // before this loop and the 5 after it bring the total to at most 355, which
                     // stays under the 400 slots allocated above.
-                    for (int values = 0; values <= 31; values++)
+                    for (int point = 0; point <= 31; point++)
                     {
-                      // The names are built as "FIXPOINT_TABLE{table}_VALUE{values}_x". For
+                      // The names are built as "FIXPOINT_TABLE{table}_VALUE{point}_x". For
                       // example, table 2 and point 7 give "FIXPOINT_TABLE2_VALUE7_x", with no zero
                       // padding. Both bounds are inclusive, so tables run from 0 to 4 and points
                       // from 0 to 31.
-                      Point_x ="FIXPOINT_TABLE" + table +"_VALUE"+ values+ "_x"; 
-                      Point_y ="FIXPOINT_TABLE" + table +"_VALUE"+ values+ "_y";
+                      Point_x ="FIXPOINT_TABLE" + table +"_VALUE"+ point+ "_x"; 
+                      Point_y ="FIXPOINT_TABLE" + table +"_VALUE"+ point+ "_y";
                       if (_objDtgItems.Register(DataTypeId.eFloat, Point_x, false, DTGSVItemType.eSDC) != null)
                       {
                           paraValue = Convert.ToString(_objDtgItems.GetItemCurrentValue(Point_x), _objCurrentCulture.NumberFormat);
