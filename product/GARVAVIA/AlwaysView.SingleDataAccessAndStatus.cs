@@ -42,8 +42,8 @@ namespace GARVAVIA
             bool bResult = true;
             int iDataSetIndex;
 
-            string strTemp;
-            string strTemp1;
+            string strPointX;
+            string strPointY;
 
             int i;
             int j;
@@ -104,11 +104,11 @@ namespace GARVAVIA
                 {
                     for (j = 0; j <= 31; j++)
                     {
-                        strTemp = "FIXPOINT_TABLE" + i + "_VALUE" + j + "_x";
-                        strTemp1 = "FIXPOINT_TABLE" + i + "_VALUE" + j + "_y";
+                        strPointX = "FIXPOINT_TABLE" + i + "_VALUE" + j + "_x";
+                        strPointY = "FIXPOINT_TABLE" + i + "_VALUE" + j + "_y";
 
-                        bResult = bResult && UpdateDataSetforSingleDataAccess(strTemp, DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                        bResult = bResult && UpdateDataSetforSingleDataAccess(strTemp1, DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                        bResult = bResult && UpdateDataSetforSingleDataAccess(strPointX, DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                        bResult = bResult && UpdateDataSetforSingleDataAccess(strPointY, DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
                     }
                 }
 
@@ -150,13 +150,13 @@ namespace GARVAVIA
         /// byte. Example: A = 0x01, B = 0x80 gives 256 * 1 + 128 = 384, so bits 7 and 8 are set.
         /// Values above 255 in the low item would spill into the high byte.
         /// </summary>
-        private long GetWord(string str1, string str2)
+        private long GetWord(string strHighItem, string strLowItem)
         {
             _lTemp1 = 0;
             _lTemp2 = 0;
 
-            _lTemp1 = Convert.ToInt64(_objDtgItems.GetItemCurrentValue(str1, true), _objCurrentCulture.NumberFormat);
-            _lTemp2 = Convert.ToInt64(_objDtgItems.GetItemCurrentValue(str2, true), _objCurrentCulture.NumberFormat);
+            _lTemp1 = Convert.ToInt64(_objDtgItems.GetItemCurrentValue(strHighItem, true), _objCurrentCulture.NumberFormat);
+            _lTemp2 = Convert.ToInt64(_objDtgItems.GetItemCurrentValue(strLowItem, true), _objCurrentCulture.NumberFormat);
 
             // The result is kept in a field as well as returned, so the last word read stays
             // visible to other members of the class.
@@ -183,31 +183,31 @@ namespace GARVAVIA
             }
 
             bool bResult = true;
-            long lFlag = 1;
+            long lBitMask = 1;
 
             // Room for 80 entries: five diagnosis words of 16 bits each can set up to 80 alarms.
             statusInfo = new StatusInformation[80];
 
-            long lTemp;
-            string strTemp;
-            string strTemp1;
+            long lDiagnosisWord;
+            string strDiagnosisEnum;
+            string strAlarmName;
             int iStatusInfoCount = 0;
 
 
             // this logic to check for device connection before calling for any services.
-            ConnectState bConnectedState = ConnectState.eNotConnected;
+            ConnectState connectState = ConnectState.eNotConnected;
             // The connection state is read once, and if not yet connected the calling thread
             // blocks for 20 seconds before a single second read. There is no retry beyond that; on
             // a UI thread this freezes the form for the full wait.
-            bConnectedState = (ConnectState)Convert.ToInt16(_objDtgItems.GetItemCurrentValue("&&private&&Connect"), _objCurrentCulture.NumberFormat);
-            if (bConnectedState != ConnectState.eConnected)
+            connectState = (ConnectState)Convert.ToInt16(_objDtgItems.GetItemCurrentValue(Constants.PRIVATE_CONNECT), _objCurrentCulture.NumberFormat);
+            if (connectState != ConnectState.eConnected)
             {
                 Thread.Sleep(20000);
             }
-            bConnectedState = (ConnectState)Convert.ToInt16(_objDtgItems.GetItemCurrentValue("&&private&&Connect"), _objCurrentCulture.NumberFormat);
+            connectState = (ConnectState)Convert.ToInt16(_objDtgItems.GetItemCurrentValue(Constants.PRIVATE_CONNECT), _objCurrentCulture.NumberFormat);
             
             // check for connection
-            if (bConnectedState != ConnectState.eConnected)
+            if (connectState != ConnectState.eConnected)
             {
                 statusInfo[iStatusInfoCount].description = "Error in Establishing Connection";
                 statusInfo[iStatusInfoCount].name = "Connection";
@@ -226,30 +226,30 @@ namespace GARVAVIA
                 // first registers and the second does not, the first is left registered.
                 if (_objDtgItems.Register(DataTypeId.Enum, "SENSOR1_DIAGNOSIS_A", true, DTGSVItemType.StatusCommand) != null && _objDtgItems.Register(DataTypeId.Enum, "SENSOR1_DIAGNOSIS_B", true, DTGSVItemType.StatusCommand) != null)
                 {
-                    lTemp = GetWord("SENSOR1_DIAGNOSIS_A", "SENSOR1_DIAGNOSIS_B");
+                    lDiagnosisWord = GetWord("SENSOR1_DIAGNOSIS_A", "SENSOR1_DIAGNOSIS_B");
 
-                    strTemp = _objDtgItems.FncEnumFromDdm2String("SensorDiagnosis");
+                    strDiagnosisEnum = _objDtgItems.FncEnumFromDdm2String("SensorDiagnosis");
 
-                    // Walks bits 0 to 15 of the word; lFlag doubles each pass (1, 2, 4 ... 32768),
-                    // so bit i maps to entry i of the enumeration string. lFlag must be reset to 1
+                    // Walks bits 0 to 15 of the word; lBitMask doubles each pass (1, 2, 4 ... 32768),
+                    // so bit i maps to entry i of the enumeration string. lBitMask must be reset to 1
                     // before each later block or the masks would start at bit 16.
                     for (int i = 0; i <= 15; i++)	
                     {
-                        if ((lTemp & lFlag) != 0)
+                        if ((lDiagnosisWord & lBitMask) != 0)
                         {
-                            strTemp1 = LoadResString(DTGHelper.FncStringValFromEnmString(ref strTemp, i));
+                            strAlarmName = LoadResString(DTGHelper.FncStringValFromEnmString(ref strDiagnosisEnum, i));
                             // Any set bit in any group marks the device Instable through the final
                             // status assignment.
                             bResult = false;
 
-                            statusInfo[iStatusInfoCount].description = "Alarm detetced in " + strTemp1;
-                            statusInfo[iStatusInfoCount].name = strTemp1;
+                            statusInfo[iStatusInfoCount].description = "Alarm detetced in " + strAlarmName;
+                            statusInfo[iStatusInfoCount].name = strAlarmName;
                             statusInfo[iStatusInfoCount].index = iStatusInfoCount;
                             iStatusInfoCount++;
 
                         }
 
-                        lFlag = lFlag * 2;
+                        lBitMask = lBitMask * 2;
                     }
 
                     // Items are unregistered right after reading so the status-command
@@ -259,105 +259,105 @@ namespace GARVAVIA
                 }
 
                 // Reset the mask so this group's bits are tested from bit 0 again.
-                lFlag = 1;
+                lBitMask = 1;
                 if (_objDtgItems.Register(DataTypeId.Enum, "SENSOR2_DIAGNOSIS_A", true, DTGSVItemType.StatusCommand) != null && _objDtgItems.Register(DataTypeId.Enum, "SENSOR2_DIAGNOSIS_B", true, DTGSVItemType.StatusCommand) != null)
                 {
-                    lTemp = GetWord("SENSOR2_DIAGNOSIS_A", "SENSOR2_DIAGNOSIS_B");
+                    lDiagnosisWord = GetWord("SENSOR2_DIAGNOSIS_A", "SENSOR2_DIAGNOSIS_B");
 
-                    strTemp = _objDtgItems.FncEnumFromDdm2String("SensorDiagnosis");
+                    strDiagnosisEnum = _objDtgItems.FncEnumFromDdm2String("SensorDiagnosis");
 
                     for (int i = 0; i <= 15; i++)
                     {
-                        if ((lTemp & lFlag) != 0)
+                        if ((lDiagnosisWord & lBitMask) != 0)
                         {
-                            strTemp1 = LoadResString(DTGHelper.FncStringValFromEnmString(ref strTemp, i));
+                            strAlarmName = LoadResString(DTGHelper.FncStringValFromEnmString(ref strDiagnosisEnum, i));
                             bResult = false;
 
-                            statusInfo[iStatusInfoCount].description = "Alarm detetced in " + strTemp1;
-                            statusInfo[iStatusInfoCount].name = strTemp1;
+                            statusInfo[iStatusInfoCount].description = "Alarm detetced in " + strAlarmName;
+                            statusInfo[iStatusInfoCount].name = strAlarmName;
                             statusInfo[iStatusInfoCount].index = iStatusInfoCount;
                             iStatusInfoCount++;
 
                         }
-                        lFlag = lFlag * 2;
+                        lBitMask = lBitMask * 2;
                     }
 
                     _objDtgItems.UnRegister(_objDtgItems.GetItemByName("SENSOR2_DIAGNOSIS_A"));
                     _objDtgItems.UnRegister(_objDtgItems.GetItemByName("SENSOR2_DIAGNOSIS_B"));
                 }
 
-                lFlag = 1;
+                lBitMask = 1;
                 if (_objDtgItems.Register(DataTypeId.Enum, "APPLICATION_DIAGNOSIS_A", true, DTGSVItemType.StatusCommand) != null && _objDtgItems.Register(DataTypeId.Enum, "APPLICATION_DIAGNOSIS_B", true, DTGSVItemType.StatusCommand) != null)
                 {
-                    lTemp = GetWord("APPLICATION_DIAGNOSIS_A", "APPLICATION_DIAGNOSIS_B");
+                    lDiagnosisWord = GetWord("APPLICATION_DIAGNOSIS_A", "APPLICATION_DIAGNOSIS_B");
 
-                    strTemp = _objDtgItems.FncEnumFromDdm2String("ApplDiagnosis");
+                    strDiagnosisEnum = _objDtgItems.FncEnumFromDdm2String("ApplDiagnosis");
 
                     for (int i = 0; i <= 15; i++)
                     {
-                        if ((lTemp & lFlag) != 0)
+                        if ((lDiagnosisWord & lBitMask) != 0)
                         {
-                            strTemp1 = LoadResString(DTGHelper.FncStringValFromEnmString(ref strTemp, i));
+                            strAlarmName = LoadResString(DTGHelper.FncStringValFromEnmString(ref strDiagnosisEnum, i));
                             bResult = false;
 
-                            statusInfo[iStatusInfoCount].description = "Alarm detetced in " + strTemp1;
-                            statusInfo[iStatusInfoCount].name = strTemp1;
+                            statusInfo[iStatusInfoCount].description = "Alarm detetced in " + strAlarmName;
+                            statusInfo[iStatusInfoCount].name = strAlarmName;
                             statusInfo[iStatusInfoCount].index = iStatusInfoCount;
                             iStatusInfoCount++;
                         }
-                        lFlag = lFlag * 2;
+                        lBitMask = lBitMask * 2;
                     }
 
                     _objDtgItems.UnRegister(_objDtgItems.GetItemByName("APPLICATION_DIAGNOSIS_A"));
                     _objDtgItems.UnRegister(_objDtgItems.GetItemByName("APPLICATION_DIAGNOSIS_B"));
                 }
 
-                lFlag = 1;
+                lBitMask = 1;
                 if (_objDtgItems.Register(DataTypeId.Enum, "ELEC_DIAGNOSIS_A", true, DTGSVItemType.StatusCommand) != null && _objDtgItems.Register(DataTypeId.Enum, "ELEC_DIAGNOSIS_B", true, DTGSVItemType.StatusCommand) != null)
                 {
-                    lTemp = GetWord("ELEC_DIAGNOSIS_A", "ELEC_DIAGNOSIS_B");
+                    lDiagnosisWord = GetWord("ELEC_DIAGNOSIS_A", "ELEC_DIAGNOSIS_B");
 
-                    strTemp = _objDtgItems.FncEnumFromDdm2String("ElecDiagnosis");
+                    strDiagnosisEnum = _objDtgItems.FncEnumFromDdm2String("ElecDiagnosis");
 
                     for (int i = 0; i <= 15; i++)
                     {
-                        if ((lTemp & lFlag) != 0)
+                        if ((lDiagnosisWord & lBitMask) != 0)
                         {
-                            strTemp1 = LoadResString(DTGHelper.FncStringValFromEnmString(ref strTemp, i));
+                            strAlarmName = LoadResString(DTGHelper.FncStringValFromEnmString(ref strDiagnosisEnum, i));
                             bResult = false;
 
-                            statusInfo[iStatusInfoCount].description = "Alarm detetced in " + strTemp1;
-                            statusInfo[iStatusInfoCount].name = strTemp1;
+                            statusInfo[iStatusInfoCount].description = "Alarm detetced in " + strAlarmName;
+                            statusInfo[iStatusInfoCount].name = strAlarmName;
                             statusInfo[iStatusInfoCount].index = iStatusInfoCount;
                             iStatusInfoCount++;
                         }
-                        lFlag = lFlag * 2;
+                        lBitMask = lBitMask * 2;
                     }
 
                     _objDtgItems.UnRegister(_objDtgItems.GetItemByName("ELEC_DIAGNOSIS_A"));
                     _objDtgItems.UnRegister(_objDtgItems.GetItemByName("ELEC_DIAGNOSIS_B"));
                 }
 
-                lFlag = 1;
+                lBitMask = 1;
                 if (_objDtgItems.Register(DataTypeId.Enum, "COMM_DIAGNOSIS_A", true, DTGSVItemType.StatusCommand) != null && _objDtgItems.Register(DataTypeId.Enum, "COMM_DIAGNOSIS_B", true, DTGSVItemType.StatusCommand) != null)
                 {
-                    lTemp = GetWord("COMM_DIAGNOSIS_A", "COMM_DIAGNOSIS_B");
+                    lDiagnosisWord = GetWord("COMM_DIAGNOSIS_A", "COMM_DIAGNOSIS_B");
 
-                    strTemp = _objDtgItems.FncEnumFromDdm2String("CommDiagnosis");
+                    strDiagnosisEnum = _objDtgItems.FncEnumFromDdm2String("CommDiagnosis");
 
                     for (int i = 0; i <= 15; i++)
                     {
-                        if ((lTemp & lFlag) != 0)
+                        if ((lDiagnosisWord & lBitMask) != 0)
                         {
-                            strTemp1 = LoadResString(DTGHelper.FncStringValFromEnmString(ref strTemp, i));
+                            strAlarmName = LoadResString(DTGHelper.FncStringValFromEnmString(ref strDiagnosisEnum, i));
                             bResult = false;
 
-                            statusInfo[iStatusInfoCount].description = "Alarm detetced in " + strTemp1;
-                            statusInfo[iStatusInfoCount].name = strTemp1;
+                            statusInfo[iStatusInfoCount].description = "Alarm detetced in " + strAlarmName;
+                            statusInfo[iStatusInfoCount].name = strAlarmName;
                             statusInfo[iStatusInfoCount].index = iStatusInfoCount;
                             iStatusInfoCount++;
                         }
-                        lFlag = lFlag * 2;
+                        lBitMask = lBitMask * 2;
                     }
 
                     _objDtgItems.UnRegister(_objDtgItems.GetItemByName("COMM_DIAGNOSIS_A"));
