@@ -505,12 +505,12 @@ namespace GARVAVIA
             {
                 if (value == false)
                 {
-                    _objDtgItems.PutItemValue("DriftMonitoring", 0);
-                    _objDtgItems.PutItemValue("&&CurrentLimitMax&&DriftMonitoring", 0);
+                    _objDtgItems.PutItemValue(Constants.SVD_DRIFT_MONITORING, 0);
+                    _objDtgItems.PutItemValue(Constants.CURRENTLIMIT_MAX_DRIFTMONITORING, 0);
                 }
                 else
                 {
-                    _objDtgItems.PutItemValue("&&CurrentLimitMax&&DriftMonitoring", 1);
+                    _objDtgItems.PutItemValue(Constants.CURRENTLIMIT_MAX_DRIFTMONITORING, 1);
                 }
             }
         }

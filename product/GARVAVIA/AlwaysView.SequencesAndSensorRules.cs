@@ -601,7 +601,7 @@ namespace GARVAVIA
             intObject = (int[])_objDtgItems.GetItemCurrentValue(Constants.OBJECTLIMIT_SENSORTYPE2);
             // Sensor 2 free-style types are judged by the sensor 1 input unit, rounded to a whole
             // unit number before testing.
-            dblSensor_UnitValue = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("INPUT_ENG_UNIT_SENSOR1"), _objCurrentCulture.NumberFormat);
+            dblSensor_UnitValue = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_INPUT_ENG_UNIT_SENSOR1), _objCurrentCulture.NumberFormat);
             dblSensor_UnitValue = Math.Round(dblSensor_UnitValue);
             for (int i = 0; i < intObject.Length; i++)
             {
@@ -627,7 +627,7 @@ namespace GARVAVIA
             int[] intObject = new int[10];
             intObject = (int[])_objDtgItems.GetItemCurrentValue(Constants.OBJECTLIMIT_SENSORTYPE2);
             int intSensorTypeNumber;
-            double dblSensor_UnitValue = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("INPUT_ENG_UNIT_SENSOR1"), _objCurrentCulture.NumberFormat);
+            double dblSensor_UnitValue = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_INPUT_ENG_UNIT_SENSOR1), _objCurrentCulture.NumberFormat);
             dblSensor_UnitValue = Math.Round(dblSensor_UnitValue);
             for (int i = 0; i < intObject.Length; i++)
             {
@@ -652,7 +652,7 @@ namespace GARVAVIA
             int[] intObject = new int[10];
             intObject = (int[])_objDtgItems.GetItemCurrentValue(Constants.OBJECTLIMIT_SENSORTYPE2);
             int intSensorTypeNumber;
-            double dblSensor_UnitValue = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("INPUT_ENG_UNIT_SENSOR1"), _objCurrentCulture.NumberFormat);
+            double dblSensor_UnitValue = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_INPUT_ENG_UNIT_SENSOR1), _objCurrentCulture.NumberFormat);
             dblSensor_UnitValue = Math.Round(dblSensor_UnitValue);
             for (int i = 0; i < intObject.Length; i++)
             {
@@ -699,7 +699,7 @@ namespace GARVAVIA
             double dblSensor_UnitValue;
             int intSensorTypeNumber;
             intObject = (int[])_objDtgItems.GetItemCurrentValue(Constants.OBJECTLIMIT_SENSORTYPE2);
-            dblSensor_UnitValue = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("INPUT_ENG_UNIT_SENSOR1"), _objCurrentCulture.NumberFormat);
+            dblSensor_UnitValue = Convert.ToDouble(_objDtgItems.GetItemCurrentValue(Constants.SVD_INPUT_ENG_UNIT_SENSOR1), _objCurrentCulture.NumberFormat);
             dblSensor_UnitValue = Math.Round(dblSensor_UnitValue);
             for (int i = 0; i < intObject.Length; i++)
             {
@@ -993,9 +993,9 @@ namespace GARVAVIA
         /// </summary>
         void UpdateSensorUnits()
         {
-            uint intUnitNumber = Convert.ToUInt32(_objDtgItems.GetItemCurrentValue("PRIMARY_UNITS"));
-            _objDtgItems.PutItemValue("PRIMARY_SENSOR_UNITS", intUnitNumber);
-            _objDtgItems.PutItemValue("SECONDARY_SENSOR_UNITS", intUnitNumber);
+            uint intUnitNumber = Convert.ToUInt32(_objDtgItems.GetItemCurrentValue(Constants.SVD_PRIMARY_UNITS));
+            _objDtgItems.PutItemValue(Constants.SVD_PRIMARY_SENSOR_UNITS, intUnitNumber);
+            _objDtgItems.PutItemValue(Constants.SVD_SECONDARY_SENSOR_UNITS, intUnitNumber);
 
         }
 
