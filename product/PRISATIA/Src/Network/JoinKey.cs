@@ -241,7 +241,7 @@ namespace PRISATIA.Src.Network
         /// </summary>
         /// <param name="sender">Sender Object</param>
         /// <param name="e">MouseEvent parameter</param>
-        private void DTGJoinKey4MouseClick(object sender, MouseEventArgs e)
+        private void DTGJoinKeyMouseClick(object sender, MouseEventArgs e)
         {
             // This handler is wired to the clear fields and the masked fields. Any click on them
             // switches the panel to clear text.
@@ -253,7 +253,7 @@ namespace PRISATIA.Src.Network
         /// </summary>
         /// <param name="sender">Sender Object</param>
         /// <param name="e">Event Arguments</param>
-        private void DTGJoinKey4TabIndexChanged(object sender, EventArgs e)
+        private void DTGJoinKeyTabIndexChanged(object sender, EventArgs e)
         {
             SetKeysMasked(false);
         }
@@ -263,7 +263,7 @@ namespace PRISATIA.Src.Network
         /// </summary>
         /// <param name="sender">Sender Object</param>
         /// <param name="e">KeyPress Event Arguements</param>
-        private void DTGJoinKey4KeyPress(object sender, KeyPressEventArgs e)
+        private void DTGJoinKeyKeyPress(object sender, KeyPressEventArgs e)
         {
             // KeyPress is raised before the typed character reaches the text, so the state read
             // here is from before this key. MouseLeave checks again later.
@@ -275,7 +275,7 @@ namespace PRISATIA.Src.Network
         /// </summary>
         /// <param name="sender">Sender Object</param>
         /// <param name="e">Event Arguments</param>
-        private void DTGJoinKey4MouseLeave(object sender, EventArgs e)
+        private void DTGJoinKeyMouseLeave(object sender, EventArgs e)
         {
             // This check catches edits that KeyPress saw too early, and pasted text.
             CheckandUpdatePencilIcon();
@@ -582,10 +582,10 @@ namespace PRISATIA.Src.Network
             this.dtgJoinKey1.WidthLabel = 28;
             this.dtgJoinKey1.WidthUnit = 16;
             this.dtgJoinKey1.WordWrap = true;
-            this.dtgJoinKey1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.DTGJoinKey4MouseClick);
-            this.dtgJoinKey1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DTGJoinKey4KeyPress);
-            this.dtgJoinKey1.TabIndexChanged += new System.EventHandler(this.DTGJoinKey4TabIndexChanged);
-            this.dtgJoinKey1.MouseLeave += new System.EventHandler(this.DTGJoinKey4MouseLeave);
+            this.dtgJoinKey1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.DTGJoinKeyMouseClick);
+            this.dtgJoinKey1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DTGJoinKeyKeyPress);
+            this.dtgJoinKey1.TabIndexChanged += new System.EventHandler(this.DTGJoinKeyTabIndexChanged);
+            this.dtgJoinKey1.MouseLeave += new System.EventHandler(this.DTGJoinKeyMouseLeave);
             // 
             // dtgJoinKey2
             // 
@@ -639,10 +639,10 @@ namespace PRISATIA.Src.Network
             this.dtgJoinKey2.WidthLabel = 29;
             this.dtgJoinKey2.WidthUnit = 16;
             this.dtgJoinKey2.WordWrap = true;
-            this.dtgJoinKey2.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DTGJoinKey4MouseClick);
-            this.dtgJoinKey2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DTGJoinKey4KeyPress);
-            this.dtgJoinKey2.TabIndexChanged += new System.EventHandler(this.DTGJoinKey4TabIndexChanged);
-            this.dtgJoinKey2.MouseLeave += new System.EventHandler(this.DTGJoinKey4MouseLeave);
+            this.dtgJoinKey2.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DTGJoinKeyMouseClick);
+            this.dtgJoinKey2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DTGJoinKeyKeyPress);
+            this.dtgJoinKey2.TabIndexChanged += new System.EventHandler(this.DTGJoinKeyTabIndexChanged);
+            this.dtgJoinKey2.MouseLeave += new System.EventHandler(this.DTGJoinKeyMouseLeave);
             // 
             // dtgJoinKey3
             // 
@@ -696,10 +696,10 @@ namespace PRISATIA.Src.Network
             this.dtgJoinKey3.WidthLabel = 29;
             this.dtgJoinKey3.WidthUnit = 16;
             this.dtgJoinKey3.WordWrap = true;
-            this.dtgJoinKey3.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DTGJoinKey4MouseClick);
-            this.dtgJoinKey3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DTGJoinKey4KeyPress);
-            this.dtgJoinKey3.TabIndexChanged += new System.EventHandler(this.DTGJoinKey4TabIndexChanged);
-            this.dtgJoinKey3.MouseLeave += new System.EventHandler(this.DTGJoinKey4MouseLeave);
+            this.dtgJoinKey3.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DTGJoinKeyMouseClick);
+            this.dtgJoinKey3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DTGJoinKeyKeyPress);
+            this.dtgJoinKey3.TabIndexChanged += new System.EventHandler(this.DTGJoinKeyTabIndexChanged);
+            this.dtgJoinKey3.MouseLeave += new System.EventHandler(this.DTGJoinKeyMouseLeave);
             // 
             // dtgJoinKey4
             // 
@@ -753,10 +753,10 @@ namespace PRISATIA.Src.Network
             this.dtgJoinKey4.WidthLabel = 29;
             this.dtgJoinKey4.WidthUnit = 16;
             this.dtgJoinKey4.WordWrap = true;
-            this.dtgJoinKey4.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DTGJoinKey4MouseClick);
-            this.dtgJoinKey4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DTGJoinKey4KeyPress);
-            this.dtgJoinKey4.TabIndexChanged += new System.EventHandler(this.DTGJoinKey4TabIndexChanged);
-            this.dtgJoinKey4.MouseLeave += new System.EventHandler(this.DTGJoinKey4MouseLeave);
+            this.dtgJoinKey4.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DTGJoinKeyMouseClick);
+            this.dtgJoinKey4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DTGJoinKeyKeyPress);
+            this.dtgJoinKey4.TabIndexChanged += new System.EventHandler(this.DTGJoinKeyTabIndexChanged);
+            this.dtgJoinKey4.MouseLeave += new System.EventHandler(this.DTGJoinKeyMouseLeave);
             // 
             // picIconBox
             // 
@@ -861,7 +861,7 @@ namespace PRISATIA.Src.Network
             this.dtgJoinKeyStar1.WidthLabel = 29;
             this.dtgJoinKeyStar1.WidthUnit = 16;
             this.dtgJoinKeyStar1.WordWrap = true;
-            this.dtgJoinKeyStar1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DTGJoinKey4MouseClick);
+            this.dtgJoinKeyStar1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DTGJoinKeyMouseClick);
             // 
             // dtgJoinKeyStar2
             // 
@@ -915,7 +915,7 @@ namespace PRISATIA.Src.Network
             this.dtgJoinKeyStar2.WidthLabel = 29;
             this.dtgJoinKeyStar2.WidthUnit = 16;
             this.dtgJoinKeyStar2.WordWrap = true;
-            this.dtgJoinKeyStar2.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DTGJoinKey4MouseClick);
+            this.dtgJoinKeyStar2.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DTGJoinKeyMouseClick);
             // 
             // dtgJoinKeyStar3
             // 
@@ -969,7 +969,7 @@ namespace PRISATIA.Src.Network
             this.dtgJoinKeyStar3.WidthLabel = 29;
             this.dtgJoinKeyStar3.WidthUnit = 16;
             this.dtgJoinKeyStar3.WordWrap = true;
-            this.dtgJoinKeyStar3.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DTGJoinKey4MouseClick);
+            this.dtgJoinKeyStar3.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DTGJoinKeyMouseClick);
             // 
             // dtgJoinKeyStar4
             // 
@@ -1023,7 +1023,7 @@ namespace PRISATIA.Src.Network
             this.dtgJoinKeyStar4.WidthLabel = 29;
             this.dtgJoinKeyStar4.WidthUnit = 16;
             this.dtgJoinKeyStar4.WordWrap = true;
-            this.dtgJoinKeyStar4.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DTGJoinKey4MouseClick);
+            this.dtgJoinKeyStar4.MouseClick += new System.Windows.Forms.MouseEventHandler(this.DTGJoinKeyMouseClick);
             // 
             // Joinkey
             // 
