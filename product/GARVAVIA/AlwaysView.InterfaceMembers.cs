@@ -54,9 +54,9 @@ namespace GARVAVIA
             // Parameter names are matched exactly and are case-sensitive. A name not listed below
             // is skipped and does not affect blnResult, so an unknown parameter never makes the
             // dataset invalid.
-            foreach (DatasetItem strItem in dataset)
+            foreach (DatasetItem objDatasetItem in dataset)
             {
-                     if (strItem.Parameter == "SENSORTYPE1")
+                     if (objDatasetItem.Parameter == "SENSORTYPE1")
                     {
                         blnvalue = SingleDataAccessCheckValidity(DataTypeId.SByte, "SENSORTYPE1", counter, ref statusInfo);
                         if (blnvalue == false)
@@ -65,7 +65,7 @@ namespace GARVAVIA
                             counter++;
                         }
                     }                   
-                     else if (strItem.Parameter == "WIRE_NUMBER1")
+                     else if (objDatasetItem.Parameter == "WIRE_NUMBER1")
                     {
                         blnvalue = SingleDataAccessCheckValidity(DataTypeId.SByte, "WIRE_NUMBER1", counter, ref statusInfo);
                         if (blnvalue == false)
@@ -74,7 +74,7 @@ namespace GARVAVIA
                             counter++;
                         }
                     }
-                     else if (strItem.Parameter == "MEASTYPE_CJMODE1")
+                     else if (objDatasetItem.Parameter == "MEASTYPE_CJMODE1")
                     {
                         blnvalue = SingleDataAccessCheckValidity(DataTypeId.SByte, "MEASTYPE_CJMODE1", counter, ref statusInfo);
                         if (blnvalue == false)
@@ -83,7 +83,7 @@ namespace GARVAVIA
                             counter++;
                         }
                     }
-                    else if (strItem.Parameter == "SENSORTYPE2")
+                    else if (objDatasetItem.Parameter == "SENSORTYPE2")
                     {
                         blnvalue = SingleDataAccessCheckValidity(DataTypeId.SByte, "SENSORTYPE2", counter, ref statusInfo);
                         if (blnvalue == false)
@@ -92,7 +92,7 @@ namespace GARVAVIA
                             counter++;
                         }
                     }
-                    else if (strItem.Parameter == "WIRE_NUMBER2")
+                    else if (objDatasetItem.Parameter == "WIRE_NUMBER2")
                     {
                         blnvalue = SingleDataAccessCheckValidity(DataTypeId.SByte, "WIRE_NUMBER2", counter, ref statusInfo);
                         if (blnvalue == false)
@@ -101,7 +101,7 @@ namespace GARVAVIA
                             counter++;
                         }
                     }
-                    else if (strItem.Parameter == "MEASTYPE_CJMODE2")
+                    else if (objDatasetItem.Parameter == "MEASTYPE_CJMODE2")
                     {
                         blnvalue = SingleDataAccessCheckValidity(DataTypeId.SByte, "MEASTYPE_CJMODE2", counter, ref statusInfo);
                         if (blnvalue == false)
@@ -110,7 +110,7 @@ namespace GARVAVIA
                             counter++;
                         }
                     }
-                    else if (strItem.Parameter == "Drift_limit_2")
+                    else if (objDatasetItem.Parameter == "Drift_limit_2")
                     {
                         blnvalue = SingleDataAccessCheckValidity(DataTypeId.Float, "Drift_limit_2", counter, ref statusInfo);
                         if (blnvalue == false)
@@ -119,7 +119,7 @@ namespace GARVAVIA
                             counter++;
                         }
                     }
-                    else if (strItem.Parameter == "DriftTimeLimit")
+                    else if (objDatasetItem.Parameter == "DriftTimeLimit")
                     {
                         blnvalue = SingleDataAccessCheckValidity(DataTypeId.Float, "DriftTimeLimit", counter, ref statusInfo);
                         if (blnvalue == false)
@@ -128,7 +128,7 @@ namespace GARVAVIA
                             counter++;
                         }
                     }
-                     else if (strItem.Parameter == "CFG_PV_SELECT")
+                     else if (objDatasetItem.Parameter == "CFG_PV_SELECT")
                      {
                          blnvalue = SingleDataAccessCheckValidity(DataTypeId.SByte, "CFG_PV_SELECT", counter, ref statusInfo);
                          if (blnvalue == false)
@@ -137,7 +137,7 @@ namespace GARVAVIA
                              counter++;
                          }
                      }
-                     else if (strItem.Parameter == "PRIMARY_UNITS")
+                     else if (objDatasetItem.Parameter == "PRIMARY_UNITS")
                      {
                          blnvalue = SingleDataAccessCheckValidity(DataTypeId.SByte, "PRIMARY_UNITS", counter, ref statusInfo);
                          if (blnvalue == false)
@@ -146,7 +146,7 @@ namespace GARVAVIA
                              counter++;
                          }
                      }
-                     else if (strItem.Parameter == "PRIMARY_DAMP")
+                     else if (objDatasetItem.Parameter == "PRIMARY_DAMP")
                      {
                          blnvalue = SingleDataAccessCheckValidity(DataTypeId.Float, "PRIMARY_DAMP", counter, ref statusInfo);
                          if (blnvalue == false)
@@ -155,7 +155,7 @@ namespace GARVAVIA
                              counter++;
                          }
                      }
-                     else if (strItem.Parameter == "AO_REACTION")
+                     else if (objDatasetItem.Parameter == "AO_REACTION")
                      {
                          blnvalue = SingleDataAccessCheckValidity(DataTypeId.SByte, "AO_REACTION", counter, ref statusInfo);
                          if (blnvalue == false)
@@ -164,7 +164,7 @@ namespace GARVAVIA
                              counter++;
                          }
                      }
-                     else if (strItem.Parameter == "PRIMARY_RANGE_LOW")
+                     else if (objDatasetItem.Parameter == "PRIMARY_RANGE_LOW")
                      {
                          blnvalue = SingleDataAccessCheckValidity(DataTypeId.Float, "PRIMARY_RANGE_LOW", counter, ref statusInfo);
                          if (blnvalue == false)
@@ -173,7 +173,7 @@ namespace GARVAVIA
                              counter++;
                          }
                      }
-                     else if (strItem.Parameter == "PRIMARY_RANGE_HIGH")
+                     else if (objDatasetItem.Parameter == "PRIMARY_RANGE_HIGH")
                      {
                          blnvalue = SingleDataAccessCheckValidity(DataTypeId.Float, "PRIMARY_RANGE_HIGH", counter, ref statusInfo);
                          if (blnvalue == false)
@@ -182,7 +182,7 @@ namespace GARVAVIA
                              counter++;
                          }
                      }
-                     else if (strItem.Parameter == "PRIMARY_ALARM_LOW_LIMIT")
+                     else if (objDatasetItem.Parameter == "PRIMARY_ALARM_LOW_LIMIT")
                      {
                          blnvalue = SingleDataAccessCheckValidity(DataTypeId.Float, "PRIMARY_ALARM_LOW_LIMIT", counter, ref statusInfo);
                          if (blnvalue == false)
@@ -191,7 +191,7 @@ namespace GARVAVIA
                              counter++;
                          }
                      }
-                     else if (strItem.Parameter == "PRIMARY_ALARM_HIGH_LIMIT")
+                     else if (objDatasetItem.Parameter == "PRIMARY_ALARM_HIGH_LIMIT")
                      {
                          blnvalue = SingleDataAccessCheckValidity(DataTypeId.Float, "PRIMARY_ALARM_HIGH_LIMIT", counter, ref statusInfo);
                          if (blnvalue == false)
@@ -200,7 +200,7 @@ namespace GARVAVIA
                              counter++;
                          }
                      }
-                     else if (strItem.Parameter == "PRIMARY_WARNING_LOW_LIMIT")
+                     else if (objDatasetItem.Parameter == "PRIMARY_WARNING_LOW_LIMIT")
                      {
                          blnvalue = SingleDataAccessCheckValidity(DataTypeId.Float, "PRIMARY_WARNING_LOW_LIMIT", counter, ref statusInfo);
                          if (blnvalue == false)
@@ -209,7 +209,7 @@ namespace GARVAVIA
                              counter++;
                          }
                      }
-                     else if (strItem.Parameter == "PRIMARY_WARNING_HIGH_LIMIT")
+                     else if (objDatasetItem.Parameter == "PRIMARY_WARNING_HIGH_LIMIT")
                      {
                          blnvalue = SingleDataAccessCheckValidity(DataTypeId.Float, "PRIMARY_WARNING_HIGH_LIMIT", counter, ref statusInfo);
                          if (blnvalue == false)
@@ -218,7 +218,7 @@ namespace GARVAVIA
                              counter++;
                          }
                      }
-                     else if (strItem.Parameter == "CFG_SV_SELECT")
+                     else if (objDatasetItem.Parameter == "CFG_SV_SELECT")
                      {
                          blnvalue = SingleDataAccessCheckValidity(DataTypeId.SByte, "CFG_SV_SELECT", counter, ref statusInfo);
                          if (blnvalue == false)
@@ -227,7 +227,7 @@ namespace GARVAVIA
                              counter++;
                          }
                      }
-                     else if (strItem.Parameter == "CFG_QV_SELECT")
+                     else if (objDatasetItem.Parameter == "CFG_QV_SELECT")
                      {
                          blnvalue = SingleDataAccessCheckValidity(DataTypeId.SByte, "CFG_QV_SELECT", counter, ref statusInfo);
                          if (blnvalue == false)
@@ -236,7 +236,7 @@ namespace GARVAVIA
                              counter++;
                          }
                      }                     
-                     else if (strItem.Parameter == "CFG_TV_SELECT")
+                     else if (objDatasetItem.Parameter == "CFG_TV_SELECT")
                      {
                          blnvalue = SingleDataAccessCheckValidity(DataTypeId.SByte, "CFG_TV_SELECT", counter, ref statusInfo);
                          if (blnvalue == false)
@@ -245,7 +245,7 @@ namespace GARVAVIA
                              counter++;
                          }
                      }
-                     else if (strItem.Parameter == "INPUT_ENG_UNIT_SENSOR1")
+                     else if (objDatasetItem.Parameter == "INPUT_ENG_UNIT_SENSOR1")
                      {
                          blnvalue = SingleDataAccessCheckValidity(DataTypeId.SByte, "INPUT_ENG_UNIT_SENSOR1", counter, ref statusInfo);
                          if (blnvalue == false)
@@ -254,7 +254,7 @@ namespace GARVAVIA
                              counter++;
                          }
                      }
-                     else if (strItem.Parameter == "OUTPUT_ENG_UNIT_SENSOR1")
+                     else if (objDatasetItem.Parameter == "OUTPUT_ENG_UNIT_SENSOR1")
                      {
                          blnvalue = SingleDataAccessCheckValidity(DataTypeId.SByte, "OUTPUT_ENG_UNIT_SENSOR1", counter, ref statusInfo);
                          if (blnvalue == false)
@@ -263,7 +263,7 @@ namespace GARVAVIA
                              counter++;
                          }
                      }
-                     else if (strItem.Parameter.Contains("FIXPOINT_TABLE"))
+                     else if (objDatasetItem.Parameter.Contains("FIXPOINT_TABLE"))
                      {
                          for (i = 0; i <= 4; i++)
                          {
@@ -271,7 +271,7 @@ namespace GARVAVIA
                              {
                                  strTableVlue = "FIXPOINT_TABLE" + i + "_VALUE" + j + "_x";
                                  strTablePercentage = "FIXPOINT_TABLE" + i + "_VALUE" + j + "_y";
-                                 if (strItem.Parameter == strTableVlue)
+                                 if (objDatasetItem.Parameter == strTableVlue)
                                  {
                                      blnvalue = SingleDataAccessCheckValidity(DataTypeId.Float, strTableVlue, counter, ref statusInfo);
                                      if (blnvalue == false)
@@ -285,7 +285,7 @@ namespace GARVAVIA
                                      // result.
                                      break;
                                  }
-                                 else if (strItem.Parameter == strTablePercentage)
+                                 else if (objDatasetItem.Parameter == strTablePercentage)
                                  {
                                      blnvalue = SingleDataAccessCheckValidity(DataTypeId.Float, strTablePercentage, counter, ref statusInfo);
                                      if (blnvalue == false)
@@ -299,7 +299,7 @@ namespace GARVAVIA
 
                          }
                      }
-                     else if (strItem.Parameter == "MFR_ID")
+                     else if (objDatasetItem.Parameter == "MFR_ID")
                     {
                         blnvalue = SingleDataAccessCheckValidity(DataTypeId.SByte, "MFR_ID", counter, ref statusInfo);
                         if (blnvalue == false)
@@ -308,7 +308,7 @@ namespace GARVAVIA
                             counter++;
                         }
                     }
-                    else if (strItem.Parameter == "MFR_DEVICE_TYPE" )
+                    else if (objDatasetItem.Parameter == "MFR_DEVICE_TYPE" )
                     {
                         blnvalue = SingleDataAccessCheckValidity(DataTypeId.SByte, "MFR_DEVICE_TYPE", counter, ref statusInfo);
                         if (blnvalue == false)
@@ -317,7 +317,7 @@ namespace GARVAVIA
                             counter++;
                         }
                     }
-                    else if (strItem.Parameter == "DEVICE_PROFILE_CODE" )
+                    else if (objDatasetItem.Parameter == "DEVICE_PROFILE_CODE" )
                     {
                         blnvalue = SingleDataAccessCheckValidity(DataTypeId.SByte, "DEVICE_PROFILE_CODE", counter, ref statusInfo);
                         if (blnvalue == false)
@@ -326,7 +326,7 @@ namespace GARVAVIA
                             counter++;
                         }
                     }
-                    else if (strItem.Parameter == "DEVICE_ID")
+                    else if (objDatasetItem.Parameter == "DEVICE_ID")
                     {
                         blnvalue = SingleDataAccessCheckValidity(DataTypeId.SByte, "DEVICE_ID", counter, ref statusInfo);
                         if (blnvalue == false)
@@ -335,7 +335,7 @@ namespace GARVAVIA
                             counter++;
                         }
                     }
-                    else if (strItem.Parameter == "FINAL_ASSEMBLY_NUMBER")
+                    else if (objDatasetItem.Parameter == "FINAL_ASSEMBLY_NUMBER")
                     {
                         blnvalue = SingleDataAccessCheckValidity(DataTypeId.SByte, "FINAL_ASSEMBLY_NUMBER", counter, ref statusInfo);
                         if (blnvalue == false)

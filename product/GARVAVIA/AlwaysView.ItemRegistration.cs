@@ -225,24 +225,24 @@ namespace GARVAVIA
 
                 // MFR_ID and MFR_DEVICE_TYPE are the only items here registered with true as the
                 // third argument and 4 as the fourth; all other identity items pass false.
-                if (_objDtgItems.Register(DataTypeId.Int, "MFR_ID", true, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.Int, "MFR_ID", true, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register MFR_ID");
                     isSuccess = false;
                 }
-                if (_objDtgItems.Register(DataTypeId.Int, "MFR_DEVICE_TYPE", true, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.Int, "MFR_DEVICE_TYPE", true, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register MFR_DEVICE_TYPE");
                     isSuccess = false;
                 }
 
-                if (_objDtgItems.Register(DataTypeId.Int, "DEVICE_PROFILE_CODE", false, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.Int, "DEVICE_PROFILE_CODE", false, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register DEVICE_PROFILE_CODE");
                     isSuccess = false;
                 }
 
-                if (_objDtgItems.Register(DataTypeId.String, "DEVICE_ID_DISPLAY", false, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.String, "DEVICE_ID_DISPLAY", false, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register DEVICE_ID_DISPLAY");
                     isSuccess = false;
@@ -250,7 +250,7 @@ namespace GARVAVIA
 
                 // DEVICE_ID_SERIAL_DISPLAY logs the text for DEVICE_ID_DISPLAY, so a failure of
                 // either item shows the same log line.
-                if (_objDtgItems.Register(DataTypeId.Int, "DEVICE_ID_SERIAL_DISPLAY", false, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.Int, "DEVICE_ID_SERIAL_DISPLAY", false, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register DEVICE_ID_DISPLAY");
                     isSuccess = false;
@@ -464,20 +464,20 @@ namespace GARVAVIA
                 }
                 // CFG_PV_SELECT is registered as a plain Int item with a fourth argument of 4,
                 // apart from its "&&ObjectLimit&&" counterpart registered above as UInt.
-                if (_objDtgItems.Register(DataTypeId.Int, "CFG_PV_SELECT", false, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.Int, "CFG_PV_SELECT", false, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register SVD Object CFG_PV_SELECT");
 
                     isSuccess = false;
                 }
-                if (_objDtgItems.Register(DataTypeId.Double, "PRIMARY_RANGE_LOW", false, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.Double, "PRIMARY_RANGE_LOW", false, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register SVD Object PRIMARY_RANGE_LOW");
 
                     isSuccess = false;
                 }
 
-                if (_objDtgItems.Register(DataTypeId.Double, "PRIMARY_RANGE_HIGH", false, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.Double, "PRIMARY_RANGE_HIGH", false, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register SVD Object PRIMARY_RANGE_HIGH");
 
@@ -498,14 +498,14 @@ namespace GARVAVIA
                     isSuccess = false;
                 }
 
-                if (_objDtgItems.Register(DataTypeId.Double, "PRIMARY_ALARM_HIGH_LIMIT", false, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.Double, "PRIMARY_ALARM_HIGH_LIMIT", false, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register SVD Object PRIMARY_ALARM_HIGH_LIMIT");
 
                     isSuccess = false;
                 }
 
-                if (_objDtgItems.Register(DataTypeId.Double, "PRIMARY_ALARM_LOW_LIMIT", false, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.Double, "PRIMARY_ALARM_LOW_LIMIT", false, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register SVD Object PRIMARY_ALARM_LOW_LIMIT");
 
@@ -540,14 +540,14 @@ namespace GARVAVIA
                     isSuccess = false;
                 }
 
-                if (_objDtgItems.Register(DataTypeId.Double, "PRIMARY_SENSOR_LOW_LIMIT", false, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.Double, "PRIMARY_SENSOR_LOW_LIMIT", false, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register SVD Object PRIMARY_SENSOR_LOW_LIMIT");
 
                     isSuccess = false;
                 }
 
-                if (_objDtgItems.Register(DataTypeId.Double, "PRIMARY_SENSOR_HIGH_LIMIT", false, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.Double, "PRIMARY_SENSOR_HIGH_LIMIT", false, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register SVD Object PRIMARY_SENSOR_HIGH_LIMIT");
 
@@ -588,7 +588,7 @@ namespace GARVAVIA
                     isSuccess = false;
                 }
 
-                if (_objDtgItems.Register(DataTypeId.Int, "PRIMARY_UNITS", false, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.Int, "PRIMARY_UNITS", false, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register SVD Object PRIMARY_UNITS");
 
@@ -609,7 +609,7 @@ namespace GARVAVIA
                     isSuccess = false;
                 }
 
-                if (_objDtgItems.Register(DataTypeId.Int, "AO_REACTION", false, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.Int, "AO_REACTION", false, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register SVD Object AO_REACTION");
 
@@ -702,21 +702,21 @@ namespace GARVAVIA
                     isSuccess = false;
                 }
 
-                if (_objDtgItems.Register(DataTypeId.Int, "WIRE_NUMBER1", false, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.Int, "WIRE_NUMBER1", false, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register SVD Object WIRE_NUMBER1");
 
                     isSuccess = false;
                 }
 
-                if (_objDtgItems.Register(DataTypeId.Int, "WIRE_NUMBER2", false, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.Int, "WIRE_NUMBER2", false, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register SVD Object WIRE_NUMBER2");
 
                     isSuccess = false;
                 }
 
-                if (_objDtgItems.Register(DataTypeId.Int, "INPUT_ENG_UNIT_SENSOR1", false, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.Int, "INPUT_ENG_UNIT_SENSOR1", false, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register SVD Object INPUT_ENG_UNIT_SENSOR1");
 
@@ -730,7 +730,7 @@ namespace GARVAVIA
                     isSuccess = false;
                 }
 
-                if (_objDtgItems.Register(DataTypeId.Int, "OUTPUT_ENG_UNIT_SENSOR1", false, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.Int, "OUTPUT_ENG_UNIT_SENSOR1", false, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register SVD Object OUTPUT_ENG_UNIT_SENSOR1");
 
@@ -752,14 +752,14 @@ namespace GARVAVIA
 
                     isSuccess = false;
                 }
-                if (_objDtgItems.Register(DataTypeId.Int, "SENSORTYPE1", false, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.Int, "SENSORTYPE1", false, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register SVD Object SENSORTYPE1");
 
                     isSuccess = false;
                 }
 
-                if (_objDtgItems.Register(DataTypeId.Int, "SENSORTYPE2", false, 4) == null)
+                if (_objDtgItems.Register(DataTypeId.Int, "SENSORTYPE2", false, GROUP_HANDLE_COMM) == null)
                 {
                     DebugTrace.LogError(StrComponentName, "Failed to Register SVD Object SENSORTYPE2");
 

@@ -15,14 +15,14 @@ namespace GARVAVIA {
                     return ViewResult.ALL_OK;
                 }
 
-                var objTool = _objDtgItems.GetItemByHandle(lAppletItemHandle);
+                var objItem = _objDtgItems.GetItemByHandle(lAppletItemHandle);
 
-                if (objTool == null) {
+                if (objItem == null) {
                     return ViewResult.ALL_OK;
                 }
-                object vNewValue = _objDtgItems.GetItemCurrentValue(objTool.ItemName);
+                object vNewValue = _objDtgItems.GetItemCurrentValue(objItem.ItemName);
                 double dblValue = 0;
-                switch (objTool.ItemName) {
+                switch (objItem.ItemName) {
                     case VAR_STATECONNECT:
                         // The value arrives as a number and is truncated to int. Only state 2
                         // registers the sequences and records; every other connection state is
@@ -263,7 +263,7 @@ namespace GARVAVIA {
                         }
 
                         string sSensorVariable;
-                        if (objTool.ItemName == VAR_SENSOR_1) {
+                        if (objItem.ItemName == VAR_SENSOR_1) {
                             sSensorVariable = VAR_SENSOR_1;
                         } else {
                             sSensorVariable = VAR_SENSOR_2;
@@ -435,14 +435,14 @@ namespace GARVAVIA {
                         double dblSecondarySensor = Math.Round(Convert.ToDouble(_objDtgItems.GetItemCurrentValue(VAR_SENSOR_2), _objCurrentCulture.NumberFormat));
 
                         // set low and high limit and minspan
-                        if (objTool.ItemName == VAR_SENSOR_1) {
+                        if (objItem.ItemName == VAR_SENSOR_1) {
                             double dblPrimarySensorLow = FncGetSensorLowLimit(Convert.ToInt32(dblPrimarySensor, _objCurrentCulture.NumberFormat));
                             double dblPrimarySensorHigh = FncGetSensorHighLimit(Convert.ToInt32(dblPrimarySensor, _objCurrentCulture.NumberFormat));
                             double dblPrimarySensorMinSpan = FncGetSensorMinSpan(Convert.ToInt32(dblPrimarySensor, _objCurrentCulture.NumberFormat));
                             _objDtgItems.PutItemValue(VAR_LOW_SENSOR_LIMIT, dblPrimarySensorLow);
                             _objDtgItems.PutItemValue(VAR_HIGH_SENSOR_LIMIT, dblPrimarySensorHigh);
                             _objDtgItems.PutItemValue(VAR_MINSPAN_SENSOR_LIMIT, dblPrimarySensorMinSpan);
-                        } else if (objTool.ItemName == VAR_SENSOR_2) {
+                        } else if (objItem.ItemName == VAR_SENSOR_2) {
                             double dblSecondarySensorLow = FncGetSensor2LowLimit(Convert.ToInt32(dblSecondarySensor, _objCurrentCulture.NumberFormat));
                             double dblSecondarySensorHigh = FncGetSensor2HighLimit(Convert.ToInt32(dblSecondarySensor, _objCurrentCulture.NumberFormat));
                             double dblSecondarySensorMinSpan = FncGetSensor2MinSpan(Convert.ToInt32(dblSecondarySensor, _objCurrentCulture.NumberFormat));
@@ -453,7 +453,7 @@ namespace GARVAVIA {
 
 
                         // Set primary sensor unit
-                        if (objTool.ItemName == VAR_SENSOR_1) {
+                        if (objItem.ItemName == VAR_SENSOR_1) {
                             // If the sensor's own limit unit has an invalid category, the current
                             // primary unit is used only when it is invalid as well. Otherwise the
                             // sensor's limit unit is kept.
@@ -468,7 +468,7 @@ namespace GARVAVIA {
                             }
                         }
                         // Set secondary sensor unit
-                        else if (objTool.ItemName == VAR_SENSOR_2) {
+                        else if (objItem.ItemName == VAR_SENSOR_2) {
                             // Sensor 2 writes the unit derived from the sensor-2 code into the
                             // high-sensor unit item.
                             _objDtgItems.PutItemValue(VAR_HIGH_SENSOR_UNIT, dblSensorLimitUnit);
@@ -704,13 +704,13 @@ namespace GARVAVIA {
                         double dblIndex = 0;
                         // Each fixpoint pair belongs to one table index, 0 to 4. Anything that is
                         // not 0 to 3 falls to 4.
-                        if (objTool.ItemName == VAR_FIXPOINT0_VALUE0_Y || objTool.ItemName == VAR_FIXPOINT0_VALUE31_Y) {
+                        if (objItem.ItemName == VAR_FIXPOINT0_VALUE0_Y || objItem.ItemName == VAR_FIXPOINT0_VALUE31_Y) {
                             dblIndex = 0;
-                        } else if (objTool.ItemName == VAR_FIXPOINT1_VALUE0_Y || objTool.ItemName == VAR_FIXPOINT1_VALUE31_Y) {
+                        } else if (objItem.ItemName == VAR_FIXPOINT1_VALUE0_Y || objItem.ItemName == VAR_FIXPOINT1_VALUE31_Y) {
                             dblIndex = 1;
-                        } else if (objTool.ItemName == VAR_FIXPOINT2_VALUE0_Y || objTool.ItemName == VAR_FIXPOINT2_VALUE31_Y) {
+                        } else if (objItem.ItemName == VAR_FIXPOINT2_VALUE0_Y || objItem.ItemName == VAR_FIXPOINT2_VALUE31_Y) {
                             dblIndex = 2;
-                        } else if (objTool.ItemName == VAR_FIXPOINT3_VALUE0_Y || objTool.ItemName == VAR_FIXPOINT3_VALUE31_Y) {
+                        } else if (objItem.ItemName == VAR_FIXPOINT3_VALUE0_Y || objItem.ItemName == VAR_FIXPOINT3_VALUE31_Y) {
                             dblIndex = 3;
                         } else {
                             dblIndex = 4;
@@ -801,11 +801,11 @@ namespace GARVAVIA {
                             _objDtgItems.PutItemValue(VAR_LOW_SENSOR_LIMIT, dblLowerLimit0);
                             _objDtgItems.PutItemValue(VAR_HIGH_SENSOR_LIMIT, dblUpperLimit0);
                             _objDtgItems.PutItemValue(VAR_MINSPAN_SENSOR_LIMIT, dblMinSpan0);
-                            // In this case objTool.ItemName is always VAR_PRIMARYUNITS, so the
+                            // In this case objItem.ItemName is always VAR_PRIMARYUNITS, so the
                             // last branch is the one that runs.
-                            if (VAR_SENSOR_1 == objTool.ItemName) {
+                            if (VAR_SENSOR_1 == objItem.ItemName) {
                             _objDtgItems.PutItemValue(VAR_LOW_SENSOR_UNIT, vNewValue);
-                            } else if (VAR_SENSOR_2 == objTool.ItemName) {
+                            } else if (VAR_SENSOR_2 == objItem.ItemName) {
                             _objDtgItems.PutItemValue(VAR_HIGH_SENSOR_UNIT, vNewValue);
                             } else {
                             _objDtgItems.PutItemValue(VAR_LOW_SENSOR_UNIT, vNewValue);
@@ -888,15 +888,15 @@ namespace GARVAVIA {
                         // Unhandled parameters go to the record with the same name. Other item
                         // types go to the sequence with the same name. If there is no manager or
                         // no match, the change is dropped.
-                        if (objTool.ItemType == DTGSVItemType.Parameter) {// need record event
+                        if (objItem.ItemType == DTGSVItemType.Parameter) {// need record event
                             if (_objRecordManager == null) {
                                 break;
                             }
-                            DTGRecord curRecord = _objRecordManager.GetRecordByIdentifier(objTool.ItemName);
+                            DTGRecord curRecord = _objRecordManager.GetRecordByIdentifier(objItem.ItemName);
                             if (curRecord == null) {
                                 break;
                             }
-                            curRecord.RaiseEvent(objTool.ItemName, vNewValue, lStateInfo, bShadowValue);
+                            curRecord.RaiseEvent(objItem.ItemName, vNewValue, lStateInfo, bShadowValue);
                         } else {
                             // get sequence
                             if (_objSequenceManager == null) {
@@ -904,18 +904,18 @@ namespace GARVAVIA {
                             }
                             // The matched sequence is kept in a field, so it stays the current
                             // sequence after this call; an item that is no sequence leaves it.
-                            DTGSequence objSequence = _objSequenceManager.GetSequenceByIdentifier(objTool.ItemName);
+                            DTGSequence objSequence = _objSequenceManager.GetSequenceByIdentifier(objItem.ItemName);
                             if (objSequence == null) {
                                 break;
                             }
                             _seqCurrentSequence = objSequence;
-                            _seqCurrentSequence.RaiseEvent(objTool.ItemName, vNewValue, lStateInfo, bShadowValue);
+                            _seqCurrentSequence.RaiseEvent(objItem.ItemName, vNewValue, lStateInfo, bShadowValue);
                         }
                         break;
                 }
               // inform winfdt to update menu
               if (((lStateInfo & STATE_INFO_FISIC_ITEM) == 0) &&  
-                  (objTool.GroupHandle == GROUP_HANDLE_COMM) && 
+                  (objItem.GroupHandle == GROUP_HANDLE_COMM) && 
                   (_objFDTManagerCallback != null)) {
                     // The frame manager is told to rebuild its list only for user-side changes in
                     // the communication group.

@@ -517,9 +517,9 @@ namespace GARVAVIA
                                 {
                                     this._objDRMProgress.Close();
                                     this._blnDelayResponse = false;
-                                    if (this.hshtable.ContainsKey(objRecord))
+                                    if (this._hshDelayedReplyCounts.ContainsKey(objRecord))
                                     {
-                                        this.hshtable.Remove(objRecord);
+                                        this._hshDelayedReplyCounts.Remove(objRecord);
                                         this.objQueue.Remove(objRecord);
                                         if (this.objQueue.Count == 0)
                                         {
@@ -694,8 +694,8 @@ namespace GARVAVIA
         }
 
         /// <summary>
-        /// Counts delayed replies per record. hshtable maps each record to its number of attempts,
-        /// and objQueue holds the records still waiting.
+        /// Counts delayed replies per record. _hshDelayedReplyCounts maps each record to its number of
+        /// attempts, and objQueue holds the records still waiting.
         /// </summary>
         void HandleDelayResponse(DTGRecord currentRecord)
         {
@@ -723,22 +723,22 @@ namespace GARVAVIA
             {
                 this._objExposed.GetUserActionLog().Log("Entered DelayResponse for " + currentRecord.Identifier, "");
             }
-            if (null != hshtable)
+            if (null != _hshDelayedReplyCounts)
             {
-                int hashCount = this.hshtable.Count;
+                int hashCount = this._hshDelayedReplyCounts.Count;
 
                 if (0 < hashCount)
                 {
-                    if (this.hshtable.ContainsKey(currentRecord))
+                    if (this._hshDelayedReplyCounts.ContainsKey(currentRecord))
                     {
-                        int retryCount = (int)this.hshtable[currentRecord];
+                        int retryCount = (int)this._hshDelayedReplyCounts[currentRecord];
                         // Below the configured limit, the attempt count is incremented and the
                         // record stays in delayed mode.
                         if (retryCount < iMaxRetryCount)
                         {
                             retryCount = retryCount + 1;
-                            this.hshtable.Remove(currentRecord);
-                            this.hshtable.Add(currentRecord, retryCount);
+                            this._hshDelayedReplyCounts.Remove(currentRecord);
+                            this._hshDelayedReplyCounts.Add(currentRecord, retryCount);
                             this._blnDelayResponse = true;
                             string msg = "Retry count for record " + currentRecord.Identifier + "is :";
                             if (null != this._objExposed)
@@ -757,14 +757,14 @@ namespace GARVAVIA
                             if (result == DialogResult.Retry)
                             {
                                 retryCount = 0;
-                                this.hshtable.Remove(currentRecord);
-                                this.hshtable.Add(currentRecord, retryCount);
+                                this._hshDelayedReplyCounts.Remove(currentRecord);
+                                this._hshDelayedReplyCounts.Add(currentRecord, retryCount);
                                 this._blnDelayResponse = true;
                             }
                             else
                             {
                                 this._objDRMProgress.Close();
-                                this.hshtable.Remove(currentRecord);
+                                this._hshDelayedReplyCounts.Remove(currentRecord);
                                 this.objQueue.Remove(currentRecord);
                                 this._blnDelayResponse = false;
                                 string msg = "Max Retry count for record " + currentRecord.Identifier + "is :";
@@ -810,7 +810,7 @@ namespace GARVAVIA
                     {
                         // The first delayed reply for a record starts its count at 1 and adds it
                         // to the pending queue.
-                        this.hshtable.Add(currentRecord, 1);
+                        this._hshDelayedReplyCounts.Add(currentRecord, 1);
                         this.objQueue.Add(currentRecord);
                         this._blnDelayResponse = true;
 
@@ -821,8 +821,8 @@ namespace GARVAVIA
                     // An empty table means a new round, so any leftover queue entries are dropped
                     // before the record is added.
                     this.objQueue.Clear();
-                    this.hshtable.Clear();
-                    this.hshtable.Add(currentRecord, 1);
+                    this._hshDelayedReplyCounts.Clear();
+                    this._hshDelayedReplyCounts.Add(currentRecord, 1);
                     this.objQueue.Add(currentRecord);
                     this._blnDelayResponse = true;
                 }
@@ -831,16 +831,16 @@ namespace GARVAVIA
 
         /// <summary>
         /// Empties all pending delay-response state and removes every record from the dynamic
-        /// sequence. _bToshow is set to true, and the progress dialog is closed.
+        /// sequence. _blnShowDelayResponse is set to true, and the progress dialog is closed.
         /// </summary>
         private void ClearSequence()
         {
             this.objQueue.Clear();
-            this.hshtable.Clear();
+            this._hshDelayedReplyCounts.Clear();
             this.objStrQueue.Clear();
             this._seqDr.GetAllRecordsOfSequence("DynamicSequence", out _recordname);
             this._seqDr.RemoveRecordsOfSequence("DynamicSequence", _recordname);
-            this._bToshow = true;
+            this._blnShowDelayResponse = true;
             this._blnDelayResponse = false;
             this._objDRMProgress.Close();
         }
@@ -876,12 +876,12 @@ namespace GARVAVIA
         void IAlwaysView.AbortDelayResponseSequence()
         {
             this.objQueue.Clear();
-            this.hshtable.Clear();
+            this._hshDelayedReplyCounts.Clear();
             this.objStrQueue.Clear();
             this._seqDr.GetAllRecordsOfSequence("DynamicSequence",out _recordname);
             this._seqDr.RemoveRecordsOfSequence("DynamicSequence", _recordname);
             this._seqCurrentSequence.DOAction(Sequence.ABORT);
-            this._bToshow = true;
+            this._blnShowDelayResponse = true;
             this._blnDelayResponse = false;
             this._blnAbortClick = true;
             this._objDRMProgress.Close();

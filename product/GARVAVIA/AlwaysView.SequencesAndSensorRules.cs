@@ -63,7 +63,7 @@ namespace GARVAVIA
                             if ((_blnAbortClick == false) && (objQueue.Count == 0))
                             {
                                 _toRunDrSeq = false;
-                                _bToshow = true;
+                                _blnShowDelayResponse = true;
            
                                 objDelayResponse.SetComplete();
                             }
@@ -333,10 +333,10 @@ namespace GARVAVIA
         void Preparesequence()
         {
             // The delayed-response window is opened on a separate thread only once per batch;
-            // _bToshow is set again only after the queue drains.
-            if (_bToshow == true)
+            // _blnShowDelayResponse is set again only after the queue drains.
+            if (_blnShowDelayResponse == true)
             {
-                _bToshow = false;
+                _blnShowDelayResponse = false;
                 ThreadStart delegateFunc = new ThreadStart(DelayResponseOpen);
                 Thread trd = new Thread(delegateFunc);
                 trd.Start();
@@ -735,10 +735,10 @@ namespace GARVAVIA
 
             // The QV selection is written only on the first switch into this mode; the paired
             // flags stop each mode from writing it again until the other mode has run.
-            if (!(_blnRecProt))
+            if (!(_blnQvSetForAllVars))
             {
                 _objDtgItems.PutItemValue(Constants.SVD_CFG_QV_SELECT, "6");
-                _blnRecProt = true; _blnRecProt1 = false;
+                _blnQvSetForAllVars = true; _blnQvSetForSensor1Vars = false;
             }
 
 
@@ -771,10 +771,10 @@ namespace GARVAVIA
             _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_CFG_SV_SELECT, intObject);
             _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_CFG_TV_SELECT, intObject);
 
-            if (!(_blnRecProt))
+            if (!(_blnQvSetForAllVars))
             {
                 _objDtgItems.PutItemValue(Constants.SVD_CFG_QV_SELECT, "6");
-                _blnRecProt = true; _blnRecProt1 = false;
+                _blnQvSetForAllVars = true; _blnQvSetForSensor1Vars = false;
             }
 
         }
@@ -798,12 +798,12 @@ namespace GARVAVIA
             _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_CFG_SV_SELECT, intObject);
             _objDtgItems.PutItemValue(Constants.OBJECTLIMIT_CFG_TV_SELECT, intObject);
 
-            if (!(_blnRecProt1))
+            if (!(_blnQvSetForSensor1Vars))
             {
                 // Position 5 is one of the allowed positions above, so the QV selection is moved
                 // to a value that is still allowed.
                 _objDtgItems.PutItemValue(Constants.SVD_CFG_QV_SELECT, "5");
-                _blnRecProt1 = true; _blnRecProt = false;
+                _blnQvSetForSensor1Vars = true; _blnQvSetForAllVars = false;
             }
         }
 

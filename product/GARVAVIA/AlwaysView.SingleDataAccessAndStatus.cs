@@ -38,7 +38,7 @@ namespace GARVAVIA
                 return false;
             }
 
-            bool bTemp;
+            bool bShadow;
             bool bResult = true;
             int iDataSetIndex;
 
@@ -56,11 +56,11 @@ namespace GARVAVIA
                     case SingleDataAccessType.WriteConfiguration:
                         // Configuration access types pass true to every item added below;
                         // device-info types pass false.
-                        bTemp = true;
+                        bShadow = true;
                         break;
 
                     default:
-                        bTemp = false;
+                        bShadow = false;
                         break;
                 }
 
@@ -72,31 +72,31 @@ namespace GARVAVIA
                 // Each call gets the next slot.
                 iDataSetIndex = 0;
 
-                bResult = UpdateDataSetforSingleDataAccess("SENSORTYPE1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = UpdateDataSetforSingleDataAccess("SENSORTYPE1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
                 // Short-circuit chaining: once one item fails, the later items are not added at
                 // all and false is returned.
-                bResult = bResult && UpdateDataSetforSingleDataAccess("WIRE_NUMBER1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("MEASTYPE_CJMODE1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("SENSORTYPE2", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("WIRE_NUMBER2", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("MEASTYPE_CJMODE2", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("Drift_limit_2", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("DriftTimeLimit", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("WIRE_NUMBER1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("MEASTYPE_CJMODE1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("SENSORTYPE2", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("WIRE_NUMBER2", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("MEASTYPE_CJMODE2", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("Drift_limit_2", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("DriftTimeLimit", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
 
-                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_UNITS", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_DAMP", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("AO_REACTION", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_LOW", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_HIGH", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_LOW_LIMIT", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_HIGH_LIMIT", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_LOW_LIMIT", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_HIGH_LIMIT", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("CFG_SV_SELECT", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("CFG_QV_SELECT", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("CFG_TV_SELECT", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("INPUT_ENG_UNIT_SENSOR1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("OUTPUT_ENG_UNIT_SENSOR1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_UNITS", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_DAMP", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("AO_REACTION", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_LOW", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_HIGH", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_LOW_LIMIT", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_HIGH_LIMIT", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_LOW_LIMIT", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_HIGH_LIMIT", DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("CFG_SV_SELECT", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("CFG_QV_SELECT", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("CFG_TV_SELECT", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("INPUT_ENG_UNIT_SENSOR1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("OUTPUT_ENG_UNIT_SENSOR1", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
 
                 // Five fixpoint tables (0 to 4) of 32 points (0 to 31), each point an x and a y
                 // value, giving names such as FIXPOINT_TABLE2_VALUE7_x; 5 * 32 * 2 = 320 items.
@@ -107,16 +107,16 @@ namespace GARVAVIA
                         strPointX = "FIXPOINT_TABLE" + i + "_VALUE" + j + "_x";
                         strPointY = "FIXPOINT_TABLE" + i + "_VALUE" + j + "_y";
 
-                        bResult = bResult && UpdateDataSetforSingleDataAccess(strPointX, DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                        bResult = bResult && UpdateDataSetforSingleDataAccess(strPointY, DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                        bResult = bResult && UpdateDataSetforSingleDataAccess(strPointX, DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                        bResult = bResult && UpdateDataSetforSingleDataAccess(strPointY, DataTypeId.Float, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
                     }
                 }
 
-                bResult = bResult && UpdateDataSetforSingleDataAccess("MFR_ID", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("MFR_DEVICE_TYPE", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("DEVICE_PROFILE_CODE", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("DEVICE_ID", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
-                bResult = bResult && UpdateDataSetforSingleDataAccess("FINAL_ASSEMBLY_NUMBER", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bTemp);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("MFR_ID", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("MFR_DEVICE_TYPE", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("DEVICE_PROFILE_CODE", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("DEVICE_ID", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
+                bResult = bResult && UpdateDataSetforSingleDataAccess("FINAL_ASSEMBLY_NUMBER", DataTypeId.Enum, (int)DTGSVItemType.Configuration, iDataSetIndex++, ref dataset, bShadow);
 
                 // Records which list the caller asked for. A type not matched here leaves the
                 // previous list type in place.
@@ -152,17 +152,17 @@ namespace GARVAVIA
         /// </summary>
         private long GetWord(string strHighItem, string strLowItem)
         {
-            _lTemp1 = 0;
-            _lTemp2 = 0;
+            _lHighByte = 0;
+            _lLowByte = 0;
 
-            _lTemp1 = Convert.ToInt64(_objDtgItems.GetItemCurrentValue(strHighItem, true), _objCurrentCulture.NumberFormat);
-            _lTemp2 = Convert.ToInt64(_objDtgItems.GetItemCurrentValue(strLowItem, true), _objCurrentCulture.NumberFormat);
+            _lHighByte = Convert.ToInt64(_objDtgItems.GetItemCurrentValue(strHighItem, true), _objCurrentCulture.NumberFormat);
+            _lLowByte = Convert.ToInt64(_objDtgItems.GetItemCurrentValue(strLowItem, true), _objCurrentCulture.NumberFormat);
 
             // The result is kept in a field as well as returned, so the last word read stays
             // visible to other members of the class.
-            _lResult = 256 * _lTemp1 + _lTemp2;
+            _lWord = 256 * _lHighByte + _lLowByte;
 
-            return _lResult;
+            return _lWord;
         }
 
         /// <summary>

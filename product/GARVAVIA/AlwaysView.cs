@@ -29,13 +29,13 @@ namespace GARVAVIA
         bool _blnIsConnected;       
         bool _blnDoAdjust;        
         bool _blnRecProtection;                
-        long _lTemp1;
-        long _lTemp2;
-        long _lResult;
+        long _lHighByte;
+        long _lLowByte;
+        long _lWord;
         double _dblOldSensorType;        
         private long _lRepeatCounter;           
-        bool _blnRecProt;
-        bool _blnRecProt1;
+        bool _blnQvSetForAllVars;
+        bool _blnQvSetForSensor1Vars;
         SV4USER _userLevel;
         private bool _blnDisposed;
         DTGSequence _seqCurrentSequence;        
@@ -59,12 +59,12 @@ namespace GARVAVIA
         IExposed _objExposed;
         List<DTGRecord> objQueue;
         ISequence _seqDr;
-        Hashtable hshtable;
+        Hashtable _hshDelayedReplyCounts;
         // REC Handling
 
         //IRecord Handling
         List<string> _recordname = new List<string>();
-        private bool _bToshow = true;
+        private bool _blnShowDelayResponse = true;
         //IRecord Handling
         bool _blnCheckEmpty;
         bool _blnCommunicationActive;
@@ -130,7 +130,7 @@ namespace GARVAVIA
             _objResourseServer = new ResourceServer();
             // The resource server starts in en-US, the same culture as _objCurrentCulture.
             _objResourseServer.SetCulture("en-US");            
-            hshtable = new Hashtable();
+            _hshDelayedReplyCounts = new Hashtable();
             objQueue = new List<DTGRecord>();
             objStrQueue = new List<string>();
             // The constructor publishes this instance through Helper, so the most recently built
@@ -341,7 +341,7 @@ namespace GARVAVIA
             GeneralCodes retCode = GeneralCodes.SV4_GC_ERROR;
             // These flags are reset on every call, even when the method returns early because the
             // device is not connected.
-            _bToshow = true;
+            _blnShowDelayResponse = true;
             _toRunDrSeq = false;                      
             // No sequence is started while the device is not connected. In that case the method
             // returns SV4_GC_ERROR and changes nothing except the two flags reset above.
