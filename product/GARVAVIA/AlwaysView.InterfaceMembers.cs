@@ -404,12 +404,12 @@ namespace GARVAVIA
 
         public object LoadResIcon(string resourceId)
         {
-            return _objResourseServer.GetIconFromFile(resourceId,"DRAVEVIO_DTM_WITTX300-HART");
+            return _objResourseServer.GetIconFromFile(resourceId,Constants.ResourceNameSpace);
         }
 
         public object LoadResImage(string resourceId)
         {
-            return _objResourseServer.GetImageFromFile(resourceId, "DRAVEVIO_DTM_WITTX300-HART");
+            return _objResourseServer.GetImageFromFile(resourceId, Constants.ResourceNameSpace);
         }
 
         /// <summary>
@@ -438,7 +438,7 @@ namespace GARVAVIA
             }
             // Strings, icons and images are all resolved from the same fixed resource file name.
             // Renaming it means changing all three calls.
-            return _objResourseServer.GetStringFromFile(strResourceName,"DRAVEVIO_DTM_WITTX300-HART");
+            return _objResourseServer.GetStringFromFile(strResourceName,Constants.ResourceNameSpace);
         }
 
         /// <summary>
