@@ -271,7 +271,7 @@ namespace GARVAVIA.Src.Diagnosis
         {           
             // The uint mask is cast to int. Masks at or above 2^31 become negative, but the eleven
             // tested bits are kept.
-            double dblJoinStatusMask = (int)_uintJoinStatusMask;
+            int intJoinStatusMask = (int)_uintJoinStatusMask;
             // All boxes are cleared before the set bits are checked again, so the boxes always
             // match only the current mask.
             UncheckAll();
@@ -279,9 +279,9 @@ namespace GARVAVIA.Src.Diagnosis
             
             // The helper maps the raw mask to the three-state enum. For example, a mask with only
             // bit 1024 set gives whatever state the helper assigns to that mask.
-            _customJoinStatusEnum = trafficLightHelper.GetThreeStateFromActualJoinStatusFromDevice((int)dblJoinStatusMask);
-            trafficLightHelper.GetJoinStatusString((int)dblJoinStatusMask, ref _status);
-            UpdateCustomLabelControl((int)dblJoinStatusMask);
+            _customJoinStatusEnum = trafficLightHelper.GetThreeStateFromActualJoinStatusFromDevice(intJoinStatusMask);
+            trafficLightHelper.GetJoinStatusString(intJoinStatusMask, ref _status);
+            UpdateCustomLabelControl(intJoinStatusMask);
             // Publishes the image state and the status text through the dummy items, so other
             // views can show the same join status. These are the handles obtained in
             // RegisterCyclicObjects.
